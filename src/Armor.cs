@@ -35,7 +35,7 @@ public class Armor
 
 	public int HP;
 
-	public int oc;
+	public int ArmorValue;
 
 	public int BLOCK;
 

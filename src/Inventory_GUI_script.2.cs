@@ -22,104 +22,104 @@ public partial class Inventory_GUI_script : MonoBehaviour
         GUI.skin = this.MessageSkin;
         GUI.skin = this.ToolTipSkin;
         Event current = Event.current;
-        this.mind.mousePosition = current.mousePosition;
+        mind.mousePosition = current.mousePosition;
         // The tooltip height restarts at 150 on every pass. Each optional stat line then adds 30,
         // so an item with damage and armor gets a 210-high box.
         this.ttHeight = 150;
         // oh is always true, so this is a plain test of item_tooltip.
-        if (this.mind.item_tooltip == oh)
+        if (mind.item_tooltip == oh)
         {
-            this.itemNumber = this.mind.item_number;
-            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, this.mind.item_name[this.itemNumber]), "! \n"), this.mind.item_description[this.itemNumber]), ".\n"), "With the value of: \n"), this.mind.item_gold[this.itemNumber]), " G, "), this.mind.item_silver[this.itemNumber]), " S,  "), this.mind.item_copper[this.itemNumber]), " C.");
-            if (this.mind.item_number < 400)
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, this.mind.item_name[this.itemNumber]), "! \n"), this.mind.item_description[this.itemNumber]), ".\n"), "With the value of: \n"), this.mind.item_gold[this.itemNumber]), " G, "), this.mind.item_silver[this.itemNumber]), " S, "), this.mind.item_copper[this.itemNumber]), " C.");
+            this.itemNumber = mind.item_number;
+            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, mind.item_name[this.itemNumber]), "! \n"), mind.item_description[this.itemNumber]), ".\n"), "With the value of: \n"), mind.item_gold[this.itemNumber]), " G, "), mind.item_silver[this.itemNumber]), " S,  "), mind.item_copper[this.itemNumber]), " C.");
+            if (mind.item_number < 400)
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, mind.item_name[this.itemNumber]), "! \n"), mind.item_description[this.itemNumber]), ".\n"), "With the value of: \n"), mind.item_gold[this.itemNumber]), " G, "), mind.item_silver[this.itemNumber]), " S, "), mind.item_copper[this.itemNumber]), " C.");
             // On the upper half of the screen the box hangs below the cursor. On the lower half it
             // is raised by its own height, so it stays on screen either way.
             if ((double) current.mousePosition.y < (double) (Screen.height / 2))
             {
-                GUI.Box(new Rect((float) ((double) this.mind.mousePosition.x + 5.0), this.mind.mousePosition.y, 350f, 150f), background);
-                GUI.Label(new Rect((float) ((double) this.mind.mousePosition.x + 5.0), this.mind.mousePosition.y, 350f, 150f), tttext);
+                GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y, 350f, 150f), background);
+                GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y, 350f, 150f), tttext);
             }
             else
             {
-                GUI.Box(new Rect((float) ((double) this.mind.mousePosition.x + 5.0), this.mind.mousePosition.y - 150f, 350f, 150f), background);
-                GUI.Label(new Rect((float) ((double) this.mind.mousePosition.x + 5.0), this.mind.mousePosition.y - 150f, 350f, 150f), tttext);
+                GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y - 150f, 350f, 150f), background);
+                GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y - 150f, 350f, 150f), tttext);
             }
         }
         // This hover tooltip comes from outside the book (mind.weapon_tooltip). Unlike the item
         // tooltip above, its height depends on how many stat lines it has.
-        if (this.mind.weapon_tooltip)
+        if (mind.weapon_tooltip)
         {
-            this.itemNumber = this.mind.item_number;
-            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, this.mind.weapon_Description[this.itemNumber]), ".\n");
-            if (this.mind.weapon_MinDamage[this.itemNumber] != 0)
+            this.itemNumber = mind.item_number;
+            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, mind.weapon_Description[this.itemNumber]), ".\n");
+            if (mind.weapon_MinDamage[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Damage: "), this.mind.weapon_MinDamage[this.itemNumber]), " - "), this.mind.weapon_MaxDamage[this.itemNumber]), "\n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Damage: "), mind.weapon_MinDamage[this.itemNumber]), " - "), mind.weapon_MaxDamage[this.itemNumber]), "\n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_Armor[this.itemNumber] != 0)
+            if (mind.weapon_Armor[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Armor: "), this.mind.weapon_Armor[this.itemNumber]), "\n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Armor: "), mind.weapon_Armor[this.itemNumber]), "\n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_WeaponBonus[this.itemNumber] != 0)
+            if (mind.weapon_WeaponBonus[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Weaponbonus: "), this.mind.weapon_WeaponBonus[this.itemNumber]), ".\n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Weaponbonus: "), mind.weapon_WeaponBonus[this.itemNumber]), ".\n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_INT[this.itemNumber] != 0)
+            if (mind.weapon_INT[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_INT[this.itemNumber]), " Intelligence Bonus\n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_INT[this.itemNumber]), " Intelligence Bonus\n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_STR[this.itemNumber] != 0)
+            if (mind.weapon_STR[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_STR[this.itemNumber]), " Strength Bonus\n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_STR[this.itemNumber]), " Strength Bonus\n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_DEX[this.itemNumber] != 0)
+            if (mind.weapon_DEX[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_DEX[this.itemNumber]), " Dexterity Bonus \n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_DEX[this.itemNumber]), " Dexterity Bonus \n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_AGI[this.itemNumber] != 0)
+            if (mind.weapon_AGI[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_AGI[this.itemNumber]), " Agility Bonus \n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_AGI[this.itemNumber]), " Agility Bonus \n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_LUC[this.itemNumber] != 0)
+            if (mind.weapon_LUC[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_LUC[this.itemNumber]), " Luck Bonus \n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_LUC[this.itemNumber]), " Luck Bonus \n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_HP[this.itemNumber] != 0)
+            if (mind.weapon_HP[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_HP[this.itemNumber]), " Hitpoint Bonus \n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_HP[this.itemNumber]), " Hitpoint Bonus \n");
                 this.ttHeight += 30;
             }
-            if (this.mind.weapon_BLOCK[this.itemNumber] != 0)
+            if (mind.weapon_BLOCK[this.itemNumber] != 0)
             {
-                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_BLOCK[this.itemNumber]), " Block Bonus \n");
+                this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_BLOCK[this.itemNumber]), " Block Bonus \n");
                 this.ttHeight += 30;
             }
-            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "With the value of: \n"), this.mind.weapon_Gold[this.itemNumber]), " G, "), this.mind.weapon_Silver[this.itemNumber]), " S,  "), this.mind.weapon_Copper[this.itemNumber]), " C.\n");
+            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "With the value of: \n"), mind.weapon_Gold[this.itemNumber]), " G, "), mind.weapon_Silver[this.itemNumber]), " S,  "), mind.weapon_Copper[this.itemNumber]), " C.\n");
             // Items 1321 and 1304 show only their description. This replaces all the stat and
             // price lines built above.
-            if (this.mind.item_number == 1321 || this.mind.item_number == 1304)
-                this.tttext = RuntimeServices.op_Addition(string.Empty, this.mind.weapon_Description[this.itemNumber]);
+            if (mind.item_number == 1321 || mind.item_number == 1304)
+                this.tttext = RuntimeServices.op_Addition(string.Empty, mind.weapon_Description[this.itemNumber]);
             // This tooltip is not drawn while the book or the level-up dialog is open, so it
             // cannot overlap the book's own slot tooltips.
             if (!this.showLevelUp && !this.showInventory)
             {
                 if ((double) current.mousePosition.y < (double) (Screen.height / 2))
                 {
-                    GUI.Box(new Rect((float) ((double) this.mind.mousePosition.x + 5.0), this.mind.mousePosition.y, 350f, (float) this.ttHeight), background);
-                    GUI.Label(new Rect((float) ((double) this.mind.mousePosition.x + 5.0), this.mind.mousePosition.y, 350f, (float) this.ttHeight), tttext);
+                    GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y, 350f, (float) this.ttHeight), background);
+                    GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y, 350f, (float) this.ttHeight), tttext);
                 }
                 else
                 {
-                    GUI.Box(new Rect((float) ((double) this.mind.mousePosition.x + 5.0), this.mind.mousePosition.y - (float) this.ttHeight, 350f, (float) this.ttHeight), background);
-                    GUI.Label(new Rect((float) ((double) this.mind.mousePosition.x + 5.0), this.mind.mousePosition.y - (float) this.ttHeight, 350f, (float) this.ttHeight), tttext);
+                    GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y - (float) this.ttHeight, 350f, (float) this.ttHeight), background);
+                    GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y - (float) this.ttHeight, 350f, (float) this.ttHeight), tttext);
                 }
             }
         }
@@ -130,7 +130,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
         {
             // The current carried weight is published every pass while the book is open, so shop
             // code can read it.
-            this.mind.weightForShop = this.Itemweight;
+            mind.weightForShop = this.Itemweight;
             // The group's y position is tween_inv1_x minus the background height. At tween value 0
             // the book sits entirely above the screen, and as the tween grows toward 868 or 928 it
             // slides down into view.
@@ -296,9 +296,9 @@ public partial class Inventory_GUI_script : MonoBehaviour
             // This normalizes the purse: 100 copper make 1 silver, and 10 silver make 1 gold. Only
             // one carry of each kind happens per pass, so 250 copper becomes 150 copper plus 1
             // silver, then 50 copper plus 2 silver on the next pass.
-            this.copper = this.mind.playerCopper;
-            this.silver = this.mind.playerSilver;
-            this.gold = this.mind.playerGold;
+            this.copper = mind.playerCopper;
+            this.silver = mind.playerSilver;
+            this.gold = mind.playerGold;
             if (this.copper >= 100)
             {
                 this.copper = this.copper - 100;
@@ -310,28 +310,28 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 this.gold = this.gold + 1;
             }
             // The normalized amounts are written back so other code sees the carried values.
-            this.mind.playerGold = this.gold;
-            this.mind.playerSilver = this.silver;
-            this.mind.playerCopper = this.copper;
+            mind.playerGold = this.gold;
+            mind.playerSilver = this.silver;
+            mind.playerCopper = this.copper;
             GUI.skin = this.BookSkin_right;
             GUI.skin = this.BookSkin_left;
-            GUI.Label(new Rect(430f, 205f, 40f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerLevel));
-            GUI.Label(new Rect(120f, 205f, 270f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerName));
+            GUI.Label(new Rect(430f, 205f, 40f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerLevel));
+            GUI.Label(new Rect(120f, 205f, 270f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerName));
             GUI.Label(new Rect(855f, 248f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, this.gold.ToString()));
             GUI.Label(new Rect(855f, 278f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, this.silver.ToString()));
             GUI.Label(new Rect(855f, 308f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, this.copper.ToString()));
-            GUI.Label(new Rect(665f, 248f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.loot_gold));
-            GUI.Label(new Rect(665f, 278f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.loot_silver));
-            GUI.Label(new Rect(665f, 308f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.loot_gold));
+            GUI.Label(new Rect(665f, 248f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, mind.loot_gold));
+            GUI.Label(new Rect(665f, 278f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, mind.loot_silver));
+            GUI.Label(new Rect(665f, 308f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, mind.loot_gold));
             // The displayed stats are base value plus equipment bonus (the add* fields).
-            GUI.Label(new Rect(195f, 254f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerStrenght + this.mind.addSTR));
-            GUI.Label(new Rect(195f, 284f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerDexterity + this.mind.addDEX));
-            GUI.Label(new Rect(195f, 314f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerIntelligence + this.mind.addINT));
-            GUI.Label(new Rect(195f, 344f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerAgility + this.mind.addAGI));
-            GUI.Label(new Rect(195f, 374f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerLuck + this.mind.addLUC));
-            GUI.Label(new Rect(195f, 403f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerHitpoints + this.mind.addHP));
-            GUI.Label(new Rect(195f, 433f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerArmour + this.mind.addArmor));
-            GUI.Label(new Rect(195f, 463f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, this.mind.playerExperiencePoints));
+            GUI.Label(new Rect(195f, 254f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerStrenght + mind.addSTR));
+            GUI.Label(new Rect(195f, 284f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerDexterity + mind.addDEX));
+            GUI.Label(new Rect(195f, 314f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerIntelligence + mind.addINT));
+            GUI.Label(new Rect(195f, 344f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerAgility + mind.addAGI));
+            GUI.Label(new Rect(195f, 374f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerLuck + mind.addLUC));
+            GUI.Label(new Rect(195f, 403f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerHitpoints + mind.addHP));
+            GUI.Label(new Rect(195f, 433f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerArmour + mind.addArmor));
+            GUI.Label(new Rect(195f, 463f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerExperiencePoints));
             GUI.skin = this.book2Skin_left;
             GUI.skin = this.BookSkin_right;
             GUI.Label(new Rect(500f, 400f, 350f, 40f), RuntimeServices.op_Addition(this.playerskills[0], ":"));
@@ -382,7 +382,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
             {
                 // The remaining stat points are mirrored to mind on every pass while the choice is
                 // open.
-                this.mind.levelupStatspoints = this.levelupStatspoints - this.spendedStatspoints;
+                mind.levelupStatspoints = this.levelupStatspoints - this.spendedStatspoints;
                 if (this.spendedStatspoints < this.levelupStatspoints)
                 {
                     GUI.skin = this.BookSkin;
@@ -395,11 +395,11 @@ public partial class Inventory_GUI_script : MonoBehaviour
                     GUI.Label(new Rect(280f, 470f, 140f, 50f), "Agility :");
                     GUI.Label(new Rect(280f, 520f, 140f, 50f), "Luck : ");
                     GUI.skin = this.BookSkin_left;
-                    GUI.Label(new Rect(440f, 320f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, this.mind.playerStrenght + this.mind.addSTR));
-                    GUI.Label(new Rect(440f, 370f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, this.mind.playerDexterity + this.mind.addDEX));
-                    GUI.Label(new Rect(440f, 420f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, this.mind.playerIntelligence + this.mind.addINT));
-                    GUI.Label(new Rect(440f, 470f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, this.mind.playerAgility + this.mind.addAGI));
-                    GUI.Label(new Rect(440f, 520f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, this.mind.playerLuck + this.mind.addLUC));
+                    GUI.Label(new Rect(440f, 320f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, mind.playerStrenght + mind.addSTR));
+                    GUI.Label(new Rect(440f, 370f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, mind.playerDexterity + mind.addDEX));
+                    GUI.Label(new Rect(440f, 420f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, mind.playerIntelligence + mind.addINT));
+                    GUI.Label(new Rect(440f, 470f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, mind.playerAgility + mind.addAGI));
+                    GUI.Label(new Rect(440f, 520f, 100f, 50f), RuntimeServices.op_Addition(string.Empty, mind.playerLuck + mind.addLUC));
                     if (GUI.Button(new Rect(500f, 325f, 32f, 32f), this.minus))
                     {
                         AudioSource.PlayClipAtPoint(this.magicbutton_sound, this.transform.position, this.sampleVolume);
@@ -546,13 +546,13 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 // Setting statsAdded in the same pass makes sure the points are applied only once,
                 // however many times OnGUI runs afterward.
                 this.statsAdded = true;
-                this.mind.levelupStatspoints = this.levelupStatspoints - this.spendedStatspoints;
+                mind.levelupStatspoints = this.levelupStatspoints - this.spendedStatspoints;
             }
             if (this.showLevelUp && this.statsAdded)
             {
                 // The remaining skill points are mirrored to mind on every pass while the choice
                 // is open.
-                this.mind.levelupSkillpoints = this.levelupSkillpoints - this.spendedSkillpoints;
+                mind.levelupSkillpoints = this.levelupSkillpoints - this.spendedSkillpoints;
                 if (this.spendedSkillpoints < this.levelupSkillpoints)
                 {
                     GUI.skin = this.BookSkin;
@@ -721,11 +721,11 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 this.skillDone = false;
                 this.showLevelUp = false;
                 this.skillDone = false;
-                this.mind.levelupSkillpoints = this.levelupSkillpoints - this.spendedSkillpoints;
+                mind.levelupSkillpoints = this.levelupSkillpoints - this.spendedSkillpoints;
                 this.levelupSkillpoints = 0;
-                this.mind.levelupSkillpoints = 0;
+                mind.levelupSkillpoints = 0;
                 this.levelupStatspoints = 0;
-                this.mind.levelupStatspoints = 0;
+                mind.levelupStatspoints = 0;
                 this.spendedSkillpoints = 0;
                 this.spendedStatspoints = 0;
             }
@@ -738,7 +738,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
             this.bookm = this.bookmark;
         // A pending book-button press is ignored during the monster turn, while the pause menu
         // always forces this branch so that an open book is closed.
-        if ((this.inventorybuttonnew && !this.mind.monsterturn) || this.mind.showPause)
+        if ((this.inventorybuttonnew && !mind.monsterturn) || mind.showPause)
         {
             this.inventorybuttonnew = false;
             // Closing tweens the slide value back to 0, and InventoryOff runs once it finishes.
@@ -749,7 +749,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 // The open height depends on where the action buttons are placed: 928 when they
                 // are at the top, 868 otherwise. The close tween has to start from the same value
                 // the open tween reached.
-                if (this.mind.actionButtonsTop)
+                if (mind.actionButtonsTop)
                     iTween.ValueTo(this.gameObject, iTween.Hash(new object[]
                     {
                         "from",
@@ -784,12 +784,12 @@ public partial class Inventory_GUI_script : MonoBehaviour
             }
             // showInventory stays true until the close tween completes. Because of that, a press
             // that has just started a close cannot reopen the book in the same pass.
-            if (!this.inv1_ok && !this.showInventory && !this.mind.showPause)
+            if (!this.inv1_ok && !this.showInventory && !mind.showPause)
             {
                 this.inv1_ok = true;
                 this.showInventory = true;
-                this.mind.showInventory = true;
-                if (this.mind.actionButtonsTop)
+                mind.showInventory = true;
+                if (mind.actionButtonsTop)
                     iTween.ValueTo(this.gameObject, iTween.Hash(new object[]
                     {
                         "from",
@@ -848,49 +848,49 @@ public partial class Inventory_GUI_script : MonoBehaviour
                     if (this.itemNumber > 1199 && this.itemNumber < 1250)
                     {
                         this.ttHeight = 200;
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, this.mind.weapon_Description[this.itemNumber]), ".\n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, mind.weapon_Description[this.itemNumber]), ".\n");
                         // Heal spells reuse the MinDamage and MaxDamage fields as their healing
                         // range, so only the label changes here.
-                        if (this.mind.weapon_Type[this.itemNumber] != "Heal")
+                        if (mind.weapon_Type[this.itemNumber] != "Heal")
                         {
-                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Damage: "), this.mind.weapon_MinDamage[this.itemNumber]), " - "), this.mind.weapon_MaxDamage[this.itemNumber]), "\n");
+                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Damage: "), mind.weapon_MinDamage[this.itemNumber]), " - "), mind.weapon_MaxDamage[this.itemNumber]), "\n");
                             this.ttHeight += 30;
                         }
                         else
                         {
-                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Healing: "), this.mind.weapon_MinDamage[this.itemNumber]), " - "), this.mind.weapon_MaxDamage[this.itemNumber]), "\n");
+                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Healing: "), mind.weapon_MinDamage[this.itemNumber]), " - "), mind.weapon_MaxDamage[this.itemNumber]), "\n");
                             this.ttHeight += 30;
                         }
-                        if (this.mind.weapon_STR[this.itemNumber] != 0)
+                        if (mind.weapon_STR[this.itemNumber] != 0)
                         {
-                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Inflicts "), this.mind.weapon_STR[this.itemNumber]), " STR damage"), "\n");
+                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Inflicts "), mind.weapon_STR[this.itemNumber]), " STR damage"), "\n");
                             this.ttHeight += 30;
                         }
-                        if (this.mind.weapon_Armor[this.itemNumber] != 0)
+                        if (mind.weapon_Armor[this.itemNumber] != 0)
                         {
-                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Inflicts "), this.mind.weapon_Armor[this.itemNumber]), " AP damage"), "\n");
+                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Inflicts "), mind.weapon_Armor[this.itemNumber]), " AP damage"), "\n");
                             this.ttHeight += 30;
                         }
-                        if (this.mind.weapon_AGI[this.itemNumber] != 0)
+                        if (mind.weapon_AGI[this.itemNumber] != 0)
                         {
-                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Inflicts "), this.mind.weapon_AGI[this.itemNumber]), " AGI damage"), "\n");
+                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Inflicts "), mind.weapon_AGI[this.itemNumber]), " AGI damage"), "\n");
                             this.ttHeight += 30;
                         }
-                        if (this.mind.weapon_DEX[this.itemNumber] != 0)
+                        if (mind.weapon_DEX[this.itemNumber] != 0)
                         {
-                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Inflicts "), this.mind.weapon_DEX[this.itemNumber]), " DEX damage"), "\n");
+                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Inflicts "), mind.weapon_DEX[this.itemNumber]), " DEX damage"), "\n");
                             this.ttHeight += 30;
                         }
                         // The level requirement appears only while the player is below it. Once
                         // the requirement is met, the line drops out.
-                        if (this.mind.playerLevel < this.mind.weapon_NeededLevel[this.itemNumber])
+                        if (mind.playerLevel < mind.weapon_NeededLevel[this.itemNumber])
                         {
-                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Requires: Level "), this.mind.weapon_NeededLevel[this.itemNumber]), "\n");
+                            this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Requires: Level "), mind.weapon_NeededLevel[this.itemNumber]), "\n");
                             this.ttHeight += 30;
                         }
                         // weapon_ManaPoints is shown as the intelligence a spell needs. This line
                         // is appended without adding to ttHeight.
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Requires: "), this.mind.weapon_ManaPoints[this.itemNumber]), " Intelligence\n\n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Requires: "), mind.weapon_ManaPoints[this.itemNumber]), " Intelligence\n\n");
                         GUI.tooltip = this.tttext;
                     }
                 }
@@ -903,66 +903,66 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 // Numbers below 400 are plain items, described by name, text and price from the
                 // item_ tables.
                 if (this.itemNumber < 400)
-                    GUI.tooltip = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, this.mind.item_name[this.itemNumber]), "! \n"), this.mind.item_description[this.itemNumber]), ".\n"), "With the value of: \n"), this.mind.item_gold[this.itemNumber]), " G, "), this.mind.item_silver[this.itemNumber]), " S,  "), this.mind.item_copper[this.itemNumber]), " C.");
+                    GUI.tooltip = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, mind.item_name[this.itemNumber]), "! \n"), mind.item_description[this.itemNumber]), ".\n"), "With the value of: \n"), mind.item_gold[this.itemNumber]), " G, "), mind.item_silver[this.itemNumber]), " S,  "), mind.item_copper[this.itemNumber]), " C.");
                 // Numbers 400 to 1199 and 1251 to 1499 are equipment, described from the weapon_
                 // tables. Each non-zero bonus adds one line and 30 to ttHeight.
                 if (this.itemNumber > 399 && this.itemNumber < 1200 || this.itemNumber > 1250 && this.itemNumber < 1500)
                 {
                     this.ttHeight = 200;
-                    this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, this.mind.weapon_Description[this.itemNumber]), ".\n");
-                    if (this.mind.weapon_MinDamage[this.itemNumber] != 0)
+                    this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, mind.weapon_Description[this.itemNumber]), ".\n");
+                    if (mind.weapon_MinDamage[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Damage: "), this.mind.weapon_MinDamage[this.itemNumber]), " - "), this.mind.weapon_MaxDamage[this.itemNumber]), "\n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Damage: "), mind.weapon_MinDamage[this.itemNumber]), " - "), mind.weapon_MaxDamage[this.itemNumber]), "\n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_Armor[this.itemNumber] != 0)
+                    if (mind.weapon_Armor[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Armor: "), this.mind.weapon_Armor[this.itemNumber]), "\n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Armor: "), mind.weapon_Armor[this.itemNumber]), "\n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_WeaponBonus[this.itemNumber] != 0)
+                    if (mind.weapon_WeaponBonus[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Weaponbonus: "), this.mind.weapon_WeaponBonus[this.itemNumber]), ".\n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, "Weaponbonus: "), mind.weapon_WeaponBonus[this.itemNumber]), ".\n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_INT[this.itemNumber] != 0)
+                    if (mind.weapon_INT[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_INT[this.itemNumber]), " Intelligence Bonus\n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_INT[this.itemNumber]), " Intelligence Bonus\n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_STR[this.itemNumber] != 0)
+                    if (mind.weapon_STR[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_STR[this.itemNumber]), " Strength Bonus\n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_STR[this.itemNumber]), " Strength Bonus\n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_DEX[this.itemNumber] != 0)
+                    if (mind.weapon_DEX[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_DEX[this.itemNumber]), " Dexterity Bonus \n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_DEX[this.itemNumber]), " Dexterity Bonus \n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_AGI[this.itemNumber] != 0)
+                    if (mind.weapon_AGI[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_AGI[this.itemNumber]), " Agility Bonus \n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_AGI[this.itemNumber]), " Agility Bonus \n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_LUC[this.itemNumber] != 0)
+                    if (mind.weapon_LUC[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_LUC[this.itemNumber]), " Luck Bonus \n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_LUC[this.itemNumber]), " Luck Bonus \n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_HP[this.itemNumber] != 0)
+                    if (mind.weapon_HP[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_HP[this.itemNumber]), " Hitpoint Bonus \n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_HP[this.itemNumber]), " Hitpoint Bonus \n");
                         this.ttHeight += 30;
                     }
-                    if (this.mind.weapon_BLOCK[this.itemNumber] != 0)
+                    if (mind.weapon_BLOCK[this.itemNumber] != 0)
                     {
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.weapon_BLOCK[this.itemNumber]), " Block Bonus \n");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.weapon_BLOCK[this.itemNumber]), " Block Bonus \n");
                         this.ttHeight += 30;
                     }
                     // Item 1321 also shows a collected count against a fixed total of 20.
                     if (this.itemNumber == 1321)
-                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, this.mind.mushrooms), " of 20!");
+                        this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(this.tttext, mind.mushrooms), " of 20!");
                     GUI.tooltip = this.tttext;
                 }
             }
@@ -974,13 +974,13 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 // screen. It sits 151 units above the cursor.
                 if ((double) current.mousePosition.x < 750.0)
                 {
-                    GUI.Box(new Rect((float) ((double) this.mind.mousePosition.x + 50.0), this.mind.mousePosition.y - 151f, 250f, 250f), background);
-                    GUI.Label(new Rect((float) ((double) this.mind.mousePosition.x + 50.0), this.mind.mousePosition.y - 151f, 250f, 250f), GUI.tooltip);
+                    GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 50.0), mind.mousePosition.y - 151f, 250f, 250f), background);
+                    GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 50.0), mind.mousePosition.y - 151f, 250f, 250f), GUI.tooltip);
                 }
                 else
                 {
-                    GUI.Box(new Rect((float) ((double) this.mind.mousePosition.x - 301.0), this.mind.mousePosition.y - 151f, 250f, 250f), background);
-                    GUI.Label(new Rect((float) ((double) this.mind.mousePosition.x - 301.0), this.mind.mousePosition.y - 151f, 250f, 250f), GUI.tooltip);
+                    GUI.Box(new Rect((float) ((double) mind.mousePosition.x - 301.0), mind.mousePosition.y - 151f, 250f, 250f), background);
+                    GUI.Label(new Rect((float) ((double) mind.mousePosition.x - 301.0), mind.mousePosition.y - 151f, 250f, 250f), GUI.tooltip);
                 }
             }
         }

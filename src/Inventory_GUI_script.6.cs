@@ -373,12 +373,12 @@ public partial class Inventory_GUI_script : MonoBehaviour
                         {
                             AudioSource.PlayClipAtPoint(this.owner.button_click_sound, this.owner.transform.position, this.owner.sampleVolume);
                             this.owner.IButtonItemNumber1[this.owner.oldSlot] = this.owner.dragiconNumber;
-                            this.owner.mind.inventorySlotNumber[this.owner.oldSlot] = this.owner.dragiconNumber;
+                            mind.inventorySlotNumber[this.owner.oldSlot] = this.owner.dragiconNumber;
                             this.owner.IButtonIcon1[this.owner.oldSlot] = this.owner.dragIcon;
                             this.owner.IButtonUsed1[this.owner.oldSlot] = true;
                             this.owner.getit = false;
                             this.owner.dragTheIcon = false;
-                            this.owner.mind.item_number = this.owner.dragiconNumber;
+                            mind.item_number = this.owner.dragiconNumber;
                             if (this.owner.oldSlot == 15)
                             {
                                 this.owner.MakeArmor(3);
@@ -393,7 +393,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                 this.owner.SetArmorValues("armor");
                             if (this.owner.oldSlot == 23)
                             {
-                                if ((this.owner.mind.playerAtSword))
+                                if ((mind.playerAtSword))
                                 {
                                     this.owner.MakeArmor(2);
                                     this.owner.SetArmorValues("armor");
@@ -404,9 +404,9 @@ public partial class Inventory_GUI_script : MonoBehaviour
                             }
                             if ((this.owner.oldSlot == 19))
                             {
-                                if (((this.owner.mind.playerAtSword || this.owner.mind.playerAtStaff) || this.owner.mind.playerAtHammer))
+                                if (((mind.playerAtSword || mind.playerAtStaff) || mind.playerAtHammer))
                                 {
-                                    this.owner.mind.pChange = true;
+                                    mind.pChange = true;
                                     if ((this.owner.dragiconNumber > 399 && this.owner.dragiconNumber < 500))
                                     {
                                         if ((this.owner.iUseAShieldlessWeapon && this.owner.iUseAShield))
@@ -416,37 +416,37 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                             // MakeArmor(2) builds the shield again alongside the
                                             // 400 to 499 weapon. item_number is set back to the
                                             // dragged item right after.
-                                            this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
+                                            mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
                                             this.owner.MakeArmor(2);
                                             this.owner.SetArmorValues("armor");
                                         }
-                                        this.owner.mind.item_number = this.owner.dragiconNumber;
+                                        mind.item_number = this.owner.dragiconNumber;
                                         this.owner.MakeArmor(1);
                                     }
                                     if ((this.owner.dragiconNumber > 799 && this.owner.dragiconNumber < 900))
                                     {
-                                        if ((this.owner.iUseAShield && this.owner.mind.playerAtSword))
+                                        if ((this.owner.iUseAShield && mind.playerAtSword))
                                         {
                                             // An 800 to 899 weapon is marked shieldless
                                             // (iUseAShieldlessWeapon). The equipped shield is
                                             // removed through its own number, then item_number
                                             // goes back to the dragged weapon for MakeArmor(7).
-                                            this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
-                                            this.owner.mind.destroyShieldWeapon = true;
+                                            mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
+                                            mind.destroyShieldWeapon = true;
                                             this.owner.RemoveValues("armor");
                                         }
-                                        this.owner.mind.item_number = this.owner.dragiconNumber;
+                                        mind.item_number = this.owner.dragiconNumber;
                                         this.owner.MakeArmor(7);
                                     }
                                     if ((this.owner.dragiconNumber > 899 && this.owner.dragiconNumber < 1000))
                                     {
-                                        if ((this.owner.iUseAShield && this.owner.mind.playerAtSword))
+                                        if ((this.owner.iUseAShield && mind.playerAtSword))
                                         {
-                                            this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
-                                            this.owner.mind.destroyShieldWeapon = true;
+                                            mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
+                                            mind.destroyShieldWeapon = true;
                                             this.owner.RemoveValues("armor");
                                         }
-                                        this.owner.mind.item_number = this.owner.dragiconNumber;
+                                        mind.item_number = this.owner.dragiconNumber;
                                         this.owner.MakeArmor(8);
                                     }
                                 }
@@ -456,25 +456,25 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                 if ((this.owner.dragiconNumber > 399 && this.owner.dragiconNumber < 500))
                                 {
                                     this.owner.iUseAShieldlessWeapon = false;
-                                    this.owner.mind.pSword = true;
-                                    this.owner.mind.pStaff = false;
-                                    this.owner.mind.pHammer = false;
+                                    mind.pSword = true;
+                                    mind.pStaff = false;
+                                    mind.pHammer = false;
                                 }
                                 if ((this.owner.dragiconNumber > 799 && this.owner.dragiconNumber < 900))
                                 {
                                     this.owner.iUseAShieldlessWeapon = true;
-                                    this.owner.mind.pSword = false;
-                                    this.owner.mind.pStaff = true;
-                                    this.owner.mind.pHammer = false;
+                                    mind.pSword = false;
+                                    mind.pStaff = true;
+                                    mind.pHammer = false;
                                 }
                                 if ((this.owner.dragiconNumber > 899 && this.owner.dragiconNumber < 1000))
                                 {
                                     this.owner.iUseAShieldlessWeapon = true;
-                                    this.owner.mind.pSword = false;
-                                    this.owner.mind.pStaff = false;
-                                    this.owner.mind.pHammer = true;
+                                    mind.pSword = false;
+                                    mind.pStaff = false;
+                                    mind.pHammer = true;
                                 }
-                                this.owner.mind.item_number = this.owner.dragiconNumber;
+                                mind.item_number = this.owner.dragiconNumber;
                                 this.owner.iUseAMeleeWeapon = true;
                                 this.owner.SetArmorValues("melee");
                             }
@@ -483,9 +483,9 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                 // Only a ranged stance builds the bow or crossbow right away.
                                 // Otherwise just the pXBow or pBow mode and the arrow display are
                                 // set.
-                                if ((this.owner.mind.playerAtXBow || this.owner.mind.playerAtBow))
+                                if ((mind.playerAtXBow || mind.playerAtBow))
                                 {
-                                    this.owner.mind.pChange = true;
+                                    mind.pChange = true;
                                     if ((this.owner.dragiconNumber > 599 && this.owner.dragiconNumber < 700))
                                     {
                                         this.owner.MakeArmor(5);
@@ -499,18 +499,18 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                 }
                                 if ((this.owner.dragiconNumber > 599 && this.owner.dragiconNumber < 700))
                                 {
-                                    this.owner.mind.pXBow = true;
-                                    this.owner.mind.pBow = false;
-                                    this.owner.mind.showarrows = 1;
+                                    mind.pXBow = true;
+                                    mind.pBow = false;
+                                    mind.showarrows = 1;
                                 }
                                 if ((this.owner.dragiconNumber > 699 && this.owner.dragiconNumber < 800))
                                 {
-                                    this.owner.mind.pXBow = false;
-                                    this.owner.mind.pBow = true;
-                                    this.owner.mind.showarrows = 1;
+                                    mind.pXBow = false;
+                                    mind.pBow = true;
+                                    mind.showarrows = 1;
                                 }
                                 this.owner.iUseADistWeapon = true;
-                                this.owner.mind.playerHasDist = true;
+                                mind.playerHasDist = true;
                                 // Slot 22's icon follows slot 18: casherIcon is shown while a
                                 // ranged weapon is equipped and emptyIcon once it is removed.
                                 this.owner.IButtonIcon1[22] = this.owner.casherIcon;
@@ -551,46 +551,46 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                 // item_number has to name the outgoing item before the destroy
                                 // flags and RemoveValues calls below, which work on
                                 // mind.item_number.
-                                this.owner.mind.item_number = this.owner.dragiconNumber;
+                                mind.item_number = this.owner.dragiconNumber;
                                 if ((this.owner.oldSlot == 15))
                                 {
-                                    this.owner.mind.destroyHelmetWeapon = true;
+                                    mind.destroyHelmetWeapon = true;
                                     this.owner.RemoveValues("armor");
                                 }
                                 if ((this.owner.oldSlot == 16))
                                 {
-                                    this.owner.mind.destroyArmorWeapon = true;
+                                    mind.destroyArmorWeapon = true;
                                     this.owner.RemoveValues("armor");
                                 }
                                 if ((this.owner.oldSlot == 17 || this.owner.oldSlot == 20 || this.owner.oldSlot == 21 || this.owner.oldSlot == 24))
                                     this.owner.RemoveValues("armor");
-                                if (((this.owner.oldSlot == 23 && this.owner.mind.playerAtSword)))
+                                if (((this.owner.oldSlot == 23 && mind.playerAtSword)))
                                 {
-                                    this.owner.mind.destroyShieldWeapon = true;
+                                    mind.destroyShieldWeapon = true;
                                     this.owner.RemoveValues("armor");
                                 }
                                 if ((this.owner.oldSlot == 19))
-                                    if (((this.owner.mind.playerAtSword || this.owner.mind.playerAtStaff) || this.owner.mind.playerAtHammer))
+                                    if (((mind.playerAtSword || mind.playerAtStaff) || mind.playerAtHammer))
                                     {
-                                        this.owner.mind.destroyMeleeWeapon = true;
+                                        mind.destroyMeleeWeapon = true;
                                         this.owner.RemoveValues("melee");
                                         // Without the sword stance an equipped shield has no
                                         // model. Removing the staff or hammer weapon rebuilds the
                                         // shield from slot 23, and the shieldless flag is cleared.
-                                        if ((!this.owner.mind.playerAtSword && this.owner.iUseAShield))
+                                        if ((!mind.playerAtSword && this.owner.iUseAShield))
                                         {
-                                            this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
+                                            mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
                                             this.owner.MakeArmor(2);
                                             this.owner.SetArmorValues("armor");
                                             this.owner.iUseAShieldlessWeapon = false;
                                         }
                                     }
                                 if ((this.owner.oldSlot == 18))
-                                    if (((this.owner.mind.playerAtXBow || this.owner.mind.playerAtBow)))
+                                    if (((mind.playerAtXBow || mind.playerAtBow)))
                                     {
-                                        this.owner.mind.destroyDistWeapon = true;
+                                        mind.destroyDistWeapon = true;
                                         this.owner.RemoveValues("dist");
-                                        this.owner.mind.showarrows = 0;
+                                        mind.showarrows = 0;
                                         this.owner.IButtonIcon1[22] = this.owner.emptyIcon;
                                     }
                                 // The swap waits 0.1 seconds before resuming in case 2. The old
@@ -606,93 +606,93 @@ public partial class Inventory_GUI_script : MonoBehaviour
                             this.owner.dragiconNumber = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[this.owner.oldSlot]);
                             this.owner.dragIcon = (Texture2D)this.owner.IButtonIcon1[this.owner.oldSlot];
                             this.owner.IButtonItemNumber1[this.owner.oldSlot] = 9999;
-                            this.owner.mind.inventorySlotNumber[this.owner.oldSlot] = 9999;
+                            mind.inventorySlotNumber[this.owner.oldSlot] = 9999;
                             this.owner.IButtonIcon1[this.owner.oldSlot] = this.owner.emptyIcon;
                             this.owner.IButtonUsed1[this.owner.oldSlot] = false;
                             this.owner.getit = true;
                             this.owner.dragTheIcon = true;
-                            this.owner.mind.item_number = this.owner.dragiconNumber;
+                            mind.item_number = this.owner.dragiconNumber;
                             if (this.owner.oldSlot == 15)
                             {
-                                this.owner.mind.destroyHelmetWeapon = true;
+                                mind.destroyHelmetWeapon = true;
                                 this.owner.RemoveValues("armor");
                             }
                             if (this.owner.oldSlot == 16)
                             {
-                                this.owner.mind.destroyArmorWeapon = true;
+                                mind.destroyArmorWeapon = true;
                                 this.owner.RemoveValues("armor");
                             }
                             if ((this.owner.oldSlot == 17 || this.owner.oldSlot == 20 || this.owner.oldSlot == 21 || this.owner.oldSlot == 24))
                                 this.owner.RemoveValues("armor");
                             if ((this.owner.oldSlot == 23))
                             {
-                                if ((this.owner.mind.playerAtSword))
+                                if ((mind.playerAtSword))
                                 {
-                                    this.owner.mind.destroyShieldWeapon = true;
+                                    mind.destroyShieldWeapon = true;
                                     this.owner.RemoveValues("armor");
                                 }
                                 this.owner.iUseAShield = false;
                             }
                             if ((this.owner.oldSlot == 19))
                             {
-                                if (((this.owner.mind.playerAtSword || this.owner.mind.playerAtStaff) || this.owner.mind.playerAtHammer))
+                                if (((mind.playerAtSword || mind.playerAtStaff) || mind.playerAtHammer))
                                 {
                                     this.owner.RemoveValues("melee");
-                                    this.owner.mind.destroyMeleeWeapon = true;
+                                    mind.destroyMeleeWeapon = true;
                                     // Same rebuild of the shield from slot 23 as in the swap path,
                                     // because taking away a staff or hammer lets the shield show
                                     // again.
-                                    if ((!this.owner.mind.playerAtSword && this.owner.iUseAShield))
+                                    if ((!mind.playerAtSword && this.owner.iUseAShield))
                                     {
-                                        this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
+                                        mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
                                         this.owner.MakeArmor(2);
                                         this.owner.SetArmorValues("armor");
                                     }
                                 }
                                 // drop melee weapon without replacing it
-                                this.owner.mind.playerAtSword = true;
-                                this.owner.mind.playerAtStaff = false;
-                                this.owner.mind.playerAtHammer = false;
-                                this.owner.mind.pSword = true;
-                                this.owner.mind.pStaff = false;
-                                this.owner.mind.pHammer = false;
+                                mind.playerAtSword = true;
+                                mind.playerAtStaff = false;
+                                mind.playerAtHammer = false;
+                                mind.pSword = true;
+                                mind.pStaff = false;
+                                mind.pHammer = false;
                                 this.owner.iUseAShieldlessWeapon = false;
                                 this.owner.iUseAMeleeWeapon = false;
-                                this.owner.mind.pChange = true;
+                                mind.pChange = true;
                             }
                             if ((this.owner.oldSlot == 18))
                             {
-                                if (((this.owner.mind.playerAtXBow || this.owner.mind.playerAtBow)))
+                                if (((mind.playerAtXBow || mind.playerAtBow)))
                                 {
                                     this.owner.RemoveValues("dist");
-                                    this.owner.mind.destroyDistWeapon = true;
+                                    mind.destroyDistWeapon = true;
                                     // Removing the ranged weapon gives back the melee weapon for
                                     // the current mode, built from the item number in slot 19. In
                                     // sword mode the shield in slot 23 is also rebuilt.
-                                    if ((this.owner.mind.pSword))
+                                    if ((mind.pSword))
                                     {
-                                        this.owner.mind.playerAtSword = true;
-                                        this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[19]);
+                                        mind.playerAtSword = true;
+                                        mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[19]);
                                         this.owner.MakeArmor(1);
                                         this.owner.SetArmorValues("melee");
                                         if ((this.owner.iUseAShield))
                                         {
-                                            this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
+                                            mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
                                             this.owner.MakeArmor(2);
                                             this.owner.SetArmorValues("armor");
                                         }
                                     }
-                                    if ((this.owner.mind.pStaff))
+                                    if ((mind.pStaff))
                                     {
-                                        this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[19]);
-                                        this.owner.mind.playerAtStaff = true;
+                                        mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[19]);
+                                        mind.playerAtStaff = true;
                                         this.owner.MakeArmor(7);
                                         this.owner.SetArmorValues("melee");
                                     }
-                                    if ((this.owner.mind.pHammer))
+                                    if ((mind.pHammer))
                                     {
-                                        this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[19]);
-                                        this.owner.mind.playerAtHammer = true;
+                                        mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[19]);
+                                        mind.playerAtHammer = true;
                                         this.owner.MakeArmor(8);
                                         this.owner.SetArmorValues("melee");
                                     }
@@ -701,20 +701,20 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                 // These flags are cleared whether or not a ranged stance was
                                 // active, so no ranged weapon or pending combat click is left
                                 // behind once slot 18 is empty.
-                                this.owner.mind.pXBow = false;
-                                this.owner.mind.pBow = false;
-                                this.owner.mind.playerAtBow = false;
-                                this.owner.mind.playerAtXBow = false;
+                                mind.pXBow = false;
+                                mind.pBow = false;
+                                mind.playerAtBow = false;
+                                mind.playerAtXBow = false;
                                 this.owner.iUseADistWeapon = false;
-                                this.owner.mind.playerHasDist = false;
-                                this.owner.mind.enemyAtTarget = false;
-                                this.owner.mind.combatClickAttack = false;
-                                this.owner.mind.combatClickWalk = false;
-                                this.owner.mind.combatClickDistance = false;
-                                this.owner.mind.combatClickMagic = false;
+                                mind.playerHasDist = false;
+                                mind.enemyAtTarget = false;
+                                mind.combatClickAttack = false;
+                                mind.combatClickWalk = false;
+                                mind.combatClickDistance = false;
+                                mind.combatClickMagic = false;
                                 this.owner.IButtonIcon1[22] = this.owner.emptyIcon;
-                                this.owner.mind.showarrows = 0;
-                                this.owner.mind.pChange = true;
+                                mind.showarrows = 0;
+                                mind.pChange = true;
                             }
 						}
 					}
@@ -727,13 +727,13 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 // true.
                 case 2:
                     this.owner.IButtonItemNumber1[this.owner.oldSlot] = this.swapNumber;
-                    this.owner.mind.inventorySlotNumber[this.owner.oldSlot] = this.swapNumber;
+                    mind.inventorySlotNumber[this.owner.oldSlot] = this.swapNumber;
                     this.owner.IButtonIcon1[this.owner.oldSlot] = swapIcon;
                     this.owner.getit = true;
                     this.owner.dragTheIcon = true;
                     // MakeArmor and SetArmorValues below read the new item through item_number, so
                     // it is set to the saved swapNumber first.
-                    this.owner.mind.item_number = this.swapNumber;    
+                    mind.item_number = this.swapNumber;    
                     if (this.owner.oldSlot == 15)
                     {
                         this.owner.MakeArmor(3);
@@ -746,16 +746,16 @@ public partial class Inventory_GUI_script : MonoBehaviour
                     }
                     if ((this.owner.oldSlot == 17 || this.owner.oldSlot == 20 || this.owner.oldSlot == 21 || this.owner.oldSlot == 24))
                         this.owner.SetArmorValues("armor");
-                    if ((this.owner.oldSlot == 23 && this.owner.mind.playerAtSword))
+                    if ((this.owner.oldSlot == 23 && mind.playerAtSword))
                     {
                         this.owner.MakeArmor(2);
                         this.owner.SetArmorValues("armor");
                     }
                     if ((this.owner.oldSlot == 19))
                     {
-                        if (((this.owner.mind.playerAtSword || this.owner.mind.playerAtStaff) || this.owner.mind.playerAtHammer))
+                        if (((mind.playerAtSword || mind.playerAtStaff) || mind.playerAtHammer))
                         {
-                            this.owner.mind.pChange = true;
+                            mind.pChange = true;
                             if ((this.swapNumber > 399 && this.swapNumber < 500))
                             {
                                 this.owner.MakeArmor(1);
@@ -768,10 +768,10 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                     // item_number is pointed at the shield in slot 23 while the
                                     // shield is removed, then set back to swapNumber so that
                                     // MakeArmor(7) builds the new weapon and not the shield.
-                                    this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
-                                    this.owner.mind.destroyShieldWeapon = true;
+                                    mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
+                                    mind.destroyShieldWeapon = true;
                                     this.owner.RemoveValues("armor");
-                                    this.owner.mind.item_number = this.swapNumber;
+                                    mind.item_number = this.swapNumber;
                                 }
                                 // destroyShield & recreate for new weapon
                                 this.owner.MakeArmor(7);
@@ -784,10 +784,10 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                     // Same steps as for the 800 to 899 range: remove the shield by
                                     // its own number, then point item_number back at the incoming
                                     // weapon.
-                                    this.owner.mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
-                                    this.owner.mind.destroyShieldWeapon = true;
+                                    mind.item_number = RuntimeServices.UnboxInt32(this.owner.IButtonItemNumber1[23]);
+                                    mind.destroyShieldWeapon = true;
                                     this.owner.RemoveValues("armor");
-                                    this.owner.mind.item_number = this.swapNumber;
+                                    mind.item_number = this.swapNumber;
                                 }
                                 // destroyShield & recreate for new weapon
                                 this.owner.MakeArmor(8);
@@ -797,28 +797,28 @@ public partial class Inventory_GUI_script : MonoBehaviour
                         if ((this.swapNumber > 399 && this.swapNumber < 500))
                         {
                             this.owner.iUseAShieldlessWeapon = false;
-                            this.owner.mind.pSword = true;
-                            this.owner.mind.pStaff = false;
-                            this.owner.mind.pHammer = false;
+                            mind.pSword = true;
+                            mind.pStaff = false;
+                            mind.pHammer = false;
                         }
                         if ((this.swapNumber > 799 && this.swapNumber < 900))
                         {
                             this.owner.iUseAShieldlessWeapon = true;
-                            this.owner.mind.pSword = false;
-                            this.owner.mind.pStaff = true;
-                            this.owner.mind.pHammer = false;
+                            mind.pSword = false;
+                            mind.pStaff = true;
+                            mind.pHammer = false;
                         }
                         if ((this.swapNumber > 899 && this.swapNumber < 1000))
                         {
                             this.owner.iUseAShieldlessWeapon = true;
-                            this.owner.mind.pSword = false;
-                            this.owner.mind.pStaff = false;
-                            this.owner.mind.pHammer = true;
+                            mind.pSword = false;
+                            mind.pStaff = false;
+                            mind.pHammer = true;
                         }
                     }
                     if ((this.owner.oldSlot == 18))
                     {
-                        if ((this.owner.mind.playerAtXBow || this.owner.mind.playerAtBow))
+                        if ((mind.playerAtXBow || mind.playerAtBow))
                         {
                             if ((this.swapNumber > 599 && this.swapNumber < 700))
                             {
@@ -830,19 +830,19 @@ public partial class Inventory_GUI_script : MonoBehaviour
                                 this.owner.MakeArmor(6);
                                 this.owner.SetArmorValues("dist");
                             }
-                            this.owner.mind.pChange = true;
+                            mind.pChange = true;
                         }
                         if ((this.swapNumber > 599 && this.swapNumber < 700))
                         {
-                            this.owner.mind.pXBow = true;
-                            this.owner.mind.pBow = false;
-                            this.owner.mind.showarrows = 1;
+                            mind.pXBow = true;
+                            mind.pBow = false;
+                            mind.showarrows = 1;
                         }
                         if ((this.swapNumber > 699 && this.swapNumber < 800))
                         {
-                            this.owner.mind.pXBow = false;
-                            this.owner.mind.pBow = true;
-                            this.owner.mind.showarrows = 1;
+                            mind.pXBow = false;
+                            mind.pBow = true;
+                            mind.showarrows = 1;
                         }
                         this.owner.IButtonIcon1[22] = this.owner.casherIcon;
                     }
