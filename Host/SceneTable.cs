@@ -7,7 +7,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
-public static class SceneTable
+public static partial class SceneTable
 {
 	public const string FirstScene = "1_logo";
 
@@ -18,6 +18,8 @@ public static class SceneTable
 		Engine.Scenes["2_3d_attack_logo"] = () => { Camera(); Object("logo", typeof(DL_logo_script)); };
 		Engine.Scenes["Startscreen"] = () => { Camera(); Object("itemLoader", typeof(loot_item_script)); };
 		Engine.Scenes["3_MainMenu"] = MainMenu;
+		QuestScenes();
+		MapScenes();
 		Engine.SceneBuilt = Fill;
 		Engine.LoadLevel(FirstScene);
 		Engine.Frame();
