@@ -80,17 +80,24 @@ public static class Program
 		foreach (GUI.Drawn d in GUI.lastFrame) o.WriteLine("  " + d);
 		foreach (GameObject go in Engine.SceneObjects.Where(g => g.activeInHierarchy))
 		{
+			// EZ GUI panels are hidden by parking them at x = -600.
 			foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>())
 			{
 				string state = Ez(c);
-				if (state != null) o.WriteLine("  " + go.name + ": " + state);
+				if (state != null && go.transform.position.x > -600) o.WriteLine("  " + go.name + ": " + state);
 			}
-			if (Camera.main != null && go.GetComponent<Collider>() != null && go.GetComponents<MonoBehaviour>().Any(c => c.GetType().GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null))
-			{
-				Vector2 at = Camera.main.WorldToGuiPoint(go.transform.position);
+			if (Camera.main == null || go.GetComponent<Collider>() == null) continue;
+			Vector2 at = Camera.main.WorldToGuiPoint(go.transform.position);
+			if (Answers(go, "OnMouseDown"))
 				o.WriteLine(string.Format(CultureInfo.InvariantCulture, "  clickable {0} at {1:0} {2:0}", go.name, at.x, at.y));
-			}
+			else if (go.GetComponent<Collider>().isTrigger && Answers(go, "OnTriggerEnter"))
+				o.WriteLine(string.Format(CultureInfo.InvariantCulture, "  trigger {0} at {1:0} {2:0}", go.name, at.x, at.y));
 		}
+	}
+
+	static bool Answers(GameObject go, string message)
+	{
+		return go.GetComponents<MonoBehaviour>().Any(c => c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null);
 	}
 
 	static string Ez(MonoBehaviour c)

@@ -52,8 +52,11 @@ public static partial class SceneTable
 	// The generic placeholder step: each null inspector reference of the scene's scripts gets a blank
 	// one named after its field: textures, sounds, skins, materials; an EZ GUI control or a GameObject
 	// as an object in the scene; a Transform (always a prefab) as an empty prefab. Objects with scripts
-	// get an AudioSource, as their `audio` is set in the scenes.
-	public static void Fill(List<GameObject> built)
+	// get an AudioSource, as their `audio` is set in the scenes. With `under`, the blank objects
+	// become its children (so that they stay with an object kept across scenes).
+	public static void Fill(List<GameObject> built) { Fill(built, null); }
+
+	public static void Fill(List<GameObject> built, Transform under)
 	{
 		foreach (GameObject go in built.ToArray())
 		{
@@ -64,7 +67,10 @@ public static partial class SceneTable
 				{
 					if (f.GetValue(script) != null || f.IsNotSerialized) continue;
 					object blank = Blank(f.FieldType, f.Name);
-					if (blank != null) f.SetValue(script, blank);
+					if (blank == null) continue;
+					f.SetValue(script, blank);
+					Transform t = blank is Component c ? c.transform : (blank as GameObject)?.transform;
+					if (under != null && t != null) { t.parent = under; t.localPosition = Vector3.zero; }
 				}
 		}
 	}

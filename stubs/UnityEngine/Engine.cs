@@ -101,6 +101,7 @@ namespace UnityEngine
 		{
 			GameObject go = new GameObject(root ? source.name + "(Clone)" : source.name);
 			go.tag = source.tag;
+			go.layer = source.layer;
 			go.activeSelf = source.activeSelf;
 			map[source] = go;
 			map[source.transform] = go.transform;

@@ -54,6 +54,8 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		public string tag = "Untagged";
+		// Layer 2 is "Ignore Raycast": casts and mouse clicks pass through its colliders.
+		public int layer;
 		internal bool activeSelf = true;
 		internal bool persistent;
 		internal bool isPrefab;

@@ -93,9 +93,10 @@ namespace UnityEngine
 			Ray ray = new Ray(origin, direction);
 			foreach (Collider c in All())
 			{
-				if (c.isTrigger && !triggers) continue;
+				if (c.isTrigger && !triggers || c.gameObject.layer == 2) continue;
+				// A cast that starts inside a collider does not see it (d is 0 then).
 				float d = Cast(c, origin, direction, radius);
-				if (d >= 0 && d <= distance) hits.Add(new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d) });
+				if (d > 0 && d <= distance) hits.Add(new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d) });
 			}
 			return hits.OrderBy(h => h.distance).ToArray();
 		}
