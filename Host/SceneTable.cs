@@ -39,6 +39,7 @@ public static partial class SceneTable
 	{
 		GameObject cam = Object("Main Camera", typeof(Camera), typeof(ScreenFader));
 		cam.tag = "MainCamera";
+		cam.transform.position = new Vector3(0, 10, 0);
 		return cam;
 	}
 

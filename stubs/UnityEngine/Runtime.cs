@@ -239,7 +239,8 @@ namespace UnityEngine
 	public class Rigidbody : Component { public bool useGravity = true; }
 	public sealed class TextMesh : Component { public string text; public Font font = new Font(); }
 
-	// One fixed top-down view: a screen pixel is `scale` world units, centred on the camera's x and z.
+	// One fixed top-down view: a screen pixel is `scale` world units, centred on the camera's x and z;
+	// rays start at the camera's height (it must be above what it shows).
 	public sealed class Camera : Behaviour
 	{
 		public float scale = 0.02f;
@@ -261,7 +262,7 @@ namespace UnityEngine
 		public Ray ScreenPointToRay(Vector3 position)
 		{
 			Vector3 p = transform.position;
-			return new Ray(new Vector3(p.x + (position.x - Screen.width / 2f) * scale, p.y + 1000f, p.z + (position.y - Screen.height / 2f) * scale), new Vector3(0, -1, 0));
+			return new Ray(new Vector3(p.x + (position.x - Screen.width / 2f) * scale, p.y, p.z + (position.y - Screen.height / 2f) * scale), new Vector3(0, -1, 0));
 		}
 
 		// The GUI point (y down) whose click reaches a world position.
