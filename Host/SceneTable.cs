@@ -28,7 +28,10 @@ public static partial class SceneTable
 	static void MainMenu()
 	{
 		Camera();
-		Object("MainMenu", typeof(mainmenu), typeof(MousePointer));
+		mainmenu menu = Object("MainMenu", typeof(mainmenu), typeof(MousePointer)).GetComponent<mainmenu>();
+		// The dice and load-hero buttons are shown and hidden by the code; as EZ buttons, show lists them while active.
+		menu.diceButton = Object("diceButton", typeof(UIButton));
+		menu.loadHeroButton = Object("loadHeroButton", typeof(UIButton));
 		Object("menuMusic", typeof(menuMusicobjects));
 		Object("menuSound", typeof(menuSoundobjects));
 		Object("credits", typeof(scrolltext));
