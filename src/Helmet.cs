@@ -1,0 +1,35 @@
+using System;
+
+/// <summary>
+/// Plain record filled by XmlSerializer from one helmet file; public fields map to XML elements of
+/// the same name, and absent elements keep their defaults. Same fields as Shield; Armor is the
+/// armour value.
+/// </summary>
+[Serializable]
+public class Helmet
+{
+	public string Description;
+	public int ItemNumber;
+	public string Type;
+	public string Icon;
+	public string Prefab;
+	public int NeededLevel;
+	public bool Curse;
+	public string Cursetype;
+	public int STR;
+	public int DEX;
+	public int INT;
+	public int AGI;
+	public int LUC;
+	public int HP;
+	public int Armor;
+	public int BLOCK;
+	public int WeaponBonus;
+	public int MinDamage;
+	public int MaxDamage;
+	public int MP;
+	public int Gold;
+	public int Silver;
+	public int Copper;
+	public float Weight;
+}
