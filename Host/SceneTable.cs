@@ -14,6 +14,9 @@ public static partial class SceneTable
 	// Registers the scenes and the placeholder step, and loads the first scene.
 	public static void Start()
 	{
+		// The scripts parse the data's numbers with the current culture, written with a decimal point.
+		System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+		System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
 		Engine.Scenes[FirstScene] = () => { Camera(); Object("logo", typeof(zalrizo_logo_script)); };
 		Engine.Scenes["2_3d_attack_logo"] = () => { Camera(); Object("logo", typeof(DL_logo_script)); };
 		Engine.Scenes["Startscreen"] = () => { Camera(); Object("itemLoader", typeof(loot_item_script)); };
