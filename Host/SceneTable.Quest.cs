@@ -124,6 +124,10 @@ public static partial class SceneTable
 	static void Loaders()
 	{
 		GameObject all = Object("all_Loaders", typeof(all_Loaders));
+		Part(all, "swordLoader", 0, typeof(Sword_xml_script));
+		Part(all, "bowLoader", 0, typeof(Bow_xml_script));
+		Part(all, "hammerLoader", 0, typeof(Hammer_xml_script));
+		Part(all, "helmetLoader", 0, typeof(Helmet_xml_script));
 		Part(all, "armorLoader", 0, typeof(Armor_xml_script));
 		Part(all, "shieldLoader", 0, typeof(Shield_xml_script));
 		Part(all, "xbowLoader", 0, typeof(XBow_xml_script));

@@ -1,13 +1,12 @@
 // Quest rooms (J10-J13): entering a quest, walking by floor clicks, doors and keys, info points.
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class QuestRoomTests
 {
-	// A new hero in slot 1 (the main menu's NewPlayerStart), then the quest chosen as a map pin
-	// does it: the quest saved as active, then camera_changer's flags and the load of initialize.
-	public static void EnterQuest(string quest)
+	// A new hero in slot 1 (the main menu's NewPlayerStart, which routes him to the Map), then what a
+	// map pin does: the quest saved as active, camera_changer's flags and the load of initialize.
+	public static GameObject EnterQuest(string quest)
 	{
 		GameRun.Start();
 		Engine.Run(10);
@@ -23,37 +22,107 @@ public class QuestRoomTests
 		Engine.Run(0.5f);
 		Application.LoadLevel("initialize");
 		Engine.Run(3);
+		return GameObject.Find("warrior_prefab");
+	}
+
+	// A double click (run) on the floor at a world point, then time to get there.
+	static void RunTo(float x, float z, float seconds)
+	{
+		Vector2 at = Camera.main.WorldToGuiPoint(new Vector3(x, 0, z));
+		string click = "click " + (int)at.x + " " + (int)at.y;
+		Program.Command(click);
+		Program.Command(click);
+		Engine.Run(seconds);
+	}
+
+	static float Flat(Vector3 a, float x, float z) { return Vector3.Distance(new Vector3(a.x, 0, a.z), new Vector3(x, 0, z)); }
+
+	[Fact]
+	public void EnteringAQuestPlacesTheReloadedHeroAtTheSpawnPointWithHisGear()
+	{
+		GameObject hero = EnterQuest("Rat_Problem");
+		Assert.Equal("R_Room_001", Engine.loadedLevelName);
+		Assert.True(Flat(hero.transform.position, -6, 0) < 0.05f);
+		Assert.Equal(400, mind.inventorySlotNumber[19]);
+		Assert.Equal(1100, mind.inventorySlotNumber[15]);
+		Assert.Equal(1000, mind.inventorySlotNumber[16]);
+		Assert.Equal(500, mind.inventorySlotNumber[23]);
+		Assert.Equal(1220, mind.magicSlotNumber[1]);
+		Assert.False(mind.playerItemLoad || mind.playerManaLoad);
+		Assert.False(Camera.main.GetComponent<ScreenFader>().faded);
+		string show = GameRun.Show();
+		Assert.Contains("clickable floor", show);
+		Assert.Contains("trigger Door_01", show);
+		Assert.Contains("trigger Info_01", show);
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 
 	[Fact]
-	public void Scratch()
+	public void AFloorClickWalksTheHeroThereAndADoubleClickRuns()
 	{
-		EnterQuest("Rat_Problem");
-		var o = new System.Text.StringBuilder();
-		GameObject hero = GameObject.Find("warrior_prefab");
-		o.AppendLine("hero " + hero.transform.position + " start " + mind.player_start_position);
-		Ray ray = Camera.main.ScreenPointToRay(new Vector3(262, 768 - 184, 0));
-		o.AppendLine("cam " + Camera.main.name + " ray " + ray.origin + " floorhit " + GameObject.Find("floor").GetComponent<Collider>().Raycast(ray, out RaycastHit h, 100) + " " + h.point);
-		Program.Command("click 262 184");
-		for (int i = 0; i < 12; i++) { Engine.Run(1); o.AppendLine("t " + hero.transform.position + " tc " + mind.targetcircle + " cs " + mind.changeScene + " nc " + mind.new_click + " idle " + mind.animationIdle + " sw " + mind.playerAtSword + " anim " + mind.hero_animations + " info " + mind.xml_info + " " + mind.info_Title); }
-		o.AppendLine(GameRun.Show());
+		GameObject hero = EnterQuest("Rat_Problem");
+		Program.Command("click 312 484");
+		Engine.Run(0.5f);
+		Assert.Equal(2, mind.hero_animations);
+		Engine.Run(6);
+		Assert.True(Flat(hero.transform.position, -4, -2) < 0.3f);
+		Assert.Equal(1, mind.hero_animations);
+		RunTo(-6, 2, 0.5f);
+		Assert.Equal(3, mind.hero_animations);
+	}
+
+	[Fact]
+	public void AnInfoPointShowsItsTextAndPlaysItsClipOnce()
+	{
+		GameObject hero = EnterQuest("Rat_Problem");
+		RunTo(-5, 4, 3);
+		string show = GameRun.Show();
+		Assert.Contains("ueberschrift: text \"The Cellar Stairs\"", show);
+		Assert.Contains("meldetext: text \"Damp steps lead down", show);
+		AudioSource voice = Camera.main.GetComponent<AudioSource>();
+		Assert.Equal("info_01", voice.clip.name);
 		Program.Command("send Infofield InfoOK");
-		Program.Command("click 862 384");
-		Program.Command("click 862 384");
-		for (int i = 0; i < 12; i++) { Engine.Run(1); o.AppendLine("t " + hero.transform.position + " wp " + mind.atPlayerWaypoint + " " + Player_script.startWaypoint + " " + Player_script.targetWaypoint+ " " + Engine.loadedLevelName); }
-		Program.Command("click 862 384");
-		Engine.Run(12);
-		o.AppendLine("locked: " + Engine.loadedLevelName + " " + hero.transform.position + GameRun.Show());
+		Assert.DoesNotContain("ueberschrift", GameRun.Show());
+		// Through the door (round the wall) and back: the room's info point is gone, and the hero
+		// comes in at the spawn point for the room he left.
+		RunTo(7, 0, 10);
+		Assert.Equal("R_Room_002", Engine.loadedLevelName);
+		RunTo(-7, 0, 5);
+		Assert.Equal("R_Room_001", Engine.loadedLevelName);
+		Assert.True(Flat(hero.transform.position, 5, 0) < 0.05f);
+		Assert.DoesNotContain("Info_01", GameRun.Show());
+	}
+
+	[Fact]
+	public void ADoorBehindAWallIsReachedByWaypointsAndLoadsTheRoomItsDataNames()
+	{
+		GameObject hero = EnterQuest("FamilyCrypt");
+		RunTo(7, 0, 0.5f);
+		Assert.True(mind.atPlayerWaypoint);
+		Assert.NotNull(Player_script.startWaypoint);
+		Engine.Run(8);
+		Assert.Equal("F_Room_002", Engine.loadedLevelName);
+		Assert.True(Flat(hero.transform.position, -5, 0) < 0.05f);
+	}
+
+	[Fact]
+	public void ALockedDoorStaysShutWithoutItsKeyAndOpensWithIt()
+	{
+		GameObject hero = EnterQuest("Goblins");
+		RunTo(7, 0, 10);
+		RunTo(7, 0, 8);
+		Assert.Equal("G_Room_002", Engine.loadedLevelName);
+		Assert.Contains("LeaveDoor: button", GameRun.Show());
 		Program.Command("send Doorfield LeaveDoor");
-		Program.Command("click 512 534");
-		Engine.Run(10);
-		o.AppendLine("near key: " + hero.transform.position);
+		Assert.DoesNotContain("LeaveDoor", GameRun.Show());
+		// Out of reach the key stays; next to it a click takes it.
 		Program.Command("click 512 584");
-		Engine.Run(1);
-		o.AppendLine("key " + mind.keyForDoor[2,2]);
-		Program.Command("click 862 384");
-		Engine.Run(12);
-		o.AppendLine(GameRun.Show());
-		System.IO.File.WriteAllText("/tmp/scratch/log.txt", GameRun.Log.ToString() + "\n----\n" + o);
+		Assert.False(mind.keyForDoor[2, 2]);
+		RunTo(1, -3, 4);
+		Program.Command("click 512 584");
+		Assert.True(mind.keyForDoor[2, 2]);
+		RunTo(7, 0, 6);
+		Assert.Equal("G_Room_003", Engine.loadedLevelName);
+		Assert.True(Flat(hero.transform.position, -5, 0) < 0.05f);
 	}
 }
