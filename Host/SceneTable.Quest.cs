@@ -100,17 +100,18 @@ public static partial class SceneTable
 		return hero;
 	}
 
-	// The markers that follow the target circle and the hero, and the loot drop spots (ep).
+	// The combat markers (kept until mind.ALLDIE), the signs over the hero's head (his children) and
+	// the loot drop spots (ep, following the hero).
 	static void Markers(GameObject hero)
 	{
-		foreach (Type t in new[] { typeof(position_circle_script), typeof(position_cross_script), typeof(position_distance_attack_script),
-			typeof(position_magic_attack_script), typeof(position_melee_attack_script), typeof(position_monstercircle_script), typeof(combat_walk_target),
-			typeof(range_move_script), typeof(Overhead_Questionmark_script), typeof(Overhead_TrapDanger_script), typeof(P_Turnindicator_script),
-			typeof(P_LevelUpSign_script), typeof(Hittext_lookat) })
+		foreach (Type t in new[] { typeof(position_cross_script), typeof(position_distance_attack_script), typeof(position_magic_attack_script),
+			typeof(position_melee_attack_script), typeof(position_monstercircle_script), typeof(combat_walk_target), typeof(range_move_script), typeof(Hittext_lookat) })
 		{
 			GameObject marker = Object(t.Name, t, typeof(Renderer));
 			Fill(new List<GameObject> { marker }, marker.transform);
 		}
+		foreach (Type t in new[] { typeof(Overhead_Questionmark_script), typeof(Overhead_TrapDanger_script), typeof(P_Turnindicator_script), typeof(P_LevelUpSign_script) })
+			Part(hero, t.Name, 0, t, typeof(Renderer)).transform.localPosition = new Vector3(0, 1.2f, 0);
 		GameObject spots = Object("ep", typeof(ep));
 		ep e = spots.GetComponent<ep>();
 		e.mytarget = hero;
@@ -177,14 +178,15 @@ public static partial class SceneTable
 		Trigger("exit", 7, 0, typeof(gm));
 	}
 
-	// The room itself: the floor (16 by 12, its top at y = 0), Room_mind and the spawn points
-	// (from: the room the hero comes from, 0 from initialize).
+	// The room itself: the floor (16 by 12, its top at y = 0), Room_mind, the walk target's marker
+	// and the spawn points (from: the room the hero comes from, 0 from initialize).
 	public static void Room(params (int from, float x, float z)[] spawns)
 	{
 		GameObject floor = Object("floor", typeof(floor_script), typeof(BoxCollider));
 		floor.transform.position = new Vector3(0, -0.05f, 0);
 		floor.GetComponent<BoxCollider>().size = new Vector3(16, 0.1f, 12);
 		Object("Room_mind", typeof(Room_mind));
+		Object("targetcircle", typeof(position_circle_script), typeof(Renderer));
 		foreach (var s in spawns)
 			Object("PlayerSpawn" + s.from, typeof(Player_spawn_script)).transform.position = new Vector3(s.x, 0.45f, s.z);
 	}
