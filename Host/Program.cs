@@ -86,6 +86,11 @@ public static class Program
 				string state = Ez(c);
 				if (state != null && go.transform.position.x > -600) o.WriteLine("  " + go.name + ": " + state);
 			}
+			// World text (hit text) while it is not faded out.
+			TextMesh mesh = go.GetComponent<TextMesh>();
+			Renderer r = go.GetComponent<Renderer>();
+			if (mesh != null && !string.IsNullOrEmpty(mesh.text) && (r == null || r.enabled && r.material.color.a > 0))
+				o.WriteLine("  " + go.name + ": 3d text \"" + mesh.text + "\"");
 			if (Camera.main == null || go.GetComponent<Collider>() == null) continue;
 			Vector2 at = Camera.main.WorldToGuiPoint(go.transform.position);
 			if (Answers(go, "OnMouseDown"))

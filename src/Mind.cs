@@ -253,7 +253,7 @@ public class mind : UnityEngine.MonoBehaviour
     [NonSerialized]
     public static int playerRoom;
     [NonSerialized]
-    public static float playerMeleeRange;
+    public static float playerMeleeRange = 1;
     [NonSerialized]
     public static float playerDistRange;
     [NonSerialized]

@@ -93,7 +93,7 @@ namespace UnityEngine
 			var map = new Dictionary<object, object>();
 			GameObject clone = CloneTree(source, map, true);
 			foreach (var pair in map)
-				if (pair.Key is Component from && !(from is Transform)) CopyFields(from, (Component)pair.Value, map);
+				if (pair.Key is Component from && !(from is Transform)) { CopyFields(from, (Component)pair.Value, map); ((Component)pair.Value).Cloned(); }
 			return clone;
 		}
 

@@ -126,14 +126,14 @@ namespace UnityEngine
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject go in Engine.objects.ToArray())
-				if (!go.destroyed && go.name == name && go.activeInHierarchy) return go;
+				if (!go.destroyed && !go.isPrefab && go.name == name && go.activeInHierarchy) return go;
 			return null;
 		}
 
 		public static GameObject FindWithTag(string tag)
 		{
 			foreach (GameObject go in Engine.objects.ToArray())
-				if (!go.destroyed && go.tag == tag && go.activeInHierarchy) return go;
+				if (!go.destroyed && !go.isPrefab && go.tag == tag && go.activeInHierarchy) return go;
 			return null;
 		}
 
@@ -178,6 +178,9 @@ namespace UnityEngine
 
 		// Engine work done by built-in components each frame (animation, audio).
 		internal virtual void Tick(float dt) { }
+
+		// After Instantiate copied the fields: state a copy must not share with its original.
+		internal virtual void Cloned() { }
 	}
 
 	public class Behaviour : Component

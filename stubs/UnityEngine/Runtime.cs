@@ -156,6 +156,12 @@ namespace UnityEngine
 		public float length = 1f, time;
 		public int layer;
 		internal readonly List<KeyValuePair<float, string>> events = new List<KeyValuePair<float, string>>();
+		internal AnimationState Copy()
+		{
+			AnimationState c = new AnimationState { name = name, length = length, time = time, layer = layer };
+			c.events.AddRange(events);
+			return c;
+		}
 		public void AddMixingTransform(Transform mix) { }
 		public void RemoveMixingTransform(Transform mix) { }
 	}
@@ -164,6 +170,9 @@ namespace UnityEngine
 	public sealed class Animation : Behaviour, IEnumerable
 	{
 		public WrapMode wrapMode;
+		// For the scene table: the first clip plays when the object first ticks.
+		public bool playAutomatically;
+		bool ticked;
 		Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		AnimationState playing;
 		public string clip { get { return playing != null ? playing.name : null; } }
@@ -193,6 +202,8 @@ namespace UnityEngine
 
 		internal override void Tick(float dt)
 		{
+			if (!ticked && playAutomatically && playing == null) Play();
+			ticked = true;
 			if (playing == null || dt <= 0) return;
 			AnimationState s = playing;
 			float from = s.time;
@@ -203,6 +214,13 @@ namespace UnityEngine
 			if (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong) s.time -= s.length;
 			else if (wrapMode == WrapMode.ClampForever) s.time = s.length;
 			else playing = null;
+		}
+
+		// A clone plays its own copies of the clips.
+		internal override void Cloned()
+		{
+			states = states.ToDictionary(p => p.Key, p => p.Value.Copy());
+			if (playing != null) playing = states[playing.name];
 		}
 
 		public IEnumerator GetEnumerator() { return states.Values.ToList().GetEnumerator(); }

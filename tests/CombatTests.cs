@@ -1,0 +1,169 @@
+// Turn-based combat and level-up (J17, J19): a hero in R_Room_001 walks up to a rat, which starts
+// the fight; on his turns he targets it with a click and strikes with key 1, stepping closer first
+// (key 3 and a floor click) when it stands out of his reach.
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class CombatTests
+{
+	// The quest, with the dice seeded so that each fight goes the same way.
+	static GameObject Enter()
+	{
+		GameObject hero = QuestRoomTests.EnterQuest("Rat_Problem");
+		UnityEngine.Random.InitState(7);
+		return hero;
+	}
+
+	static Rat_script RatNamed(Func<Rat_script, bool> which)
+	{
+		return Engine.SceneObjects.Select(o => o.GetComponent<Rat_script>()).FirstOrDefault(r => r != null && which(r));
+	}
+
+	static void Press(Vector3 world, string command)
+	{
+		Vector2 at = Camera.main.WorldToGuiPoint(world);
+		Program.Command(command + " " + (int)at.x + " " + (int)at.y);
+	}
+
+	// Walks towards the rat until it sees the hero and the fight has begun, then waits for his turn.
+	static Rat_script Meet(float x, float z)
+	{
+		Press(new Vector3(x, 0, z), "click");
+		for (int i = 0; i < 60 && !mind.playerturn; i++) Engine.Run(0.5f);
+		Assert.True(mind.combatMode && mind.playerturn);
+		return RatNamed(r => r.iSeeYou);
+	}
+
+	// One action of the hero's: a step towards the rat while it is out of reach, else a strike.
+	static void Act(GameObject hero, Rat_script rat)
+	{
+		for (int i = 0; i < 60 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); i++) Engine.Run(0.5f);
+		if (rat == null) return;
+		Press(rat.transform.position, "click");
+		if (mind.tooFar)
+		{
+			Program.Command("key 3");
+			Vector3 step = rat.transform.position + (hero.transform.position - rat.transform.position).normalized * 0.5f;
+			Press(step, "move");
+			Engine.Run(1.5f);
+			Press(step, "click");
+			Engine.Run(3);
+			return;
+		}
+		Program.Command("key 1");
+		Engine.Run(2);
+	}
+
+	[Fact]
+	public void AMeleeHitTakesTheRollsDamageOffTheRatAndShowsItAsHitText()
+	{
+		GameObject hero = Enter();
+		Rat_script rat = Meet(0, -4);
+		Assert.Contains("hero_icon(Clone): button \"Hero\"", GameRun.Show());
+		Assert.Contains("rat_icon(Clone): button \"Rat\"", GameRun.Show());
+		for (int i = 0; i < 30; i++)
+		{
+			for (int k = 0; k < 60 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); k++) Engine.Run(0.5f);
+			if (!mind.tooFar || i == 0) Press(rat.transform.position, "click");
+			if (mind.tooFar) { Act(hero, rat); continue; }
+			int before = rat.HP;
+			Program.Command("key 1");
+			for (int k = 0; k < 100 && mind.hero_animations == 1; k++) Engine.Frame();
+			for (int k = 0; k < 100 && !mind.hitTextshow; k++) Engine.Frame();
+			Engine.Frame();
+			string text = mind.hitText;
+			if (!text.StartsWith("-")) { Engine.Run(2); continue; }
+			Assert.Equal(before - int.Parse(text.Substring(1)), rat.HP);
+			Assert.Contains("hittext: 3d text \"" + text + "\"", GameRun.Show());
+			Assert.Contains("You hit the Monster for", mind.infoTextLabel);
+			Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+			return;
+		}
+		Assert.Fail("no hit landed");
+	}
+
+	[Fact]
+	public void ARatsStrikeTakesHitPointsOffTheHero()
+	{
+		GameObject hero = Enter();
+		Rat_script rat = Meet(0, -4);
+		// The hero passes his turns (key 5) and the rat strikes until one of its blows gets through.
+		for (int i = 0; i < 40; i++)
+		{
+			int lost = mind.playerHitpointsSubstraktor;
+			Program.Command("key 5");
+			for (int k = 0; k < 400 && !mind.hitTextshow; k++) Engine.Frame();
+			if (mind.monsterturn && mind.hitText.StartsWith("-"))
+			{
+				Assert.Equal(lost + int.Parse(mind.hitText.Substring(1)), mind.playerHitpointsSubstraktor);
+				Assert.Contains("The monster hit you for", mind.infoTextLabel);
+				Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+				return;
+			}
+			Engine.Run(1);
+		}
+		Assert.Fail("no strike got through");
+	}
+
+	[Fact]
+	public void KillingTheLastRatGivesItsExperienceAndCoinAndEndsTheFight()
+	{
+		GameObject hero = Enter();
+		Rat_script rat = Meet(0, -4);
+		int xp = mind.playerExperiencePoints, copper = mind.playerCopper, exp = rat.EXPVAL, coin = rat.Copper;
+		for (int i = 0; i < 40 && rat != null; i++) Act(hero, rat);
+		Assert.True(rat == null);
+		Assert.Equal(xp + exp, mind.playerExperiencePoints);
+		Assert.Equal(copper + coin, mind.playerCopper);
+		Assert.Equal(1, PlayerPrefs.GetInt("1 monster1"));
+		Assert.Equal(1, PlayerPrefs.GetInt("1 swordkills"));
+		Engine.Run(5);
+		Assert.False(mind.combatMode || mind.playerturn || mind.monsterturn);
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+	}
+
+	[Fact]
+	public void TheRatQueensDeathCompletesTheQuest()
+	{
+		GameObject hero = Enter();
+		// As through the door from room 2 (the hero stands clear of room 3's door when it loads).
+		mind.oldRoom = 2;
+		hero.transform.position = new Vector3(-4, 0.45f, 0);
+		Application.LoadLevel("R_Room_003");
+		Engine.Run(2);
+		Rat_script queen = RatNamed(r => r.ratType == 3);
+		Assert.Equal("Rat Queen", queen.Description);
+		Assert.False(mind.levelDone);
+		queen.HP = 1;
+		for (int i = 0; i < 40 && queen != null && !mind.combatMode; i++) { Press(queen.transform.position + new Vector3(-1.5f, 0, 0), "click"); Engine.Run(1); }
+		for (int i = 0; i < 60 && queen != null; i++) Act(hero, queen);
+		Assert.True(queen == null, "queen alive, combat " + mind.combatMode + " hp " + (mind.playerHitpoints - mind.playerHitpointsSubstraktor));
+		Assert.True(mind.levelDone && mind.masterIsDead);
+		Assert.False(Room_mind.room_monster[2, 0]);
+	}
+
+	[Fact]
+	public void EnoughExperienceRaisesTheLevelAndTheBookSpendsTheStatPoints()
+	{
+		GameObject hero = Enter();
+		mind.playerExperiencePoints = 295;
+		Rat_script rat = Meet(0, -4);
+		for (int i = 0; i < 40 && rat != null; i++) Act(hero, rat);
+		Engine.Run(5);
+		Assert.Equal(2, mind.playerLevel);
+		Assert.Equal(5, mind.levelupStatspoints);
+		int str = mind.playerStrenght;
+		Program.Command("key i");
+		Engine.Run(2);
+		Assert.Contains("Please Distribute 5 Stats Points", GameRun.Show());
+		GUI.Drawn plus = GUI.lastFrame.Where(d => d.kind == "button").OrderBy(d => Math.Abs(d.rect.y - GUI.lastFrame.First(l => l.text == "Strength :").rect.y)).ThenByDescending(d => d.rect.x).First();
+		for (int i = 0; i < 6; i++) Program.Command($"click {(int)(plus.rect.x + 4)} {(int)(plus.rect.y + 4)}");
+		GUI.Drawn next = GUI.lastFrame.Where(d => d.kind == "button").OrderByDescending(d => d.rect.width).First();
+		Program.Command($"click {(int)(next.rect.x + 10)} {(int)(next.rect.y + 10)}");
+		Engine.Run(0.5f);
+		Assert.Equal(str + 5, mind.playerStrenght);
+		Assert.Contains("Please distribute 4 Skill Points", GameRun.Show());
+	}
+}
