@@ -10,8 +10,9 @@ using UnityEngine;
 
 public static partial class SceneTable
 {
-	// A monster kind: its script and animation script, the material changer's object, and the clips
-	// its animation script plays: idle, combat idle, walk, attack, die, hit.
+	// A monster kind: its script, animation script and spawner, the spawner's type field, the clips
+	// its animation script plays (idle, combat idle, walk, attack, die, hit) and the names on its
+	// initiative icons (icon1, icon2 ..., as its script picks them by type).
 	class Kind
 	{
 		public string name;
@@ -26,21 +27,21 @@ public static partial class SceneTable
 		K("rat", typeof(Rat_script), typeof(rat_animations), typeof(Rat_instantiate), "RatType",
 			new[] { "idle_w_sound", "combat_idle_w_sound", "walk_w_sound", "attack_fast_w_sound", "die_w_sound", "hit_w_sound" }, "Rat", "Insane Rat", "Rat Queen", "Zombie Rat"),
 		K("spider", typeof(Spider_script), typeof(spider_animations), typeof(Spider_instantiate), "SpiderType",
-			new[] { "widow_idle", "widow_idle", "widow_walk", "widow_attack_fast", "widow_die", "widow_hit" }, "Spider"),
+			new[] { "widow_idle", "widow_idle", "widow_walk", "widow_attack_fast", "widow_die", "widow_hit" }, "Spider", "Poison Spider", "Spider Queen", "Zombie Spider"),
 		K("scorpion", typeof(Scorpion_script), typeof(scorpion_animations), typeof(Scorpion_instantiate), "ScorpionType",
-			new[] { "scorpion_idle", "scorpion_idle", "scorpion_walk", "scorpion_attack", "scorpion_die", "scorpion_hit" }, "Scorpion", "Scorpion Queen", "Zombie Scorpion"),
+			new[] { "scorpion_idle", "scorpion_idle", "scorpion_walk", "scorpion_attack", "scorpion_die", "scorpion_hit" }, "Scorpion", "Desert Scorpion"),
 		K("mummy", typeof(Mummy_script), typeof(mummy_animations), typeof(Mummy_instantiate), "MummyType",
-			new[] { "mummy_idle", "mummy_combat_idle", "mummy_walk", "mummy_attack", "mummy_die", "mummy_hit" }, "Mummy", "Mummy King", "Zombie Mummy"),
+			new[] { "mummy_idle", "mummy_combat_idle", "mummy_walk", "mummy_attack", "mummy_die", "mummy_hit" }, "Mummy", "Dusty Mummy", "Mummy King"),
 		K("goblin", typeof(Goblin_script), typeof(goblin_animations), typeof(Goblin_instantiate), "goblinType",
-			new[] { "goblin_idle", "goblin_combat_idle", "goblin_walk", "goblin_attack_fast", "goblin_die", "goblin_hit" }, "Goblin", "Goblin King"),
+			new[] { "goblin_idle", "goblin_combat_idle", "goblin_walk", "goblin_attack_fast", "goblin_die", "goblin_hit" }, "Goblin", "Zombie Goblin"),
 		K("grunt", typeof(Grunt_script), typeof(grunt_animations), typeof(Grunt_instantiate), "gruntType",
-			new[] { "grunt_idle", "grunt_idle", "grunt_walk", "grunt_attack", "grunt_die", "grunt_block" }, "Grunt", "Grunt King"),
+			new[] { "grunt_idle", "grunt_idle", "grunt_walk", "grunt_attack", "grunt_die", "grunt_block" }, "Grunt King", "Grunt"),
 		K("zombie", typeof(Zombie_script), typeof(zombie_animations), typeof(Zombie_instantiate), "ZombieType",
-			new[] { "zombie_idle", "zombie_combat_idle", "zombie_walk_fast", "zombie_attack_fast", "zombie_die", "zombie_hit" }, "Zombie", "Zombie King", "Zombie"),
+			new[] { "zombie_idle", "zombie_combat_idle", "zombie_walk_fast", "zombie_attack_fast", "zombie_die", "zombie_hit" }, "Zombie", "Dusty Zombie", "Zombie Zombie"),
 		K("grub", typeof(Grub_script), typeof(grub_animations), typeof(Grub_instantiate), "grubType",
 			new[] { "grub_idle", "grub_idle", "grub_walk", "grub_attack_fast", "grub_die", "grub_hit" }, "Grub"),
 		K("spitter", typeof(Spitter_script), typeof(spitter_animations), typeof(Spitter_instantiate), "SpitterType",
-			new[] { "spitter_idle", "spitter_idle", "spitter_walk", "spitter_attack", "spitter_die", "spitter_hit" }, "Spitter", "Spitter King"),
+			new[] { "spitter_idle", "spitter_idle", "spitter_walk", "spitter_attack", "spitter_die", "spitter_hit" }, "Spitter", "Angry Spitter"),
 	};
 
 	static Kind K(string name, Type script, Type anims, Type spawner, string typeField, string[] clips, params string[] icons)
