@@ -1097,24 +1097,23 @@ public class MAPGUI : MonoBehaviour
                         tttext = tttext + "Requires: Level " + mind.weapon_NeededLevel[itemNumber] + "\n";
                         ttHeight += 30;
                     }
-                    // These tests read a property named itemNumber on `mind` through the runtime,
-                    // not the local itemNumber field.
-                    if(RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(mind), "itemNumber"), 1200))
+                    // The first spell of each element names the damage its series inflicts.
+                    if(RuntimeServices.EqualityOperator(itemNumber, 1200))
                     {
                         tttext = tttext + "This Elemental can inflict STR damage!" + "\n";
                         ttHeight += 30;
                     }
-                    if(RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(mind), "itemNumber"), 1205))
+                    if(RuntimeServices.EqualityOperator(itemNumber, 1205))
                     {
                         tttext = tttext + "This Elemental can inflict AP damage!" + "\n";
                         ttHeight += 30;
                     }
-                    if(RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(mind), "itemNumber"), 1210))
+                    if(RuntimeServices.EqualityOperator(itemNumber, 1210))
                     {
                         tttext = tttext + "This Elemental can inflict AGI damage!" + "\n";
                         ttHeight += 30;
                     }
-                    if(RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(typeof(mind), "itemNumber"), 1215))
+                    if(RuntimeServices.EqualityOperator(itemNumber, 1215))
                     {
                         tttext = tttext + "This Elemental can inflict DEX damage!" + "\n";
                         ttHeight += 30;
