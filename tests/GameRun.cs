@@ -1,6 +1,9 @@
 // Starts the program as Host does, on a fresh PlayerPrefs file and fresh game state, for one test.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -17,9 +20,22 @@ public static class GameRun
 		Engine.Out = Log;
 		PlayerPrefs.path = prefs ?? Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".prefs");
 		PlayerPrefs.Reload();
-		typeof(mind).TypeInitializer.Invoke(null, null);
-		typeof(Room_mind).TypeInitializer?.Invoke(null, null);
+		ResetStatics();
 	}
+
+	// A type initializer runs once per process (invoking it again does nothing), so the first call
+	// keeps mind's and Room_mind's starting values and every call puts copies of them back.
+	static Dictionary<FieldInfo, object> initial;
+
+	static void ResetStatics()
+	{
+		if (initial == null)
+			initial = new[] { typeof(mind), typeof(Room_mind) }.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => Copy(f.GetValue(null)));
+		foreach (var p in initial) p.Key.SetValue(null, Copy(p.Value));
+	}
+
+	static object Copy(object v) { return v is Array a ? a.Clone() : v; }
 
 	public static void Start(string prefs = null)
 	{
