@@ -7,17 +7,18 @@ using Xunit;
 // The world map (J8) and its shop (J9), reached by a new hero from the main menu through initialize.
 public class MapTests
 {
-	// A new sword hero in slot 1 (bow and crossbow both offered); keys set by `before` are written
-	// after the hero is saved and before the Map is built.
+	// A new sword hero in slot 1 made in the main menu (no bow or crossbow skill, so both are
+	// offered); `before` runs after the hero is saved and before the Map is built.
 	static void ToMap(string name = "Hero", Action before = null)
 	{
 		GameRun.Start();
 		Engine.Run(10);
 		Program.Command("send MainMenu Slot1Clicked");
-		mind.playerName = name;
-		mind.playerBluntMasterSkill = mind.playerAxeMasterSkill = -1;
-		mind.playerBowExpertSkill = mind.playerCrossbowExpertSkill = -1;
-		Program.Command("send MainMenu NewPlayerStart");
+		Program.Command("type " + name);
+		Program.Command("send MainMenu MakeValues");
+		Engine.Run(1);
+		foreach (string h in new[] { "Check1", "Check3", "Check4", "Check7", "Check11", "Summary", "NewPlayerStart" })
+			Program.Command("send MainMenu " + h);
 		before?.Invoke();
 		Engine.Run(4);
 		Assert.Equal("Map", Engine.loadedLevelName);
