@@ -96,7 +96,7 @@ public class MapTests
 	[Fact]
 	public void LastQuestMarkerAndCongratulationsAfterTheFourthQuest()
 	{
-		ToMap(before: () => { PlayerPrefs.SetInt("1 Quest4", 1); mind.playerLastQuest = "Goblins"; });
+		ToMap(before: () => { PlayerPrefs.SetInt("1 Quest4", 1); PlayerPrefs.SetString("1 LastQuest", "Goblins"); mind.playerLastQuest = "Goblins"; });
 		Vector3 marker = GameObject.Find("MAP_Here_Sign").transform.position;
 		Assert.Equal(-2.51f, marker.x, 3);
 		Assert.Equal(0.609f, marker.z, 3);
