@@ -156,7 +156,12 @@ public class MapTests
 	[Fact]
 	public void ShopSellsCarriedLootOnEntryAndASoldSlotGivesItsPriceBack()
 	{
-		ToMap(before: () => { mind.loot_weight = 2; mind.loot_silver = 3; mind.loot_copper = 40; });
+		// Loot carried home, as a quest's end leaves it in mind and saves it.
+		ToMap(before: () =>
+		{
+			mind.loot_weight = 2; mind.loot_silver = 3; mind.loot_copper = 40;
+			PlayerPrefs.SetFloat("1 LootWeight", 2); PlayerPrefs.SetInt("1 LootSilver", 3); PlayerPrefs.SetInt("1 LootCopper", 40);
+		});
 		OpenShop();
 		Assert.Contains(GUI.lastFrame, d => d.text == "You Have Sold All Your Loot!");
 		Assert.Equal(340, Money());
