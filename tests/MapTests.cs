@@ -69,7 +69,7 @@ public class MapTests
 		Engine.Run(2);
 		string log = GameRun.Log.ToString();
 		Assert.True(log.LastIndexOf("== scene initialize") > log.IndexOf("== scene Map"));
-		Assert.Contains("R_Room_001", log.Substring(log.LastIndexOf("== scene initialize")));
+		Assert.Contains("== scene R_Room_001", log.Substring(log.LastIndexOf("== scene initialize")));
 		Assert.Equal("Rat_Problem", mind.playerActiveQuest);
 		Assert.Equal("Rat_Problem", PlayerPrefs.GetString("1 ActiveQuest"));
 		Assert.DoesNotContain("Exception", log);
@@ -90,7 +90,7 @@ public class MapTests
 		Click(Clickable("Family").Value);
 		Engine.Run(2);
 		Assert.Equal("FamilyCrypt", mind.playerActiveQuest);
-		Assert.Contains("F_Room_001", GameRun.Log.ToString());
+		Assert.Equal("F_Room_001", Engine.loadedLevelName);
 	}
 
 	[Fact]
