@@ -50,7 +50,8 @@ public static class Program
 				Type(rest);
 				break;
 			case "send":
-				string[] s = rest.Split(' ');
+				// The message is the last word: object names may hold spaces ("camera prefab").
+				string[] s = { rest.Substring(0, Math.Max(0, rest.LastIndexOf(' '))), rest.Substring(rest.LastIndexOf(' ') + 1) };
 				GameObject target = GameObject.Find(s[0]);
 				if (target == null) Console.WriteLine("no object " + s[0]);
 				else target.SendMessage(s[1]);
@@ -77,7 +78,8 @@ public static class Program
 	public static void Show(TextWriter o)
 	{
 		o.WriteLine("scene " + Engine.loadedLevelName);
-		foreach (GUI.Drawn d in GUI.lastFrame) o.WriteLine("  " + d);
+		// One line a control: a text's line breaks (a tooltip's) show as " / ".
+		foreach (GUI.Drawn d in GUI.lastFrame) o.WriteLine("  " + d.ToString().Replace("\n", " / "));
 		foreach (GameObject go in Engine.SceneObjects.Where(g => g.activeInHierarchy))
 		{
 			// EZ GUI panels are hidden by parking them at x = -600.

@@ -37,10 +37,12 @@ public static partial class SceneTable
 	// the IMGUI scripts on it, each EZ GUI panel a child (shown at x = 0, parked at x = -600).
 	// Load_and_Save sits on the camera itself: Inventory_GUI_script and IngameGUI_script look for it
 	// in the camera's children (which includes the camera), DieWindow_script sends SaveHero to it.
+	// The book updates first: it starts the hero's item load, which IngameGUI_script waits for
+	// before it drops the last quest's keys and mushrooms.
 	public static GameObject CameraPrefab()
 	{
-		GameObject cam = Object("camera prefab", typeof(Camera), typeof(ScreenFader), typeof(dont_destroy), typeof(IngameGUI_script),
-			typeof(Inventory_GUI_script), typeof(Load_and_Save), typeof(PauseMenu), typeof(achievements));
+		GameObject cam = Object("camera prefab", typeof(Camera), typeof(ScreenFader), typeof(dont_destroy), typeof(Inventory_GUI_script),
+			typeof(IngameGUI_script), typeof(Load_and_Save), typeof(PauseMenu), typeof(achievements));
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(0, 10, 0);
 		cam.GetComponent<dont_destroy>().iAMGUI = true;
@@ -56,6 +58,7 @@ public static partial class SceneTable
 		Panel(cam, "Doorfield", typeof(Doorfield_script), "LeaveDoor");
 		Panel(cam, "ExitField", typeof(ExitField_script), "leave");
 		Panel(cam, "DieWindow", typeof(DieWindow_script), "OKButton");
+		Book(cam);
 		Fill(new List<GameObject> { cam }, cam.transform);
 		return cam;
 	}

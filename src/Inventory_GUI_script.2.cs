@@ -830,8 +830,8 @@ public partial class Inventory_GUI_script : MonoBehaviour
             // The same index means a different table depending on the half of the screen. On the
             // right half it reads the spell slots (MButtonItemNumber, indices 1 to 10). On the
             // left half it reads the inventory and equipment slots (IButtonItemNumber1, indices 0
-            // to 27).
-            if ((double) current.mousePosition.x > (double) (Screen.width / 2))
+            // to 27). The mouse is in the scaled units of GUI.matrix, so the half is scaledWidth's.
+            if ((double) current.mousePosition.x > (double) (scaledWidth / 2))
             {
                 // 9997 marks an empty spell slot. The itemNumber check further down stops any box
                 // from being drawn for it.
