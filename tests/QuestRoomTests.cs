@@ -1,4 +1,5 @@
 // Quest rooms (J10-J13): entering a quest, walking by floor clicks, doors and keys, info points.
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -23,6 +24,15 @@ public class QuestRoomTests
 		Application.LoadLevel("initialize");
 		Engine.Run(3);
 		return GameObject.Find("warrior_prefab");
+	}
+
+	// The quest's monsters stay away (dead, their respawn far off), so that walks are not fights.
+	public static void NoMonsters()
+	{
+		for (int r = 0; r < 21; r++)
+			for (int m = 0; m < 21; m++) { Room_mind.room_monster[r, m] = false; Room_mind.room_monster_respawn[r, m] = float.MaxValue; }
+		foreach (GameObject go in Engine.SceneObjects.Where(o => o.GetComponents<MonoBehaviour>().Any(c => c.GetType().GetMethod("CombatDie") != null)))
+			Object.Destroy(go);
 	}
 
 	// A double click (run) on the floor at a world point, then time to get there.
@@ -75,6 +85,7 @@ public class QuestRoomTests
 	public void AnInfoPointShowsItsTextAndPlaysItsClipOnce()
 	{
 		GameObject hero = EnterQuest("Rat_Problem");
+		NoMonsters();
 		RunTo(-5, 4, 3);
 		string show = GameRun.Show();
 		Assert.Contains("ueberschrift: text \"The Cellar Stairs\"", show);
@@ -97,6 +108,7 @@ public class QuestRoomTests
 	public void ADoorBehindAWallIsReachedByWaypointsAndLoadsTheRoomItsDataNames()
 	{
 		GameObject hero = EnterQuest("FamilyCrypt");
+		NoMonsters();
 		RunTo(7, 0, 0.5f);
 		Assert.True(mind.atPlayerWaypoint);
 		Assert.NotNull(Player_script.startWaypoint);
@@ -109,6 +121,7 @@ public class QuestRoomTests
 	public void ALockedDoorStaysShutWithoutItsKeyAndOpensWithIt()
 	{
 		GameObject hero = EnterQuest("Goblins");
+		NoMonsters();
 		RunTo(7, 0, 10);
 		RunTo(7, 0, 8);
 		Assert.Equal("G_Room_002", Engine.loadedLevelName);
