@@ -86,9 +86,10 @@ public static class Program
 				string state = Ez(c);
 				if (state != null && go.transform.position.x > -600) o.WriteLine("  " + go.name + ": " + state);
 			}
-			if (Camera.main == null || go.GetComponent<Collider>() == null) continue;
+			// Hidden objects (renderer off) are not listed; clicks pass through layer 2 (Ignore Raycast).
+			if (Camera.main == null || go.GetComponent<Collider>() == null || go.GetComponent<Renderer>()?.enabled == false) continue;
 			Vector2 at = Camera.main.WorldToGuiPoint(go.transform.position);
-			if (Answers(go, "OnMouseDown"))
+			if (Answers(go, "OnMouseDown") && go.layer != 2)
 				o.WriteLine(string.Format(CultureInfo.InvariantCulture, "  clickable {0} at {1:0} {2:0}", go.name, at.x, at.y));
 			else if (go.GetComponent<Collider>().isTrigger && Answers(go, "OnTriggerEnter"))
 				o.WriteLine(string.Format(CultureInfo.InvariantCulture, "  trigger {0} at {1:0} {2:0}", go.name, at.x, at.y));

@@ -25,7 +25,7 @@ public static partial class SceneTable
 			Engine.Scenes[prefix + "_Room_002"] += () =>
 			{
 				LootSpot(2, 1, -5, -4);
-				Trap(2, 1, -3, 4, "rocks");
+				Trap(2, 1, -2, -4, "rocks");
 			};
 			Engine.Scenes[prefix + "_Room_003"] += () =>
 			{
@@ -82,7 +82,7 @@ public static partial class SceneTable
 	}
 
 	// Spikes rise 0.2 out of the floor; ivy rises 0.5 from below it.
-	public static Transform SpikesPrefab(Transform under) { return TrapPart("trap_spikes", typeof(trap_spikes_master_script), 0.5f, under); }
+	public static Transform SpikesPrefab(Transform under) { return TrapPart("trap_spikes", typeof(trap_spikes_master_script), 1, under); }
 	public static Transform IvyPrefab(Transform under) { return TrapPart("trap_ivy", typeof(trap_ivy_master_script), 1.2f, under); }
 
 	// A bolt, spawned 10 to one side, flies 20 across the trap (iTween).
