@@ -13,12 +13,12 @@ public static partial class SceneTable
 		Engine.Scenes["initialize"] += () => { DropSpots(); SearchClips(GameObject.Find("warrior_prefab")); };
 		foreach (string prefix in new[] { "R", "F", "G", "M" })
 		{
-			// Room 1: a loot spot, a trap of spikes to find and disarm, a trap of bolts to walk onto,
+			// Room 1: a loot spot, an easier trap of spikes to find and disarm, a trap of bolts to walk onto,
 			// and a chest with a purse. Rooms 2 and 3: a loot spot and a trap of rocks or ivy.
 			Engine.Scenes[prefix + "_Room_001"] += () =>
 			{
 				LootSpot(1, 1, -6, -3);
-				Trap(1, 1, -3, -5, "spikes");
+				Trap(1, 1, -3, -5, "spikes", 10, 10);
 				Trap(1, 2, 4, -5, "bolts");
 				Chest(1, 1, 5, 4, 10, 1300);
 			};
@@ -46,8 +46,8 @@ public static partial class SceneTable
 	}
 
 	// A hidden trap: a small plate on the floor (stepping within 0.7 of its middle sets it off) with
-	// the prefabs of the kind it fires.
-	public static GameObject Trap(int room, int trap, float x, float z, string kind)
+	// the prefabs of the kind it fires, and the rolls that find and disarm it.
+	public static GameObject Trap(int room, int trap, float x, float z, string kind, int find = 15, int disable = 15)
 	{
 		GameObject go = Object("trap_" + trap.ToString("00"), typeof(trap_script), typeof(Renderer), typeof(BoxCollider));
 		go.transform.position = new Vector3(x, 0.1f, z);
@@ -58,6 +58,8 @@ public static partial class SceneTable
 		trap_script t = go.GetComponent<trap_script>();
 		t.roomNumber = room;
 		t.trapNumber = trap;
+		t.trapFindValue = find;
+		t.trapDisableValue = disable;
 		t.rocks = kind == "rocks";
 		t.spikes = kind == "spikes";
 		t.bolts = kind == "bolts";

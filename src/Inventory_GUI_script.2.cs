@@ -322,7 +322,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
             GUI.Label(new Rect(855f, 308f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, this.copper.ToString()));
             GUI.Label(new Rect(665f, 248f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, mind.loot_gold));
             GUI.Label(new Rect(665f, 278f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, mind.loot_silver));
-            GUI.Label(new Rect(665f, 308f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, mind.loot_gold));
+            GUI.Label(new Rect(665f, 308f, 100f, 30f), RuntimeServices.op_Addition(string.Empty, mind.loot_copper));
             // The displayed stats are base value plus equipment bonus (the add* fields).
             GUI.Label(new Rect(195f, 254f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerStrenght + mind.addSTR));
             GUI.Label(new Rect(195f, 284f, 70f, 30f), RuntimeServices.op_Addition(string.Empty, mind.playerDexterity + mind.addDEX));
