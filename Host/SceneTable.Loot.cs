@@ -124,8 +124,14 @@ public static partial class SceneTable
 			["SpecialLootSack"] = SpecialLootSack(ep.transform),
 			["key_prefab"] = KeyPrefab(ep.transform),
 		};
-		foreach (var (field, script, type) in GroundItems)
-			prefabs[field] = GroundItem(field, script, type, ep.transform);
+		// The ground items by prefab name (sword_prefab, sword2_prefab, ...), of the book's item
+		// families: the item number that the data gives that prefab (club2 and staff2 name none).
+		foreach (var (family, script, items) in ItemPrefabs)
+			for (int n = 1; n <= 2; n++)
+			{
+				string field = family + (n == 1 ? "" : "2") + "_prefab";
+				prefabs[field] = GroundItem(field, script, items[Math.Min(n, items.Length) - 1], ep.transform);
+			}
 		Vector3[] at = { new Vector3(1.2f, 0, 0), new Vector3(-1.2f, 0, 0), new Vector3(0, 0, 1.2f), new Vector3(0, 0, -1.2f) };
 		for (int n = 1; n <= 4; n++)
 		{
@@ -139,23 +145,6 @@ public static partial class SceneTable
 			foreach (var p in prefabs) script.GetType().GetField(p.Key).SetValue(script, p.Value);
 		}
 	}
-
-	// The ground items the drop spots spawn by prefab name: the field, the pick-up script and the item
-	// number it stands for (the item whose data names that prefab).
-	static readonly (string field, Type script, int type)[] GroundItems =
-	{
-		("sword_prefab", typeof(sword_script), 400), ("sword2_prefab", typeof(sword_script), 408),
-		("mace_prefab", typeof(sword_script), 401), ("mace2_prefab", typeof(sword_script), 412),
-		("axe_prefab", typeof(sword_script), 403), ("axe2_prefab", typeof(sword_script), 404),
-		("club_prefab", typeof(sword_script), 402), ("club2_prefab", typeof(sword_script), 402),
-		("shield_prefab", typeof(shield_script), 500), ("shield2_prefab", typeof(shield_script), 501),
-		("xbow_prefab", typeof(xbow_script), 600), ("xbow2_prefab", typeof(xbow_script), 601),
-		("bow_prefab", typeof(bow_script), 700), ("bow2_prefab", typeof(bow_script), 701),
-		("staff_prefab", typeof(staff_script), 800), ("staff2_prefab", typeof(staff_script), 800),
-		("hammer_prefab", typeof(hammer_script), 900), ("hammer2_prefab", typeof(hammer_script), 901),
-		("helmet_prefab", typeof(helmet_script), 1100), ("helmet2_prefab", typeof(helmet_script), 1101),
-		("armor_prefab", typeof(armor_script), 1000), ("armor2_prefab", typeof(armor_script), 1001),
-	};
 
 	// A sack of loot (items below 399): takes mind.item_number when it appears, a click within reach
 	// puts it into the inventory.
