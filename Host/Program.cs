@@ -93,9 +93,10 @@ public static class Program
 			Renderer r = go.GetComponent<Renderer>();
 			if (mesh != null && !string.IsNullOrEmpty(mesh.text) && (r == null || r.enabled && r.material.color.a > 0))
 				o.WriteLine("  " + go.name + ": 3d text \"" + mesh.text + "\"");
-			if (Camera.main == null || go.GetComponent<Collider>() == null) continue;
+			// Hidden objects (renderer off) are not listed; clicks pass through layer 2 (Ignore Raycast).
+			if (Camera.main == null || go.GetComponent<Collider>() == null || r?.enabled == false) continue;
 			Vector2 at = Camera.main.WorldToGuiPoint(go.transform.position);
-			if (Answers(go, "OnMouseDown"))
+			if (Answers(go, "OnMouseDown") && go.layer != 2)
 				o.WriteLine(string.Format(CultureInfo.InvariantCulture, "  clickable {0} at {1:0} {2:0}", go.name, at.x, at.y));
 			else if (go.GetComponent<Collider>().isTrigger && Answers(go, "OnTriggerEnter"))
 				o.WriteLine(string.Format(CultureInfo.InvariantCulture, "  trigger {0} at {1:0} {2:0}", go.name, at.x, at.y));

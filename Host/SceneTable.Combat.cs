@@ -128,6 +128,8 @@ public static partial class SceneTable
 		for (int i = 0; i < kind.icons.Length; i++)
 			Set(m, kind.script, "icon" + (i + 1), Icon(kind.name + "_icon", kind.icons[i]));
 		Set(m, kind.script, "ThePoint", Prefab("monsterwaypoint", typeof(monsterwaypoint_script)));
+		// A boss drops its special item (the spawner's bossMonsterLoot) in a special loot sack.
+		Set(m, kind.script, "LootSack", SpecialLootSack(null));
 		Fill(new List<GameObject> { m }, m.transform);
 		return Engine.Prefab(m).transform;
 	}

@@ -24,6 +24,7 @@ public static partial class SceneTable
 		QuestScenes();
 		MapScenes();
 		CombatScenes();
+		LootScenes();
 		Engine.SceneBuilt = Fill;
 		Engine.LoadLevel(FirstScene);
 		Engine.Frame();
