@@ -35,11 +35,11 @@ public static partial class SceneTable
 
 	// The main camera of the quest, a top-down view over the rooms, with the in-quest screens:
 	// the IMGUI scripts on it, each EZ GUI panel a child (shown at x = 0, parked at x = -600).
-	// Load_and_Save sits on the camera itself: Inventory_GUI_script and IngameGUI_script look for it
-	// in the camera's children (which includes the camera), DieWindow_script sends SaveHero to it.
+	// Load_and_Save sits on the camera itself: Inventory_GUI_script looks for it in the camera's
+	// children (which includes the camera), DieWindow_script sends SaveHero to it.
 	public static GameObject CameraPrefab()
 	{
-		GameObject cam = Object("camera prefab", typeof(Camera), typeof(ScreenFader), typeof(dont_destroy), typeof(IngameGUI_script),
+		GameObject cam = Object("camera prefab", typeof(Camera), typeof(ScreenFader), typeof(dont_destroy),
 			typeof(Inventory_GUI_script), typeof(Load_and_Save), typeof(PauseMenu), typeof(achievements));
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(0, 10, 0);
@@ -52,9 +52,9 @@ public static partial class SceneTable
 		Part(cam, "actionText", 0, typeof(actionText_script));
 		Part(cam, "criticalHitText", 0, typeof(Critical_Hit_Text_script));
 		Panel(cam, "Infofield", typeof(Infofield_script), "InfoOK");
-		Panel(cam, "Infofield_questsolved", typeof(Infofield_qustesolved_script), "OK");
+		Panel(cam, "Infofield_questsolved", typeof(Infofield_qustesolved_script), "LevelDoneOK");
 		Panel(cam, "Doorfield", typeof(Doorfield_script), "LeaveDoor");
-		Panel(cam, "ExitField", typeof(ExitField_script), "leave");
+		Panel(cam, "ExitField", typeof(ExitField_script), "LeaveExit");
 		Panel(cam, "DieWindow", typeof(DieWindow_script), "OKButton");
 		Fill(new List<GameObject> { cam }, cam.transform);
 		return cam;

@@ -79,7 +79,7 @@ public class QuestRoomTests
 		string show = GameRun.Show();
 		Assert.Contains("ueberschrift: text \"The Cellar Stairs\"", show);
 		Assert.Contains("meldetext: text \"Damp steps lead down", show);
-		AudioSource voice = Camera.main.GetComponent<AudioSource>();
+		AudioSource voice = GameObject.Find("IngameGUI").GetComponent<AudioSource>();
 		Assert.Equal("info_01", voice.clip.name);
 		Program.Command("send Infofield InfoOK");
 		Assert.DoesNotContain("ueberschrift", GameRun.Show());

@@ -1,0 +1,166 @@
+// The end of a quest (J20, J21): completion and its text, the way back to the map, death and respawn.
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class QuestEndTests
+{
+	static void Click(float x, float z)
+	{
+		Vector2 at = Camera.main.WorldToGuiPoint(new Vector3(x, 0, z));
+		Program.Command("click " + (int)at.x + " " + (int)at.y);
+	}
+
+	// A double click (run) on the floor, then time to get there.
+	static void RunTo(float x, float z, float seconds)
+	{
+		Click(x, z);
+		Click(x, z);
+		Engine.Run(seconds);
+	}
+
+	// From the first room through the door, past the locked door with its key, into the last room.
+	static void ToLastRoom()
+	{
+		RunTo(7, 0, 10);
+		Program.Command("send Doorfield LeaveDoor");
+		RunTo(1, -3, 4);
+		Click(0, -4);
+		RunTo(7, 0, 8);
+	}
+
+	// Walks into the room's mushroom patch and clicks each mushroom.
+	static void PickMushrooms(float x, float z)
+	{
+		RunTo(x, z, 4);
+		foreach (GameObject m in Engine.SceneObjects.Where(o => o.name.StartsWith("mushroom")).ToArray())
+		{
+			Click(m.transform.position.x, m.transform.position.z);
+			Engine.Run(0.2f);
+		}
+	}
+
+	[Fact]
+	public void TheTwentiethMushroomSolvesTheQuestWithThePictureThenTheTextFromItsData()
+	{
+		QuestRoomTests.EnterQuest("Mushrooms");
+		PickMushrooms(-4, -3);
+		Assert.Equal(6, mind.mushrooms);
+		Assert.Contains(1321, mind.inventorySlotNumber);
+		RunTo(7, 0, 10);
+		PickMushrooms(-3, -3);
+		Assert.False(mind.levelDone);
+		Program.Command("send Doorfield LeaveDoor");
+		RunTo(1, -3, 4);
+		Click(0, -4);
+		RunTo(7, 0, 8);
+		Assert.Equal("M_Room_003", Engine.loadedLevelName);
+		PickMushrooms(-3, -3);
+		Assert.True(mind.levelDone && mind.masterIsDead);
+		Assert.Equal(0, mind.mushrooms);
+		// The picture while the sound plays, then the quest's title and body; the count is saved.
+		string show = GameRun.Show();
+		Assert.Contains("[leveldoneTexture]", show);
+		Assert.DoesNotContain("LevelDoneOK", show);
+		Engine.Run(1.5f);
+		show = GameRun.Show();
+		Assert.DoesNotContain("[leveldoneTexture]", show);
+		Assert.Contains("ueberschrift: text \"The Cave Is Cleansed\"", show);
+		Assert.Contains("meldetext: text \"The glow fades", show);
+		Assert.Equal(1, PlayerPrefs.GetInt("1 Quest4"));
+		Program.Command("send Infofield_questsolved LevelDoneOK");
+		Assert.DoesNotContain("LevelDoneOK", GameRun.Show());
+		Assert.Equal(1, PlayerPrefs.GetInt("1 Quest4"));
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+	}
+
+	// The boss's death as Rat_script.CombatDie ends it for the queen (ratType 3).
+	[Fact]
+	public void ABossDeathCountsTheQuestAndTheExitSavesAndOpensTheNextPin()
+	{
+		QuestRoomTests.EnterQuest("Rat_Problem");
+		ToLastRoom();
+		Assert.Equal("R_Room_003", Engine.loadedLevelName);
+		mind.levelDone = mind.levelDoneText = mind.masterIsDead = true;
+		Engine.Run(1.5f);
+		Assert.Contains("ueberschrift: text \"The Cellar Is Quiet\"", GameRun.Show());
+		Program.Command("send Infofield_questsolved LevelDoneOK");
+		RunTo(6, -4, 9);
+		Assert.Contains("LeaveExit: button", GameRun.Show());
+		Program.Command("send ExitField LeaveExit");
+		Engine.Run(2);
+		Assert.Equal("Map", Engine.loadedLevelName);
+		Assert.Equal("Town", PlayerPrefs.GetString("1 ActiveQuest"));
+		Assert.Equal("nix", PlayerPrefs.GetString("1 LastQuest"));
+		Assert.Equal(1, PlayerPrefs.GetInt("1 Quest1"));
+		// The key is taken out of the bag on the way out; the quest's things stay in the quest.
+		Assert.DoesNotContain(1304, mind.inventorySlotNumber);
+		string show = GameRun.Show();
+		Assert.Contains("clickable Encounter1", show);
+		Assert.Null(GameObject.Find("camera prefab"));
+		Assert.Null(GameObject.Find("warrior_prefab"));
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+	}
+
+	[Fact]
+	public void StayingClosesTheExitPromptAndLeavingAnUnsolvedQuestMarksItOnTheMap()
+	{
+		QuestRoomTests.EnterQuest("Goblins");
+		ToLastRoom();
+		RunTo(6, -4, 9);
+		Program.Command("send ExitField StayExit");
+		Engine.Run(2);
+		Assert.DoesNotContain("LeaveExit", GameRun.Show());
+		Assert.Equal("G_Room_003", Engine.loadedLevelName);
+		// Out of the exit and back in: the prompt again, and leaving saves the quest as the last one.
+		RunTo(3, -4, 3);
+		RunTo(6, -4, 3);
+		Program.Command("send ExitField LeaveExit");
+		Engine.Run(2);
+		Assert.Equal("Map", Engine.loadedLevelName);
+		Assert.Equal("Goblins", PlayerPrefs.GetString("1 LastQuest"));
+		Assert.Equal(0, PlayerPrefs.GetInt("1 Quest3"));
+		Vector3 here = GameObject.Find("MAP_Here_Sign").transform.position;
+		Assert.Equal(-2.51f, here.x, 2);
+		Assert.Equal(0.609f, here.z, 2);
+	}
+
+	[Fact]
+	public void TheHuntingGroundsExitGoesStraightToTheMap()
+	{
+		QuestRoomTests.EnterQuest("Hunting1");
+		Assert.Equal("Hunting_001", Engine.loadedLevelName);
+		RunTo(7, 0, 10);
+		Assert.Equal("Map", Engine.loadedLevelName);
+		Assert.Equal("Town", mind.playerActiveQuest);
+		Assert.Null(GameObject.Find("camera prefab"));
+		Assert.Single(Engine.SceneObjects, o => o.tag == "MainCamera");
+	}
+
+	[Fact]
+	public void ADeadHeroIsBroughtBackToTheQuestsFirstRoomWithFullHitPointsAndTheRoomAsHeLeftIt()
+	{
+		QuestRoomTests.EnterQuest("Rat_Problem");
+		RunTo(-5, 4, 3);
+		Program.Command("send Infofield InfoOK");
+		// A blow as action_script.EnemyAttack deals it: the hit points he has left.
+		mind.playerHitpointsSubstraktor += mind.playerHitpoints;
+		Engine.Run(1);
+		Assert.True(mind.playerIsDead);
+		Assert.Equal(10, mind.hero_animations);
+		Assert.DoesNotContain("OKButton", GameRun.Show());
+		Engine.Run(1.5f);
+		Assert.Contains("OKButton: button", GameRun.Show());
+		Program.Command("send DieWindow OKButton");
+		Engine.Run(3);
+		string log = GameRun.Log.ToString();
+		Assert.Contains("== scene initialize\n== scene R_Room_001", log.Substring(log.LastIndexOf("== scene R_Room_001") - 40).Replace("\r", ""));
+		Assert.Equal("Rat_Problem", PlayerPrefs.GetString("1 LastQuest"));
+		Assert.Equal(0, mind.playerHitpointsSubstraktor);
+		Assert.False(mind.playerIsDead);
+		Assert.NotNull(GameObject.Find("warrior_prefab"));
+		Assert.DoesNotContain("OKButton", GameRun.Show());
+		Assert.DoesNotContain("Info_01", GameRun.Show());
+		Assert.DoesNotContain("Exception", log);
+	}
+}
