@@ -56,6 +56,7 @@ public static partial class SceneTable
 		Panel(cam, "Doorfield", typeof(Doorfield_script), "LeaveDoor");
 		Panel(cam, "ExitField", typeof(ExitField_script), "LeaveExit");
 		Panel(cam, "DieWindow", typeof(DieWindow_script), "OKButton");
+		Book(cam);
 		Fill(new List<GameObject> { cam }, cam.transform);
 		return cam;
 	}
