@@ -35,14 +35,12 @@ public static partial class SceneTable
 
 	// The main camera of the quest, a top-down view over the rooms, with the in-quest screens:
 	// the IMGUI scripts on it, each EZ GUI panel a child (shown at x = 0, parked at x = -600).
-	// Load_and_Save sits on the camera itself: Inventory_GUI_script and IngameGUI_script look for it
-	// in the camera's children (which includes the camera), DieWindow_script sends SaveHero to it.
-	// The book updates first: it starts the hero's item load, which IngameGUI_script waits for
-	// before it drops the last quest's keys and mushrooms.
+	// Load_and_Save sits on the camera itself: Inventory_GUI_script looks for it in the camera's
+	// children (which includes the camera), DieWindow_script sends SaveHero to it.
 	public static GameObject CameraPrefab()
 	{
-		GameObject cam = Object("camera prefab", typeof(Camera), typeof(ScreenFader), typeof(dont_destroy), typeof(Inventory_GUI_script),
-			typeof(IngameGUI_script), typeof(Load_and_Save), typeof(PauseMenu), typeof(achievements));
+		GameObject cam = Object("camera prefab", typeof(Camera), typeof(ScreenFader), typeof(dont_destroy),
+			typeof(Inventory_GUI_script), typeof(Load_and_Save), typeof(PauseMenu), typeof(achievements));
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(0, 10, 0);
 		cam.GetComponent<dont_destroy>().iAMGUI = true;
@@ -54,9 +52,9 @@ public static partial class SceneTable
 		Part(cam, "actionText", 0, typeof(actionText_script));
 		Part(cam, "criticalHitText", 0, typeof(Critical_Hit_Text_script));
 		Panel(cam, "Infofield", typeof(Infofield_script), "InfoOK");
-		Panel(cam, "Infofield_questsolved", typeof(Infofield_qustesolved_script), "OK");
+		Panel(cam, "Infofield_questsolved", typeof(Infofield_qustesolved_script), "LevelDoneOK");
 		Panel(cam, "Doorfield", typeof(Doorfield_script), "LeaveDoor");
-		Panel(cam, "ExitField", typeof(ExitField_script), "leave");
+		Panel(cam, "ExitField", typeof(ExitField_script), "LeaveExit");
 		Panel(cam, "DieWindow", typeof(DieWindow_script), "OKButton");
 		Book(cam);
 		Fill(new List<GameObject> { cam }, cam.transform);

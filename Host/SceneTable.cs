@@ -25,6 +25,7 @@ public static partial class SceneTable
 		MapScenes();
 		CombatScenes();
 		LootScenes();
+		QuestEndScenes();
 		Engine.SceneBuilt = Fill;
 		Engine.LoadLevel(FirstScene);
 		Engine.Frame();

@@ -6,14 +6,6 @@ using Xunit;
 
 public class LootTests
 {
-	// A quest room without its monsters, which would start a fight.
-	static GameObject Enter(string quest)
-	{
-		GameObject hero = QuestRoomTests.EnterQuest(quest);
-		QuestRoomTests.NoMonsters();
-		return hero;
-	}
-
 	static void RunTo(float x, float z, float seconds)
 	{
 		Vector2 at = Camera.main.WorldToGuiPoint(new Vector3(x, 0, z));
@@ -42,7 +34,7 @@ public class LootTests
 	[Fact]
 	public void SearchingALootSpotDropsASackThatAClickPutsIntoTheInventory()
 	{
-		GameObject hero = Enter("FamilyCrypt");
+		GameObject hero = QuestRoomTests.EnterQuietQuest("FamilyCrypt");
 		Random.InitState(9);
 		RunTo(-6, -3, 4);
 		Assert.True(mind.xml_loot);
@@ -70,7 +62,7 @@ public class LootTests
 	[Fact]
 	public void AFailedSearchDropsNothingAndLowersTheMalusForThirtySeconds()
 	{
-		Enter("FamilyCrypt");
+		QuestRoomTests.EnterQuietQuest("FamilyCrypt");
 		RunTo(-6, -3, 4);
 		mind.loot_RollNeeded = 99;
 		Act("7");
@@ -87,7 +79,7 @@ public class LootTests
 	[Fact]
 	public void AFoundTrapThatIsDisarmedNoLongerFiresAndAnArmedOneHurts()
 	{
-		GameObject hero = Enter("FamilyCrypt");
+		GameObject hero = QuestRoomTests.EnterQuietQuest("FamilyCrypt");
 		mind.playerLuck = 40;
 		mind.playerDexterity = 20;
 		RunTo(-4, -5, 4);
@@ -112,7 +104,7 @@ public class LootTests
 	[Fact]
 	public void AFailedDisarmSetsTheTrapOffAndLeavesItArmed()
 	{
-		Enter("Goblins");
+		QuestRoomTests.EnterQuietQuest("Goblins");
 		mind.playerLuck = 40;
 		RunTo(-4, -5, 4);
 		Act("8");
@@ -127,7 +119,7 @@ public class LootTests
 	[Fact]
 	public void APickedLockOpensTheChestUsesAPickAndDropsItsItem()
 	{
-		Enter("Rat_Problem");
+		QuestRoomTests.EnterQuietQuest("Rat_Problem");
 		RunTo(5, 4, 6);
 		Assert.True(mind.picklock);
 		// Without a pick the lock button stays off.
@@ -151,7 +143,7 @@ public class LootTests
 	[Fact]
 	public void ADroppedWeaponLiesAtADropSpotAndAClickPutsItIntoTheInventory()
 	{
-		Enter("Goblins");
+		QuestRoomTests.EnterQuietQuest("Goblins");
 		// What the inventory does when an item is dropped (its data loaded as it was carried): the
 		// item number and the drop request.
 		Program.Command("send bowLoader MakeBow701");

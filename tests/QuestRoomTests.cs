@@ -27,6 +27,13 @@ public class QuestRoomTests
 	}
 
 	// The quest's monsters stay away (dead, their respawn far off), so that walks are not fights.
+	public static GameObject EnterQuietQuest(string quest)
+	{
+		GameObject hero = EnterQuest(quest);
+		NoMonsters();
+		return hero;
+	}
+
 	public static void NoMonsters()
 	{
 		for (int r = 0; r < 21; r++)
@@ -84,13 +91,12 @@ public class QuestRoomTests
 	[Fact]
 	public void AnInfoPointShowsItsTextAndPlaysItsClipOnce()
 	{
-		GameObject hero = EnterQuest("Rat_Problem");
-		NoMonsters();
+		GameObject hero = EnterQuietQuest("Rat_Problem");
 		RunTo(-5, 4, 3);
 		string show = GameRun.Show();
 		Assert.Contains("ueberschrift: text \"The Cellar Stairs\"", show);
 		Assert.Contains("meldetext: text \"Damp steps lead down", show);
-		AudioSource voice = Camera.main.GetComponent<AudioSource>();
+		AudioSource voice = GameObject.Find("IngameGUI").GetComponent<AudioSource>();
 		Assert.Equal("info_01", voice.clip.name);
 		Program.Command("send Infofield InfoOK");
 		Assert.DoesNotContain("ueberschrift", GameRun.Show());
@@ -107,8 +113,7 @@ public class QuestRoomTests
 	[Fact]
 	public void ADoorBehindAWallIsReachedByWaypointsAndLoadsTheRoomItsDataNames()
 	{
-		GameObject hero = EnterQuest("FamilyCrypt");
-		NoMonsters();
+		GameObject hero = EnterQuietQuest("FamilyCrypt");
 		RunTo(7, 0, 0.5f);
 		Assert.True(mind.atPlayerWaypoint);
 		Assert.NotNull(Player_script.startWaypoint);
@@ -120,8 +125,7 @@ public class QuestRoomTests
 	[Fact]
 	public void ALockedDoorStaysShutWithoutItsKeyAndOpensWithIt()
 	{
-		GameObject hero = EnterQuest("Goblins");
-		NoMonsters();
+		GameObject hero = EnterQuietQuest("Goblins");
 		RunTo(7, 0, 10);
 		RunTo(7, 0, 8);
 		Assert.Equal("G_Room_002", Engine.loadedLevelName);
