@@ -43,7 +43,9 @@ public static partial class SceneTable
 			typeof(Inventory_GUI_script), typeof(Load_and_Save), typeof(PauseMenu), typeof(achievements));
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(0, 10, 0);
-		cam.GetComponent<dont_destroy>().iAMGUI = true;
+		// Not a GUI-only object (iAMGUI): PauseMenu and IngameGUI on it raise GUIDIE and load the main
+		// menu half a second later, so the camera must outlive GUIDIE (ALLDIE removes it).
+		cam.GetComponent<dont_destroy>().iAMGUI = false;
 		Inventory_GUI_script inv = cam.GetComponent<Inventory_GUI_script>();
 		for (int n = 3; n <= 30; n++) typeof(Inventory_GUI_script).GetField("level" + n).SetValue(inv, 150 * n * (n - 1));
 		Part(cam, "platz1", 0);

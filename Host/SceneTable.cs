@@ -23,6 +23,7 @@ public static partial class SceneTable
 		Engine.Scenes["3_MainMenu"] = MainMenu;
 		QuestScenes();
 		MapScenes();
+		PauseScenes();
 		Engine.SceneBuilt = Fill;
 		Engine.LoadLevel(FirstScene);
 		Engine.Frame();

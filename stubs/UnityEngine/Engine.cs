@@ -44,7 +44,7 @@ namespace UnityEngine
 			objects.Clear(); destroyQueue.Clear(); routines.Clear();
 			pendingLevel = null; loadedLevelName = ""; frameCount = 0; quit = false; hovered = null;
 			keysDown.Clear(); keysUp.Clear(); keysReleaseNext.Clear(); typed = null; clickPending = false;
-			Time.Reset(); GUI.Reset(); Screen.Reset(); QualitySettings.Reset();
+			Time.Reset(); GUI.Reset(); Screen.Reset();
 		}
 
 		public static void LoadLevel(string name) { pendingLevel = name; }

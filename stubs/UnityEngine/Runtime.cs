@@ -1,8 +1,8 @@
 // Stand-in for UnityEngine's services and built-in components: Time, Application, PlayerPrefs (one
 // file on disk), Resources (src/Resources as copied to the output; missing art and sound are blank
-// placeholders), Screen, QualitySettings, Input (from the host), yield instructions, and the
-// silent, invisible components (Animation with named clips and clip events, AudioSource, Renderer,
-// Light, Rigidbody, TextMesh, Camera), which hold what is set on them.
+// placeholders), Screen and QualitySettings (kept with the PlayerPrefs), Input (from the host),
+// yield instructions, and the silent, invisible components (Animation with named clips and clip
+// events, AudioSource, Renderer, Light, Rigidbody, TextMesh, Camera), which hold what is set on them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -114,27 +114,44 @@ namespace UnityEngine
 
 	public struct Resolution { public int width { get; set; } public int height { get; set; } }
 
+	// The player keeps the chosen resolution and quality level between runs, with the PlayerPrefs;
+	// they are read at the first use after a start.
 	public sealed class Screen
 	{
-		public static int width { get; private set; }
-		public static int height { get; private set; }
-		public static bool fullScreen { get; private set; }
+		static int w, h;
+		static bool full, loaded;
+		public static int width { get { Load(); return w; } }
+		public static int height { get { Load(); return h; } }
+		public static bool fullScreen { get { Load(); return full; } }
 		public static bool showCursor = true;
 		public static Resolution[] resolutions { get { return new[] { R(800, 600), R(1024, 768), R(1280, 800) }; } }
 		public static Resolution currentResolution { get { return R(width, height); } }
 		static Resolution R(int w, int h) { return new Resolution { width = w, height = h }; }
-		internal static void Reset() { width = 1024; height = 768; fullScreen = false; }
-		public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; fullScreen = fullscreen; }
-		static Screen() { Reset(); }
+		internal static void Reset() { loaded = false; }
+		static void Load()
+		{
+			if (loaded) return;
+			loaded = true;
+			w = PlayerPrefs.GetInt("Screen Width");
+			h = PlayerPrefs.GetInt("Screen Height");
+			full = PlayerPrefs.GetInt("Screen Fullscreen") == 1;
+			if (w <= 0 || h <= 0) { w = 1024; h = 768; }
+		}
+		public static void SetResolution(int width, int height, bool fullscreen)
+		{
+			loaded = true;
+			w = width; h = height; full = fullscreen;
+			PlayerPrefs.SetInt("Screen Width", width);
+			PlayerPrefs.SetInt("Screen Height", height);
+			PlayerPrefs.SetInt("Screen Fullscreen", fullscreen ? 1 : 0);
+		}
 	}
 
 	public sealed class QualitySettings : Object
 	{
-		static int level;
-		internal static void Reset() { level = 3; }
-		public static int GetQualityLevel() { return level; }
-		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = index; }
-		static QualitySettings() { Reset(); }
+		// Kept as level + 1, so that a missing key (0) means the default level 3.
+		public static int GetQualityLevel() { int kept = PlayerPrefs.GetInt("Quality Level"); return kept > 0 ? kept - 1 : 3; }
+		public static void SetQualityLevel(int index, bool applyExpensiveChanges) { PlayerPrefs.SetInt("Quality Level", index + 1); }
 	}
 
 	public enum KeyCode { Escape = 27 }
