@@ -2,8 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -20,24 +20,22 @@ public static class GameRun
 		Engine.Out = Log;
 		PlayerPrefs.path = prefs ?? Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".prefs");
 		PlayerPrefs.Reload();
-		Restore(typeof(mind));
-		Restore(typeof(Room_mind));
+		ResetStatics();
 	}
 
-	// Each static field's first value (arrays copied), put back on every fresh start: invoking a
-	// type initializer again does not re-run it on this runtime.
-	static readonly Dictionary<FieldInfo, object> initial = new Dictionary<FieldInfo, object>();
+	// A type initializer runs once per process (invoking it again does nothing), so the first call
+	// keeps mind's and Room_mind's starting values and every call puts copies of them back.
+	static Dictionary<FieldInfo, object> initial;
 
-	static void Restore(Type type)
+	static void ResetStatics()
 	{
-		RuntimeHelpers.RunClassConstructor(type.TypeHandle);
-		foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-		{
-			if (f.IsLiteral || f.IsInitOnly) continue;
-			if (!initial.TryGetValue(f, out object v)) initial[f] = v = (f.GetValue(null) as Array)?.Clone() ?? f.GetValue(null);
-			f.SetValue(null, (v as Array)?.Clone() ?? v);
-		}
+		if (initial == null)
+			initial = new[] { typeof(mind), typeof(Room_mind) }.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => Copy(f.GetValue(null)));
+		foreach (var p in initial) p.Key.SetValue(null, Copy(p.Value));
 	}
+
+	static object Copy(object v) { return v is Array a ? a.Clone() : v; }
 
 	public static void Start(string prefs = null)
 	{
