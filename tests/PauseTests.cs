@@ -85,6 +85,29 @@ public class PauseTests
 	}
 
 	[Fact]
+	public void OnTheMapThePauseButtonOpensTheMenuAndQuitKeepsOnlyTheQuestKeys()
+	{
+		GameRun.Start();
+		Engine.Run(10);
+		mainmenu menu = GameObject.Find("MainMenu").GetComponent<mainmenu>();
+		menu.Slot1Clicked();
+		mind.playerName = "Tess";
+		menu.NewPlayerStart();
+		Engine.Run(4);
+		Assert.Equal("Map", Engine.loadedLevelName);
+		int gold = PlayerPrefs.GetInt("1 Gold");
+		mind.playerGold = gold + 55;
+		Click("pauseButton");
+		Engine.Run(1.5f);
+		Assert.Equal(0f, Time.timeScale);
+		QuitToTitle();
+		Assert.Equal("3_MainMenu", Engine.loadedLevelName);
+		Assert.Equal("Town", PlayerPrefs.GetString("1 ActiveQuest"));
+		Assert.Equal(gold, PlayerPrefs.GetInt("1 Gold"));
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+	}
+
+	[Fact]
 	public void ARatKillOnItsTierShowsTheBadgeForAFewSecondsAndThePauseMenuListsIt()
 	{
 		QuestRoomTests.EnterQuest("Rat_Problem");
