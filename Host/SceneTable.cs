@@ -26,6 +26,7 @@ public static partial class SceneTable
 		CombatScenes();
 		LootScenes();
 		QuestEndScenes();
+		PauseScenes();
 		Engine.SceneBuilt = Fill;
 		Engine.LoadLevel(FirstScene);
 		Engine.Frame();
