@@ -82,11 +82,11 @@ public static class Program
 		foreach (GUI.Drawn d in GUI.lastFrame) o.WriteLine("  " + d.ToString().Replace("\n", " / "));
 		foreach (GameObject go in Engine.SceneObjects.Where(g => g.activeInHierarchy))
 		{
-			// EZ GUI panels are hidden by parking them at x = -600.
+			// EZ GUI panels are hidden by parking them at x = -600 (a few units off where the camera moved).
 			foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>())
 			{
 				string state = Ez(c);
-				if (state != null && go.transform.position.x > -600) o.WriteLine("  " + go.name + ": " + state);
+				if (state != null && go.transform.position.x > -300) o.WriteLine("  " + go.name + ": " + state);
 			}
 			// World text (hit text) while it is not faded out.
 			TextMesh mesh = go.GetComponent<TextMesh>();
@@ -98,7 +98,7 @@ public static class Program
 			Vector2 at = Camera.main.WorldToGuiPoint(go.transform.position);
 			if (Answers(go, "OnMouseDown") && go.layer != 2)
 				o.WriteLine(string.Format(CultureInfo.InvariantCulture, "  clickable {0} at {1:0} {2:0}", go.name, at.x, at.y));
-			else if (go.GetComponent<Collider>().isTrigger && Answers(go, "OnTriggerEnter"))
+			else if (go.GetComponent<Collider>().isTrigger && (Answers(go, "OnTriggerEnter") || Answers(go, "OnTriggerStay")))
 				o.WriteLine(string.Format(CultureInfo.InvariantCulture, "  trigger {0} at {1:0} {2:0}", go.name, at.x, at.y));
 		}
 	}

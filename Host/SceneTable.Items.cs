@@ -34,6 +34,11 @@ public static partial class SceneTable
 			for (int n = 1; typeof(Inventory_GUI_script).GetField(family + (n == 1 ? "" : n.ToString()) + "_prefab") is FieldInfo f; n++)
 			{
 				GameObject prefab = Object(family + n, script);
+				if (script == typeof(xbow_script) || script == typeof(bow_script))
+				{
+					prefab.AddComponent<bow_animation>();
+					prefab.AddComponent<Animation>().AddClip("bow_animation", 0.5f);
+				}
 				FieldInfo type = script.GetFields().First(t => t.FieldType == typeof(int) && t.Name.EndsWith("Type"));
 				if (n <= items.Length) type.SetValue(prefab.GetComponent(script), items[n - 1]);
 				Fill(new System.Collections.Generic.List<GameObject> { prefab }, prefab.transform);

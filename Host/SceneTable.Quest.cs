@@ -86,11 +86,11 @@ public static partial class SceneTable
 
 	// The hero: a sphere tagged Player, a Rigidbody and the Animation whose clips heroanimations
 	// plays (the walk and run clips carry the footstep events), with the positioners the equipped
-	// items attach to.
+	// items attach to. The string's pull of a shot (bow_animation) plays on the bow itself (Book).
 	public static GameObject Hero()
 	{
 		GameObject hero = Object("warrior_prefab", typeof(Player_script), typeof(action_script), typeof(heroanimations), typeof(Player_trigger_script),
-			typeof(bow_animation), typeof(Rigidbody), typeof(Animation), typeof(SphereCollider));
+			typeof(Rigidbody), typeof(Animation), typeof(SphereCollider));
 		hero.tag = "Player";
 		hero.GetComponent<SphereCollider>().radius = 0.5f;
 		Animation a = hero.GetComponent<Animation>();

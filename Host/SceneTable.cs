@@ -22,6 +22,7 @@ public static partial class SceneTable
 		Engine.Scenes["Startscreen"] = () => { Camera(); Object("itemLoader", typeof(loot_item_script)); };
 		Engine.Scenes["3_MainMenu"] = MainMenu;
 		QuestScenes();
+		TutorialScenes();
 		MapScenes();
 		CombatScenes();
 		LootScenes();
