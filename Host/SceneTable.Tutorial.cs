@@ -41,7 +41,7 @@ public static partial class SceneTable
 			Barrier(1, 7);
 			Barrier(2, 1.2f);
 			Trap(2, 1, 12.4f, 3.3f, "rocks", 4, 4);
-			Chest(2, 1, 13.5f, -2.5f, 5, 1300);
+			Chest(2, 1, 13.5f, -2.1f, 5, 1300);
 			Exit(11, -3);
 			Object("helping arrow", typeof(Tutorial_Helping_Arrow_script));
 		};

@@ -104,6 +104,9 @@ public class IngameGUI_script : MonoBehaviour {
 		mind.pBow = false;
 		mind.playerAtBow = false;
 		mind.playerAtXBow = false;
+		// The sword's idle code goes with the sword: Player_script walks only below the drawn
+		// weapon's action codes, so a crossbow's code kept from the last room would stop him.
+		mind.hero_animations = 1;
 
 		mind.combatMode = false;
 	}

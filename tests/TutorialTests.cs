@@ -12,6 +12,15 @@ public class TutorialTests
 		Program.Command(command + " " + (int)at.x + " " + (int)at.y);
 	}
 
+	// A double click on the floor (the hero runs there), then time to get there or into a trigger on the way.
+	static void Walk(float x, float z)
+	{
+		Press(x, z);
+		Press(x, z);
+		Engine.Run(0.5f);
+		for (int i = 0; i < 100 && mind.hero_animations != 1 && mind.hero_animations != 12; i++) Engine.Run(0.1f);
+	}
+
 	// Runs frames until the goal reaches `goal` (at most `seconds`), then checks it.
 	static void Until(int goal, float seconds = 10)
 	{
@@ -23,7 +32,7 @@ public class TutorialTests
 	{
 		Until(goal - 1);
 		for (int i = 0; i < 100 && !(mind.xml_info && mind.info_ShowStory); i++) Engine.Run(0.1f);
-		if (!mind.xml_info) System.Console.WriteLine("goal " + mind.tutorialGoal + " info " + mind.xml_info + " loot " + mind.looting_now + " hero " + GameObject.Find("warrior_prefab").transform.position + string.Join(",", Engine.SceneObjects.Where(o => o.name.StartsWith("TutorialInfo")).Select(o => o.name + o.GetComponent<TutorialInfo_script>().tutorialCounter)) + GameRun.Log);
+		Engine.Frame();
 		Assert.Contains("InfoOK: button", GameRun.Show());
 		Program.Command("send Infofield InfoOK");
 		Assert.Equal(goal, mind.tutorialGoal);
@@ -38,7 +47,7 @@ public class TutorialTests
 	}
 
 	// Shoots at the rat on each turn until it is gone.
-	static void Fight()
+	static void Fight(string key = "key 2")
 	{
 		for (int i = 0; i < 40 && Rat() != null; i++)
 		{
@@ -46,9 +55,8 @@ public class TutorialTests
 			Rat_script rat = Rat();
 			if (rat == null) break;
 			Press(rat.transform.position.x, rat.transform.position.z);
-			System.Console.WriteLine("fight " + i + " hp " + rat.HP + " xbow " + mind.playerAtXBow + " turn " + mind.playerturn + " count " + mind.playerturncount + " goal " + mind.tutorialGoal + " " + mind.infoTextLabel);
-			Program.Command("key 2");
-			Engine.Run(2);
+			Program.Command(key);
+			Engine.Run(key == "key 4" ? 5 : 2);
 		}
 		Assert.Null(Rat());
 	}
@@ -64,20 +72,20 @@ public class TutorialTests
 		Assert.Equal("Tutorial_Room_001", Engine.loadedLevelName);
 		Assert.Contains("ueberschrift: text \"Welcome\"", GameRun.Show());
 		Ok(1);
-		Press(0.689f, 12.132f);
+		Walk(0.689f, 12.132f);
 		Ok(3);
 		Program.Command("key 7");
 		Assert.Equal(4, mind.tutorialGoal);
 		Engine.Run(4);
 		Ok(5);
-		Press(3.145f, 7.419f);
+		Walk(3.145f, 7.419f);
 		Ok(7);
-		Press(7.15f, 11.559f);
+		Walk(7.15f, 11.559f);
 		Until(8);
 		Engine.Run(0.5f);
 		Program.Command("send Doorfield LeaveDoor");
 		Ok(10);
-		Press(5.07f, 7.6f);
+		Walk(5.07f, 7.6f);
 		Ok(11);
 		Press(5.07f, 6.7f);
 		Assert.True(mind.keyForDoor[1, 1]);
@@ -94,8 +102,7 @@ public class TutorialTests
 		Assert.Equal(17, mind.tutorialGoal);
 		Program.Command("key 2");
 		Assert.Equal(18, mind.tutorialGoal);
-		for (int f = 0; f < 90; f++) { Engine.Frame(); Animation an = GameObject.Find("warrior_prefab").GetComponent<Animation>(); if (f % 3 == 0) System.Console.WriteLine(f + " anim " + mind.hero_animations + " end " + mind.animationEnd + " lock " + mind.enemyLocked + " cd " + mind.combatClickDistance + " idle " + mind.animationIdle + " clip " + an.clip + " t " + Time.timeScale + " change " + mind.playerAtChange + mind.pChange); }
-		System.Console.WriteLine("combat " + mind.combatMode + " rat " + Rat()?.HP + " anim " + mind.hero_animations + " cd " + mind.combatClickDistance + " lock " + mind.enemyLocked + " xbow " + mind.playerAtXBow + " target " + mind.enemyAtTarget + " info " + mind.infoTextLabel + " hasdist " + mind.playerHasDist + " slots " + string.Join(",", mind.inventorySlotNumber.Take(30)) + GameRun.Log);
+		Engine.Run(3);
 		Ok(19);
 		Ok(20);
 		Turn();
@@ -108,6 +115,46 @@ public class TutorialTests
 		Ok(23);
 		Fight();
 		Ok(25);
-		System.Console.WriteLine(GameRun.Log.ToString());
+		Walk(7.15f, 11.559f);
+		Engine.Run(2);
+		Assert.Equal("Tutorial_Room_002", Engine.loadedLevelName);
+		Ok(26);
+		Walk(13.45f, 9.466f);
+		Ok(28);
+		Engine.Run(1);
+		Press(Rat().transform.position.x, Rat().transform.position.z);
+		Assert.Equal(29, mind.tutorialGoal);
+		Program.Command("key 4");
+		Assert.Equal(30, mind.tutorialGoal);
+		Engine.Run(5);
+		Fight("key 4");
+		Until(31);
+		Program.Command("send camera prefab InventoryButton");
+		Engine.Run(1);
+		Program.Command("send camera prefab InventoryButton");
+		Assert.Equal(33, mind.tutorialGoal);
+		Walk(13.235f, 3.852f);
+		Ok(35);
+		Program.Command("key 8");
+		Assert.Equal(36, mind.tutorialGoal);
+		Until(37);
+		Engine.Run(2);
+		Ok(38);
+		Program.Command("key 9");
+		Assert.Equal(39, mind.tutorialGoal);
+		Until(40);
+		Engine.Run(2);
+		Walk(13.477f, -1.502f);
+		Ok(42);
+		Program.Command("key 0");
+		Until(43);
+		Ok(44);
+		Walk(11, -3);
+		Engine.Run(5);
+		Program.Command("send ExitField LeaveExit");
+		Engine.Run(3);
+		Assert.Equal("3_MainMenu", Engine.loadedLevelName);
+		Assert.Equal(0, mind.tutorialGoal);
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 }
