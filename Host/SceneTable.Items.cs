@@ -34,6 +34,13 @@ public static partial class SceneTable
 			for (int n = 1; typeof(Inventory_GUI_script).GetField(family + (n == 1 ? "" : n.ToString()) + "_prefab") is FieldInfo f; n++)
 			{
 				GameObject prefab = Object(family + n, script);
+				// A bow plays its own draw (bow_animation) as the hero shoots; on the hero it would cut his
+				// shot clip before its HitNow.
+				if (family == "bow")
+				{
+					prefab.AddComponent<bow_animation>();
+					prefab.AddComponent<Animation>().AddClip("bow_animation", 1);
+				}
 				FieldInfo type = script.GetFields().First(t => t.FieldType == typeof(int) && t.Name.EndsWith("Type"));
 				if (n <= items.Length) type.SetValue(prefab.GetComponent(script), items[n - 1]);
 				Fill(new System.Collections.Generic.List<GameObject> { prefab }, prefab.transform);

@@ -90,7 +90,7 @@ public static partial class SceneTable
 	public static GameObject Hero()
 	{
 		GameObject hero = Object("warrior_prefab", typeof(Player_script), typeof(action_script), typeof(heroanimations), typeof(Player_trigger_script),
-			typeof(bow_animation), typeof(Rigidbody), typeof(Animation), typeof(SphereCollider));
+			typeof(Rigidbody), typeof(Animation), typeof(SphereCollider));
 		hero.tag = "Player";
 		hero.GetComponent<SphereCollider>().radius = 0.5f;
 		Animation a = hero.GetComponent<Animation>();

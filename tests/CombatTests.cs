@@ -1,6 +1,7 @@
 // Turn-based combat and level-up (J17, J19): a hero in R_Room_001 walks up to a rat, which starts
 // the fight; on his turns he targets it with a click and strikes with key 1, stepping closer first
-// (key 3 and a floor click) when it stands out of his reach.
+// (key 3 and a floor click) when it stands out of his reach. An armed hero also shoots (key 2),
+// casts his elemental (key 4) and heals (key 6).
 using System;
 using System.Linq;
 using UnityEngine;
@@ -15,6 +16,34 @@ public class CombatTests
 		UnityEngine.Random.InitState(7);
 		return hero;
 	}
+
+	// The quest for a hero who has shopped and picked his spell, as SaveHero keeps it in his slot: the
+	// bow in the ranged slot (18) and ten arrows, the fire elemental in the spell bar's first
+	// elemental slot and chosen (MagicType, the book's selector), a rolled hero's DEX and INT (mana).
+	static GameObject EnterArmed()
+	{
+		GameObject hero = QuestRoomTests.EnterQuest("Rat_Problem", () =>
+		{
+			PlayerPrefs.SetInt("1 InvSlot18", 700);
+			PlayerPrefs.SetInt("1 BowArrows", 10);
+			PlayerPrefs.SetInt("1 MagSlot6", 1200);
+			PlayerPrefs.SetString("1 MagicTypeSet", "fire");
+			PlayerPrefs.SetInt("1 MagicType", 1200);
+			PlayerPrefs.SetInt("1 Magicselectorx", 532);
+			PlayerPrefs.SetInt("1 Magicselectory", 712);
+			PlayerPrefs.SetInt("1 Dexterity", 6);
+			PlayerPrefs.SetInt("1 Intelligence", 6);
+		});
+		UnityEngine.Random.InitState(7);
+		return hero;
+	}
+
+	static void AwaitTurn()
+	{
+		for (int i = 0; i < 60 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); i++) Engine.Run(0.5f);
+	}
+
+	static int Mana() { return mind.playerIntelligence + mind.addINT - mind.playerIntelligenceSubtraktor; }
 
 	static Rat_script RatNamed(Func<Rat_script, bool> which)
 	{
@@ -165,5 +194,83 @@ public class CombatTests
 		Engine.Run(0.5f);
 		Assert.Equal(str + 5, mind.playerStrenght);
 		Assert.Contains("Please distribute 4 Skill Points", GameRun.Show());
+	}
+
+	[Fact]
+	public void AShotFromTheBowTakesItsHitOffTheRat()
+	{
+		EnterArmed();
+		Rat_script rat = Meet(0, -4);
+		// The first press takes the bow in hand (an action); then each press shoots the clicked rat.
+		Program.Command("key 2");
+		Assert.True(mind.playerAtBow && !mind.playerAtSword);
+		for (int i = 0; i < 20; i++)
+		{
+			AwaitTurn();
+			Press(rat.transform.position, "click");
+			int before = rat.HP;
+			Program.Command("key 2");
+			for (int k = 0; k < 200 && !mind.hitTextshow; k++) Engine.Frame();
+			Engine.Frame();
+			if (!mind.hitText.StartsWith("-")) { Engine.Run(2); continue; }
+			Assert.Equal(before - int.Parse(mind.hitText.Substring(1)), rat.HP);
+			Assert.Contains("You hit the Monster for", mind.infoTextLabel);
+			// A shot spends no arrow: the code never counts them down.
+			Assert.Equal(10, mind.playerBowArrows);
+			Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+			return;
+		}
+		Assert.Fail("no shot landed");
+	}
+
+	[Fact]
+	public void ACastPaysTheSpellsManaAndItsElementalsStrikeHurtsTheRat()
+	{
+		EnterArmed();
+		Rat_script rat = Meet(0, -4);
+		Assert.Equal(6, Mana());
+		for (int i = 0; i < 3; i++)
+		{
+			AwaitTurn();
+			Press(rat.transform.position, "click");
+			int before = rat.HP, mana = Mana();
+			Program.Command("key 4");
+			Engine.Run(0.6f);
+			Assert.Equal(mana - mind.pMagicManapoints, Mana());
+			Assert.NotNull(GameObject.Find("FireElemental(Clone)"));
+			Assert.True(mind.elemental_walking);
+			// The walk's end starts its attack, whose strike sets the fire on the rat and rolls the damage.
+			for (int k = 0; k < 400 && !mind.elemental_attacking; k++) Engine.Frame();
+			Assert.True(Vector3.Distance(GameObject.Find("fireFX(Clone)").transform.position, rat.transform.position) < 1);
+			for (int k = 0; k < 400 && !mind.hitTextshow; k++) Engine.Frame();
+			Engine.Frame();
+			if (!mind.hitText.StartsWith("-")) { Engine.Run(3); continue; }
+			Assert.Equal(before - int.Parse(mind.hitText.Substring(1)), rat.HP);
+			Assert.Contains("Your elemental did", mind.infoTextLabel);
+			Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+			return;
+		}
+		Assert.Fail("no elemental's strike landed");
+	}
+
+	[Fact]
+	public void AHealRestoresHitPointsForItsMana()
+	{
+		EnterArmed();
+		Meet(0, -4);
+		AwaitTurn();
+		mind.playerHitpointsSubstraktor += 12;
+		int lost = mind.playerHitpointsSubstraktor, mana = Mana(), actions = mind.playerturncount;
+		Program.Command("key 6");
+		Engine.Frame();
+		int healed = int.Parse(mind.hitText.Substring(1));
+		Assert.InRange(healed, mind.addMinMagicHeal, mind.addMaxMagicHeal);
+		Assert.Equal(lost - healed, mind.playerHitpointsSubstraktor);
+		Assert.Equal(mana - mind.pHealManapoints, Mana());
+		Assert.Equal(healed, PlayerPrefs.GetInt("1 healpoints"));
+		Assert.NotNull(GameObject.Find("HealEffect2(Clone)"));
+		Engine.Run(2);
+		Assert.Equal(actions - 1, mind.playerturncount);
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 }

@@ -7,7 +7,8 @@ public class QuestRoomTests
 {
 	// A new hero in slot 1 (the main menu's NewPlayerStart, which routes him to the Map), then what a
 	// map pin does: the quest saved as active, camera_changer's flags and the load of initialize.
-	public static GameObject EnterQuest(string quest)
+	// `onMap` runs on the Map, before the quest (what the shop writes to the hero's slot).
+	public static GameObject EnterQuest(string quest, System.Action onMap = null)
 	{
 		GameRun.Start();
 		Engine.Run(10);
@@ -17,6 +18,7 @@ public class QuestRoomTests
 		mind.playerHitpoints = 30;
 		menu.NewPlayerStart();
 		Engine.Run(4);
+		onMap?.Invoke();
 		mind.playerActiveQuest = quest;
 		PlayerPrefs.SetString("1 ActiveQuest", quest);
 		mind.changeScene = mind.questStart = mind.gameLoaded = mind.ALLDIE = true;
