@@ -124,8 +124,9 @@ public class CombatTests
 		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 
-	[Fact]
-	public void TheRatQueensDeathCompletesTheQuest()
+	// Fights the rat queen (R_Room_003) to her death, as through the door from room 2; the quest's end
+	// is checked in QuestEndTests.
+	public static void KillTheQueen()
 	{
 		GameObject hero = Enter();
 		// As through the door from room 2 (the hero stands clear of room 3's door when it loads).
@@ -142,6 +143,15 @@ public class CombatTests
 		Assert.True(queen == null, "queen alive, combat " + mind.combatMode + " hp " + (mind.playerHitpoints - mind.playerHitpointsSubstraktor));
 		Assert.True(mind.levelDone && mind.masterIsDead);
 		Assert.False(Room_mind.room_monster[2, 0]);
+	}
+
+	// Fights the room's other rats to their death, one after the other.
+	public static void KillTheRest()
+	{
+		GameObject hero = GameObject.Find("warrior_prefab");
+		for (Rat_script rat = RatNamed(r => true); rat != null; rat = RatNamed(r => true))
+			for (int i = 0; i < 60 && rat != null; i++) Act(hero, rat);
+		Engine.Run(5);
 	}
 
 	[Fact]

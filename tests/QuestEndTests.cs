@@ -74,17 +74,14 @@ public class QuestEndTests
 		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 
-	// The boss's death as Rat_script.CombatDie ends it for the queen (ratType 3).
 	[Fact]
 	public void ABossDeathCountsTheQuestAndTheExitSavesAndOpensTheNextPin()
 	{
-		QuestRoomTests.EnterQuietQuest("Rat_Problem");
-		ToLastRoom();
-		Assert.Equal("R_Room_003", Engine.loadedLevelName);
-		mind.levelDone = mind.levelDoneText = mind.masterIsDead = true;
+		CombatTests.KillTheQueen();
 		Engine.Run(1.5f);
 		Assert.Contains("ueberschrift: text \"The Cellar Is Quiet\"", GameRun.Show());
 		Program.Command("send Infofield_questsolved LevelDoneOK");
+		CombatTests.KillTheRest();
 		RunTo(6, -4, 9);
 		Assert.Contains("LeaveExit: button", GameRun.Show());
 		Program.Command("send ExitField LeaveExit");
@@ -93,8 +90,6 @@ public class QuestEndTests
 		Assert.Equal("Town", PlayerPrefs.GetString("1 ActiveQuest"));
 		Assert.Equal("nix", PlayerPrefs.GetString("1 LastQuest"));
 		Assert.Equal(1, PlayerPrefs.GetInt("1 Quest1"));
-		// The key is taken out of the bag on the way out; the quest's things stay in the quest.
-		Assert.DoesNotContain(1304, mind.inventorySlotNumber);
 		string show = GameRun.Show();
 		Assert.Contains("clickable Encounter1", show);
 		Assert.Null(GameObject.Find("camera prefab"));
@@ -119,6 +114,8 @@ public class QuestEndTests
 		Engine.Run(2);
 		Assert.Equal("Map", Engine.loadedLevelName);
 		Assert.Equal("Goblins", PlayerPrefs.GetString("1 LastQuest"));
+		// The key is taken out of the bag on the way out; the quest's things stay in the quest.
+		Assert.DoesNotContain(1304, mind.inventorySlotNumber);
 		Assert.Equal(0, PlayerPrefs.GetInt("1 Quest3"));
 		Vector3 here = GameObject.Find("MAP_Here_Sign").transform.position;
 		Assert.Equal(-2.51f, here.x, 2);
