@@ -76,7 +76,7 @@ public static partial class SceneTable
 			foreach (MonoBehaviour script in scripts)
 				foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 				{
-					if (f.GetValue(script) != null || f.IsNotSerialized) continue;
+					if (f.GetValue(script) != null || f.IsDefined(typeof(NonSerializedAttribute))) continue;
 					object blank = Blank(f.FieldType, f.Name);
 					if (blank == null) continue;
 					f.SetValue(script, blank);

@@ -126,7 +126,7 @@ public class CombatTests
 
 	// Fights the rat queen (R_Room_003) to her death, as through the door from room 2; the quest's end
 	// is checked in QuestEndTests.
-	public static void KillTheQueen()
+	internal static void KillTheQueen()
 	{
 		GameObject hero = Enter();
 		// As through the door from room 2 (the hero stands clear of room 3's door when it loads).
@@ -146,7 +146,7 @@ public class CombatTests
 	}
 
 	// Fights the room's other rats to their death, one after the other.
-	public static void KillTheRest()
+	internal static void KillTheRest()
 	{
 		GameObject hero = GameObject.Find("warrior_prefab");
 		for (Rat_script rat = RatNamed(r => true); rat != null; rat = RatNamed(r => true))

@@ -34,7 +34,7 @@ public class QuestRoomTests
 		return hero;
 	}
 
-	public static void NoMonsters()
+	internal static void NoMonsters()
 	{
 		for (int r = 0; r < 21; r++)
 			for (int m = 0; m < 21; m++) { Room_mind.room_monster[r, m] = false; Room_mind.room_monster_respawn[r, m] = float.MaxValue; }

@@ -31,7 +31,7 @@ namespace UnityEngine
 
 		// Mouse and keys from the host, consumed by the next frame.
 		internal static Vector2 mouse;
-		internal static bool clickPending, mouseDown;
+		internal static bool clickPending;
 		internal static readonly HashSet<string> keysDown = new HashSet<string>(), keysUp = new HashSet<string>();
 		static readonly HashSet<string> keysReleaseNext = new HashSet<string>();
 		internal static string typed;
@@ -134,7 +134,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					if (f.DeclaringType == typeof(MonoBehaviour) || f.DeclaringType == typeof(Behaviour) && f.Name != "enabled") continue;
-					if (script && (!f.IsPublic || f.IsNotSerialized)) continue;
+					if (script && (!f.IsPublic || f.IsDefined(typeof(NonSerializedAttribute)))) continue;
 					f.SetValue(to, Remap(f.GetValue(from), map));
 				}
 			}
