@@ -50,16 +50,10 @@ public class CombatTests
 		return Engine.SceneObjects.Select(o => o.GetComponent<Rat_script>()).FirstOrDefault(r => r != null && which(r));
 	}
 
-	static void Press(Vector3 world, string command)
-	{
-		Vector2 at = Camera.main.WorldToGuiPoint(world);
-		Program.Command(command + " " + (int)at.x + " " + (int)at.y);
-	}
-
 	// Walks towards the rat until it sees the hero and the fight has begun, then waits for his turn.
 	static Rat_script Meet(float x, float z)
 	{
-		Press(new Vector3(x, 0, z), "click");
+		GameRun.Press(new Vector3(x, 0, z), "click");
 		for (int i = 0; i < 60 && !mind.playerturn; i++) Engine.Run(0.5f);
 		Assert.True(mind.combatMode && mind.playerturn);
 		return RatNamed(r => r.iSeeYou);
@@ -70,14 +64,14 @@ public class CombatTests
 	{
 		for (int i = 0; i < 60 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); i++) Engine.Run(0.5f);
 		if (rat == null) return;
-		Press(rat.transform.position, "click");
+		GameRun.Press(rat.transform.position, "click");
 		if (mind.tooFar)
 		{
 			Program.Command("key 3");
 			Vector3 step = rat.transform.position + (hero.transform.position - rat.transform.position).normalized * 0.5f;
-			Press(step, "move");
+			GameRun.Press(step, "move");
 			Engine.Run(1.5f);
-			Press(step, "click");
+			GameRun.Press(step, "click");
 			Engine.Run(3);
 			return;
 		}
@@ -95,7 +89,7 @@ public class CombatTests
 		for (int i = 0; i < 30; i++)
 		{
 			for (int k = 0; k < 60 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); k++) Engine.Run(0.5f);
-			if (!mind.tooFar || i == 0) Press(rat.transform.position, "click");
+			if (!mind.tooFar || i == 0) GameRun.Press(rat.transform.position, "click");
 			if (mind.tooFar) { Act(hero, rat); continue; }
 			int before = rat.HP;
 			Program.Command("key 1");
@@ -167,7 +161,7 @@ public class CombatTests
 		Assert.Equal("Rat Queen", queen.Description);
 		Assert.False(mind.levelDone);
 		queen.HP = 1;
-		for (int i = 0; i < 40 && queen != null && !mind.combatMode; i++) { Press(queen.transform.position + new Vector3(-1.5f, 0, 0), "click"); Engine.Run(1); }
+		for (int i = 0; i < 40 && queen != null && !mind.combatMode; i++) { GameRun.Press(queen.transform.position + new Vector3(-1.5f, 0, 0), "click"); Engine.Run(1); }
 		for (int i = 0; i < 60 && queen != null; i++) Act(hero, queen);
 		Assert.True(queen == null, "queen alive, combat " + mind.combatMode + " hp " + (mind.playerHitpoints - mind.playerHitpointsSubstraktor));
 		Assert.True(mind.levelDone && mind.masterIsDead);
@@ -217,7 +211,7 @@ public class CombatTests
 		for (int i = 0; i < 20; i++)
 		{
 			AwaitTurn();
-			Press(rat.transform.position, "click");
+			GameRun.Press(rat.transform.position, "click");
 			int before = rat.HP;
 			Program.Command("key 2");
 			for (int k = 0; k < 200 && !mind.hitTextshow; k++) Engine.Frame();
@@ -242,7 +236,7 @@ public class CombatTests
 		for (int i = 0; i < 3; i++)
 		{
 			AwaitTurn();
-			Press(rat.transform.position, "click");
+			GameRun.Press(rat.transform.position, "click");
 			int before = rat.HP, mana = Mana();
 			Program.Command("key 4");
 			Engine.Run(0.6f);

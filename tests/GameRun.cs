@@ -49,4 +49,19 @@ public static class GameRun
 		Program.Show(o);
 		return o.ToString();
 	}
+
+	// A command at the screen point of a world position: "click" or "move".
+	public static void Press(Vector3 world, string command = "click")
+	{
+		Vector2 at = Camera.main.WorldToGuiPoint(world);
+		Program.Command(command + " " + (int)at.x + " " + (int)at.y);
+	}
+
+	// A double click (run) on the floor at a world point, then time to get there.
+	public static void RunTo(float x, float z, float seconds)
+	{
+		Press(new Vector3(x, 0, z));
+		Press(new Vector3(x, 0, z));
+		Engine.Run(seconds);
+	}
 }

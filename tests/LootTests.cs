@@ -6,19 +6,9 @@ using Xunit;
 
 public class LootTests
 {
-	static void RunTo(float x, float z, float seconds)
-	{
-		Vector2 at = Camera.main.WorldToGuiPoint(new Vector3(x, 0, z));
-		string click = "click " + (int)at.x + " " + (int)at.y;
-		Program.Command(click);
-		Program.Command(click);
-		Engine.Run(seconds);
-	}
-
 	static void Click(GameObject go)
 	{
-		Vector2 at = Camera.main.WorldToGuiPoint(go.transform.position);
-		Program.Command("click " + (int)at.x + " " + (int)at.y);
+		GameRun.Press(go.transform.position);
 		Engine.Run(0.1f);
 	}
 
@@ -36,7 +26,7 @@ public class LootTests
 	{
 		GameObject hero = QuestRoomTests.EnterQuietQuest("FamilyCrypt");
 		Random.InitState(9);
-		RunTo(-6, -3, 4);
+		GameRun.RunTo(-6, -3, 4);
 		Assert.True(mind.xml_loot);
 		Assert.Equal(6, mind.loot_RollNeeded);
 		// Each failure takes one off search_malus, which the roll subtracts: six tries at most.
@@ -63,7 +53,7 @@ public class LootTests
 	public void AFailedSearchDropsNothingAndLowersTheMalusForThirtySeconds()
 	{
 		QuestRoomTests.EnterQuietQuest("FamilyCrypt");
-		RunTo(-6, -3, 4);
+		GameRun.RunTo(-6, -3, 4);
 		mind.loot_RollNeeded = 99;
 		Act("7");
 		Assert.Equal(-1, mind.search_malus);
@@ -82,7 +72,7 @@ public class LootTests
 		GameObject hero = QuestRoomTests.EnterQuietQuest("FamilyCrypt");
 		mind.playerLuck = 40;
 		mind.playerDexterity = 20;
-		RunTo(-4, -5, 4);
+		GameRun.RunTo(-4, -5, 4);
 		Assert.DoesNotContain("trap_01", GameRun.Show());
 		Act("8");
 		Assert.Contains("trigger trap_01", GameRun.Show());
@@ -93,9 +83,9 @@ public class LootTests
 		Assert.Equal(1, PlayerPrefs.GetInt("1 d_traps"));
 		Assert.Equal(12, mind.playerExperiencePoints);
 		// Over the disarmed trap, then onto the hidden one: its bolts fly across and hit.
-		RunTo(-1, -5, 3);
+		GameRun.RunTo(-1, -5, 3);
 		Assert.Equal(0, mind.playerHitpointsSubstraktor);
-		RunTo(4, -5, 4);
+		GameRun.RunTo(4, -5, 4);
 		Assert.True(mind.playerHitpointsSubstraktor > 0);
 		Assert.True(GameObject.Find("trap_02").GetComponent<Renderer>().enabled);
 		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
@@ -106,7 +96,7 @@ public class LootTests
 	{
 		QuestRoomTests.EnterQuietQuest("Goblins");
 		mind.playerLuck = 40;
-		RunTo(-4, -5, 4);
+		GameRun.RunTo(-4, -5, 4);
 		Act("8");
 		GameObject.Find("trap_01").GetComponent<trap_script>().trapDisableValue = 99;
 		Act("9");
@@ -120,7 +110,7 @@ public class LootTests
 	public void APickedLockOpensTheChestUsesAPickAndDropsItsItem()
 	{
 		QuestRoomTests.EnterQuietQuest("Rat_Problem");
-		RunTo(5, 4, 6);
+		GameRun.RunTo(5, 4, 6);
 		Assert.True(mind.picklock);
 		// Without a pick the lock button stays off.
 		Act("0");

@@ -5,37 +5,23 @@ using Xunit;
 
 public class QuestEndTests
 {
-	static void Click(float x, float z)
-	{
-		Vector2 at = Camera.main.WorldToGuiPoint(new Vector3(x, 0, z));
-		Program.Command("click " + (int)at.x + " " + (int)at.y);
-	}
-
-	// A double click (run) on the floor, then time to get there.
-	static void RunTo(float x, float z, float seconds)
-	{
-		Click(x, z);
-		Click(x, z);
-		Engine.Run(seconds);
-	}
-
 	// From the first room through the door, past the locked door with its key, into the last room.
 	static void ToLastRoom()
 	{
-		RunTo(7, 0, 10);
+		GameRun.RunTo(7, 0, 10);
 		Program.Command("send Doorfield LeaveDoor");
-		RunTo(1, -3, 4);
-		Click(0, -4);
-		RunTo(7, 0, 8);
+		GameRun.RunTo(1, -3, 4);
+		GameRun.Press(new Vector3(0, 0, -4));
+		GameRun.RunTo(7, 0, 8);
 	}
 
 	// Walks into the room's mushroom patch and clicks each mushroom.
 	static void PickMushrooms(float x, float z)
 	{
-		RunTo(x, z, 4);
+		GameRun.RunTo(x, z, 4);
 		foreach (GameObject m in Engine.SceneObjects.Where(o => o.name.StartsWith("mushroom")).ToArray())
 		{
-			Click(m.transform.position.x, m.transform.position.z);
+			GameRun.Press(new Vector3(m.transform.position.x, 0, m.transform.position.z));
 			Engine.Run(0.2f);
 		}
 	}
@@ -47,13 +33,13 @@ public class QuestEndTests
 		PickMushrooms(-4, -3);
 		Assert.Equal(6, mind.mushrooms);
 		Assert.Contains(1321, mind.inventorySlotNumber);
-		RunTo(7, 0, 10);
+		GameRun.RunTo(7, 0, 10);
 		PickMushrooms(-3, -3);
 		Assert.False(mind.levelDone);
 		Program.Command("send Doorfield LeaveDoor");
-		RunTo(1, -3, 4);
-		Click(0, -4);
-		RunTo(7, 0, 8);
+		GameRun.RunTo(1, -3, 4);
+		GameRun.Press(new Vector3(0, 0, -4));
+		GameRun.RunTo(7, 0, 8);
 		Assert.Equal("M_Room_003", Engine.loadedLevelName);
 		PickMushrooms(-3, -3);
 		Assert.True(mind.levelDone && mind.masterIsDead);
@@ -82,7 +68,7 @@ public class QuestEndTests
 		Assert.Contains("ueberschrift: text \"The Cellar Is Quiet\"", GameRun.Show());
 		Program.Command("send Infofield_questsolved LevelDoneOK");
 		CombatTests.KillTheRest();
-		RunTo(6, -4, 9);
+		GameRun.RunTo(6, -4, 9);
 		Assert.Contains("LeaveExit: button", GameRun.Show());
 		Program.Command("send ExitField LeaveExit");
 		Engine.Run(2);
@@ -102,14 +88,14 @@ public class QuestEndTests
 	{
 		QuestRoomTests.EnterQuietQuest("Goblins");
 		ToLastRoom();
-		RunTo(6, -4, 9);
+		GameRun.RunTo(6, -4, 9);
 		Program.Command("send ExitField StayExit");
 		Engine.Run(2);
 		Assert.DoesNotContain("LeaveExit", GameRun.Show());
 		Assert.Equal("G_Room_003", Engine.loadedLevelName);
 		// Out of the exit and back in: the prompt again, and leaving saves the quest as the last one.
-		RunTo(3, -4, 3);
-		RunTo(6, -4, 3);
+		GameRun.RunTo(3, -4, 3);
+		GameRun.RunTo(6, -4, 3);
 		Program.Command("send ExitField LeaveExit");
 		Engine.Run(2);
 		Assert.Equal("Map", Engine.loadedLevelName);
@@ -127,7 +113,7 @@ public class QuestEndTests
 	{
 		QuestRoomTests.EnterQuietQuest("Hunting1");
 		Assert.Equal("Hunting_001", Engine.loadedLevelName);
-		RunTo(7, 0, 10);
+		GameRun.RunTo(7, 0, 10);
 		Assert.Equal("Map", Engine.loadedLevelName);
 		Assert.Equal("Town", mind.playerActiveQuest);
 		Assert.Null(GameObject.Find("camera prefab"));
@@ -138,7 +124,7 @@ public class QuestEndTests
 	public void ADeadHeroIsBroughtBackToTheQuestsFirstRoomWithFullHitPointsAndTheRoomAsHeLeftIt()
 	{
 		QuestRoomTests.EnterQuietQuest("Rat_Problem");
-		RunTo(-5, 4, 3);
+		GameRun.RunTo(-5, 4, 3);
 		Program.Command("send Infofield InfoOK");
 		// A blow as action_script.EnemyAttack deals it: the hit points he has left.
 		mind.playerHitpointsSubstraktor += mind.playerHitpoints;

@@ -44,16 +44,6 @@ public class QuestRoomTests
 			Object.Destroy(go);
 	}
 
-	// A double click (run) on the floor at a world point, then time to get there.
-	static void RunTo(float x, float z, float seconds)
-	{
-		Vector2 at = Camera.main.WorldToGuiPoint(new Vector3(x, 0, z));
-		string click = "click " + (int)at.x + " " + (int)at.y;
-		Program.Command(click);
-		Program.Command(click);
-		Engine.Run(seconds);
-	}
-
 	static float Flat(Vector3 a, float x, float z) { return Vector3.Distance(new Vector3(a.x, 0, a.z), new Vector3(x, 0, z)); }
 
 	[Fact]
@@ -86,7 +76,7 @@ public class QuestRoomTests
 		Engine.Run(6);
 		Assert.True(Flat(hero.transform.position, -4, -2) < 0.3f);
 		Assert.Equal(1, mind.hero_animations);
-		RunTo(-6, 2, 0.5f);
+		GameRun.RunTo(-6, 2, 0.5f);
 		Assert.Equal(3, mind.hero_animations);
 	}
 
@@ -94,7 +84,7 @@ public class QuestRoomTests
 	public void AnInfoPointShowsItsTextAndPlaysItsClipOnce()
 	{
 		GameObject hero = EnterQuietQuest("Rat_Problem");
-		RunTo(-5, 4, 3);
+		GameRun.RunTo(-5, 4, 3);
 		string show = GameRun.Show();
 		Assert.Contains("ueberschrift: text \"The Cellar Stairs\"", show);
 		Assert.Contains("meldetext: text \"Damp steps lead down", show);
@@ -104,9 +94,9 @@ public class QuestRoomTests
 		Assert.DoesNotContain("ueberschrift", GameRun.Show());
 		// Through the door (round the wall) and back: the room's info point is gone, and the hero
 		// comes in at the spawn point for the room he left.
-		RunTo(7, 0, 10);
+		GameRun.RunTo(7, 0, 10);
 		Assert.Equal("R_Room_002", Engine.loadedLevelName);
-		RunTo(-7, 0, 5);
+		GameRun.RunTo(-7, 0, 5);
 		Assert.Equal("R_Room_001", Engine.loadedLevelName);
 		Assert.True(Flat(hero.transform.position, 5, 0) < 0.05f);
 		Assert.DoesNotContain("Info_01", GameRun.Show());
@@ -116,7 +106,7 @@ public class QuestRoomTests
 	public void ADoorBehindAWallIsReachedByWaypointsAndLoadsTheRoomItsDataNames()
 	{
 		GameObject hero = EnterQuietQuest("FamilyCrypt");
-		RunTo(7, 0, 0.5f);
+		GameRun.RunTo(7, 0, 0.5f);
 		Assert.True(mind.atPlayerWaypoint);
 		Assert.NotNull(Player_script.startWaypoint);
 		Engine.Run(8);
@@ -128,8 +118,8 @@ public class QuestRoomTests
 	public void ALockedDoorStaysShutWithoutItsKeyAndOpensWithIt()
 	{
 		GameObject hero = EnterQuietQuest("Goblins");
-		RunTo(7, 0, 10);
-		RunTo(7, 0, 8);
+		GameRun.RunTo(7, 0, 10);
+		GameRun.RunTo(7, 0, 8);
 		Assert.Equal("G_Room_002", Engine.loadedLevelName);
 		Assert.Contains("LeaveDoor: button", GameRun.Show());
 		Program.Command("send Doorfield LeaveDoor");
@@ -137,10 +127,10 @@ public class QuestRoomTests
 		// Out of reach the key stays; next to it a click takes it.
 		Program.Command("click 512 584");
 		Assert.False(mind.keyForDoor[2, 2]);
-		RunTo(1, -3, 4);
+		GameRun.RunTo(1, -3, 4);
 		Program.Command("click 512 584");
 		Assert.True(mind.keyForDoor[2, 2]);
-		RunTo(7, 0, 6);
+		GameRun.RunTo(7, 0, 6);
 		Assert.Equal("G_Room_003", Engine.loadedLevelName);
 		Assert.True(Flat(hero.transform.position, -5, 0) < 0.05f);
 	}
