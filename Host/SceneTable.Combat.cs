@@ -130,8 +130,7 @@ public static partial class SceneTable
 		Set(m, kind.script, "ThePoint", Prefab("monsterwaypoint", typeof(monsterwaypoint_script)));
 		// A boss drops its special item (the spawner's bossMonsterLoot) in a special loot sack.
 		Set(m, kind.script, "LootSack", SpecialLootSack(null));
-		Fill(new List<GameObject> { m }, m.transform);
-		return Engine.Prefab(m).transform;
+		return MakePrefab(m, null);
 	}
 
 	static void Set(GameObject go, Type script, string field, object value)
@@ -149,12 +148,7 @@ public static partial class SceneTable
 	}
 
 	// A prefab with its scripts' blank references as its own children.
-	static Transform Prefab(string name, params Type[] scripts)
-	{
-		GameObject go = Object(name, scripts);
-		Fill(new List<GameObject> { go }, go.transform);
-		return Engine.Prefab(go).transform;
-	}
+	static Transform Prefab(string name, params Type[] scripts) { return MakePrefab(Object(name, scripts), null); }
 
 	static Transform Poof() { return Prefab("SpawnPoof", typeof(SpawnPoof_FX_Object_script)); }
 
