@@ -86,7 +86,7 @@ public static partial class SceneTable
 
 	// The hero: a sphere tagged Player, a Rigidbody and the Animation whose clips heroanimations
 	// plays (the walk and run clips carry the footstep events), with the positioners the equipped
-	// items attach to. The string's pull of a shot (bow_animation) plays on the bow itself (Book).
+	// items attach to.
 	public static GameObject Hero()
 	{
 		GameObject hero = Object("warrior_prefab", typeof(Player_script), typeof(action_script), typeof(heroanimations), typeof(Player_trigger_script),

@@ -7,7 +7,8 @@ public class QuestRoomTests
 {
 	// A new hero in slot 1 (the main menu's NewPlayerStart, which routes him to the Map), then what a
 	// map pin does: the quest saved as active, camera_changer's flags and the load of initialize.
-	public static GameObject EnterQuest(string quest)
+	// `onMap` runs on the Map, before the quest (what the shop writes to the hero's slot).
+	public static GameObject EnterQuest(string quest, System.Action onMap = null)
 	{
 		GameRun.Start();
 		Engine.Run(10);
@@ -17,6 +18,7 @@ public class QuestRoomTests
 		mind.playerHitpoints = 30;
 		menu.NewPlayerStart();
 		Engine.Run(4);
+		onMap?.Invoke();
 		mind.playerActiveQuest = quest;
 		PlayerPrefs.SetString("1 ActiveQuest", quest);
 		mind.changeScene = mind.questStart = mind.gameLoaded = mind.ALLDIE = true;
@@ -34,22 +36,12 @@ public class QuestRoomTests
 		return hero;
 	}
 
-	public static void NoMonsters()
+	internal static void NoMonsters()
 	{
 		for (int r = 0; r < 21; r++)
 			for (int m = 0; m < 21; m++) { Room_mind.room_monster[r, m] = false; Room_mind.room_monster_respawn[r, m] = float.MaxValue; }
 		foreach (GameObject go in Engine.SceneObjects.Where(o => o.GetComponents<MonoBehaviour>().Any(c => c.GetType().GetMethod("CombatDie") != null)))
 			Object.Destroy(go);
-	}
-
-	// A double click (run) on the floor at a world point, then time to get there.
-	static void RunTo(float x, float z, float seconds)
-	{
-		Vector2 at = Camera.main.WorldToGuiPoint(new Vector3(x, 0, z));
-		string click = "click " + (int)at.x + " " + (int)at.y;
-		Program.Command(click);
-		Program.Command(click);
-		Engine.Run(seconds);
 	}
 
 	static float Flat(Vector3 a, float x, float z) { return Vector3.Distance(new Vector3(a.x, 0, a.z), new Vector3(x, 0, z)); }
@@ -84,7 +76,7 @@ public class QuestRoomTests
 		Engine.Run(6);
 		Assert.True(Flat(hero.transform.position, -4, -2) < 0.3f);
 		Assert.Equal(1, mind.hero_animations);
-		RunTo(-6, 2, 0.5f);
+		GameRun.RunTo(-6, 2, 0.5f);
 		Assert.Equal(3, mind.hero_animations);
 	}
 
@@ -92,7 +84,7 @@ public class QuestRoomTests
 	public void AnInfoPointShowsItsTextAndPlaysItsClipOnce()
 	{
 		GameObject hero = EnterQuietQuest("Rat_Problem");
-		RunTo(-5, 4, 3);
+		GameRun.RunTo(-5, 4, 3);
 		string show = GameRun.Show();
 		Assert.Contains("ueberschrift: text \"The Cellar Stairs\"", show);
 		Assert.Contains("meldetext: text \"Damp steps lead down", show);
@@ -102,9 +94,9 @@ public class QuestRoomTests
 		Assert.DoesNotContain("ueberschrift", GameRun.Show());
 		// Through the door (round the wall) and back: the room's info point is gone, and the hero
 		// comes in at the spawn point for the room he left.
-		RunTo(7, 0, 10);
+		GameRun.RunTo(7, 0, 10);
 		Assert.Equal("R_Room_002", Engine.loadedLevelName);
-		RunTo(-7, 0, 5);
+		GameRun.RunTo(-7, 0, 5);
 		Assert.Equal("R_Room_001", Engine.loadedLevelName);
 		Assert.True(Flat(hero.transform.position, 5, 0) < 0.05f);
 		Assert.DoesNotContain("Info_01", GameRun.Show());
@@ -114,7 +106,7 @@ public class QuestRoomTests
 	public void ADoorBehindAWallIsReachedByWaypointsAndLoadsTheRoomItsDataNames()
 	{
 		GameObject hero = EnterQuietQuest("FamilyCrypt");
-		RunTo(7, 0, 0.5f);
+		GameRun.RunTo(7, 0, 0.5f);
 		Assert.True(mind.atPlayerWaypoint);
 		Assert.NotNull(Player_script.startWaypoint);
 		Engine.Run(8);
@@ -126,8 +118,8 @@ public class QuestRoomTests
 	public void ALockedDoorStaysShutWithoutItsKeyAndOpensWithIt()
 	{
 		GameObject hero = EnterQuietQuest("Goblins");
-		RunTo(7, 0, 10);
-		RunTo(7, 0, 8);
+		GameRun.RunTo(7, 0, 10);
+		GameRun.RunTo(7, 0, 8);
 		Assert.Equal("G_Room_002", Engine.loadedLevelName);
 		Assert.Contains("LeaveDoor: button", GameRun.Show());
 		Program.Command("send Doorfield LeaveDoor");
@@ -135,10 +127,10 @@ public class QuestRoomTests
 		// Out of reach the key stays; next to it a click takes it.
 		Program.Command("click 512 584");
 		Assert.False(mind.keyForDoor[2, 2]);
-		RunTo(1, -3, 4);
+		GameRun.RunTo(1, -3, 4);
 		Program.Command("click 512 584");
 		Assert.True(mind.keyForDoor[2, 2]);
-		RunTo(7, 0, 6);
+		GameRun.RunTo(7, 0, 6);
 		Assert.Equal("G_Room_003", Engine.loadedLevelName);
 		Assert.True(Flat(hero.transform.position, -5, 0) < 0.05f);
 	}

@@ -6,20 +6,10 @@ using Xunit;
 
 public class TutorialTests
 {
-	static void Press(float x, float z, string command = "click")
-	{
-		Vector2 at = Camera.main.WorldToGuiPoint(new Vector3(x, 0, z));
-		Program.Command(command + " " + (int)at.x + " " + (int)at.y);
-	}
+	static void Press(float x, float z) { GameRun.Press(new Vector3(x, 0, z)); }
 
-	// A double click on the floor (the hero runs there), then time to get there or into a trigger on the way.
-	static void Walk(float x, float z)
-	{
-		Press(x, z);
-		Press(x, z);
-		Engine.Run(0.5f);
-		for (int i = 0; i < 100 && mind.hero_animations != 1 && mind.hero_animations != 12; i++) Engine.Run(0.1f);
-	}
+	// A run to a floor point (the arrow, the door, ...) and time to get there.
+	static void Walk(float x, float z) { GameRun.RunTo(x, z, 4); }
 
 	// Runs frames until the goal reaches `goal` (at most `seconds`), then checks it.
 	static void Until(int goal, float seconds = 10)
