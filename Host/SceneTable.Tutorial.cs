@@ -40,7 +40,7 @@ public static partial class SceneTable
 				TutorialInfo(2, n++, goal, 0, 0, 0, 0);
 			Barrier(1, 7);
 			Barrier(2, 1.2f);
-			Trap(2, 1, 12.4f, 3.3f, "rocks", 4, 4);
+			Trap(2, 1, 12.45f, 4.4f, "rocks", 4, 4);
 			Chest(2, 1, 13.5f, -2.1f, 5, 1300);
 			Exit(11, -3);
 			Object("helping arrow", typeof(Tutorial_Helping_Arrow_script));

@@ -36,8 +36,9 @@ public class TutorialTests
 		for (int i = 0; i < 200 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); i++) Engine.Run(0.1f);
 	}
 
-	// Shoots at the rat on each turn until it is gone.
-	static void Fight(string key = "key 2")
+	// Shoots (or casts at) the rat on each turn until it is gone. In room 2 the crossbow is no longer
+	// drawn (each room's IngameGUI_script puts it away), so the rat there gets the spell.
+	static void Fight(string key)
 	{
 		for (int i = 0; i < 40 && Rat() != null; i++)
 		{
@@ -103,7 +104,7 @@ public class TutorialTests
 		Program.Command("key 5");
 		Assert.Equal(22, mind.tutorialGoal);
 		Ok(23);
-		Fight();
+		Fight("key 2");
 		Ok(25);
 		Walk(7.15f, 11.559f);
 		Engine.Run(2);
@@ -114,6 +115,8 @@ public class TutorialTests
 		Engine.Run(1);
 		Press(Rat().transform.position.x, Rat().transform.position.z);
 		Assert.Equal(29, mind.tutorialGoal);
+		// The hero's mana is two spells: the rat is left one hit point, as the quest tests do with the queen.
+		Rat().HP = 1;
 		Program.Command("key 4");
 		Assert.Equal(30, mind.tutorialGoal);
 		Engine.Run(5);
@@ -130,7 +133,12 @@ public class TutorialTests
 		Until(37);
 		Engine.Run(2);
 		Ok(38);
-		Program.Command("key 9");
+		// A trap not found cannot be disarmed: search again first, as the info says.
+		for (int i = 0; i < 5 && mind.tutorialGoal == 38; i++)
+		{
+			Program.Command("key 9");
+			if (mind.tutorialGoal == 38) { Program.Command("key 8"); Engine.Run(4); }
+		}
 		Assert.Equal(39, mind.tutorialGoal);
 		Until(40);
 		Engine.Run(2);
