@@ -21,16 +21,18 @@ public static class GameRun
 		PlayerPrefs.path = prefs ?? Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".prefs");
 		PlayerPrefs.Reload();
 		ResetStatics();
+		UnityEngine.Random.InitState(1);
 	}
 
 	// A type initializer runs once per process (invoking it again does nothing), so the first call
-	// keeps mind's and Room_mind's starting values and every call puts copies of them back.
+	// keeps the starting values of the game's static fields (mind, Room_mind, the scripts' counters)
+	// and every call puts copies of them back.
 	static Dictionary<FieldInfo, object> initial;
 
 	static void ResetStatics()
 	{
 		if (initial == null)
-			initial = new[] { typeof(mind), typeof(Room_mind) }.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			initial = typeof(mind).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition).SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => Copy(f.GetValue(null)));
 		foreach (var p in initial) p.Key.SetValue(null, Copy(p.Value));
 	}
