@@ -82,7 +82,7 @@ public static class Program
 		foreach (GUI.Drawn d in GUI.lastFrame) o.WriteLine("  " + d.ToString().Replace("\n", " / "));
 		foreach (GameObject go in Engine.SceneObjects.Where(g => g.activeInHierarchy))
 		{
-			// EZ GUI panels are hidden by parking them at x = -600 (a few units off where the camera moved).
+			// EZ GUI panels are hidden by parking them at x = -600; one past -300 counts as hidden (cameras move a little).
 			foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour>())
 			{
 				string state = Ez(c);
