@@ -128,7 +128,7 @@ public static partial class SceneTable
 		for (int i = 0; i < kind.icons.Length; i++)
 			Set(m, kind.script, "icon" + (i + 1), Icon(kind.name + "_icon", kind.icons[i]));
 		Set(m, kind.script, "ThePoint", Prefab("monsterwaypoint", typeof(monsterwaypoint_script)));
-		// A boss drops its special item (the spawner's bossMonsterLoot) in a special loot sack.
+		// A boss drops its special item (the spawner's bossMonsterLoot, where the scene sets one) in a special loot sack.
 		Set(m, kind.script, "LootSack", SpecialLootSack(null));
 		return MakePrefab(m, null);
 	}
