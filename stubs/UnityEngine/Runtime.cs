@@ -192,8 +192,6 @@ namespace UnityEngine
 		bool ticked;
 		Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		AnimationState playing;
-		public string clip { get { return playing != null ? playing.name : null; } }
-		public bool isPlaying { get { return playing != null; } }
 
 		public AnimationState this[string name] { get { return State(name); } }
 
@@ -211,11 +209,9 @@ namespace UnityEngine
 			foreach (var e in events) s.events.Add(new KeyValuePair<float, string>(e.time, e.message));
 		}
 
-		public bool IsPlaying(string name) { return playing != null && playing.name == name; }
 		public bool Play() { return playing != null || states.Count > 0 && Play(states.Keys.First()); }
 		public bool Play(string animation) { playing = State(animation); playing.time = 0; return true; }
-		public void CrossFade(string animation) { if (!IsPlaying(animation)) Play(animation); }
-		public void Stop() { playing = null; }
+		public void CrossFade(string animation) { if (playing == null || playing.name != animation) Play(animation); }
 
 		internal override void Tick(float dt)
 		{
