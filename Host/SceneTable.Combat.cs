@@ -164,7 +164,7 @@ public static partial class SceneTable
 
 	// The monster clips and the messages they carry: the idle sound, the steps, the strike (HitNow)
 	// and the end of the attack (AnimationEnd, which ends the monster's action), the death sounds,
-	// and on being hit the re-arming of the hit sound (WaitALittleBit), which lets the hero's turn end.
+	// and on being hit the re-arming of the hit sound (WaitALittleBit) and the way back to combat idle.
 	static void MonsterClips(Animation a, Kind kind)
 	{
 		string[] c = kind.clips;
@@ -176,7 +176,10 @@ public static partial class SceneTable
 		if (kind.anims == typeof(goblin_animations) || kind.anims == typeof(grunt_animations))
 			a.AddClip(c[4], 1, (0.1f, "dieSound"), (0.8f, "dieFallSound"));
 		else a.AddClip(c[4], 1, (0.1f, "dieSound"));
-		a.AddClip(c[5], 0.6f, (0.05f, "WaitALittleBit"));
+		// The hit clip's end brings the monster back to combat idle, which clears the hit. The grunt's
+		// (its block clip) carries nothing: it returns by its own timer, which each re-armed hit restarts.
+		if (kind.anims == typeof(grunt_animations)) a.AddClip(c[5], 0.6f);
+		else a.AddClip(c[5], 0.6f, (0.05f, "WaitALittleBit"), (0.6f, "CombatIdle"));
 	}
 
 	// What the quest adds to initialize for combat: the hero's clip events, what action_script
@@ -188,7 +191,7 @@ public static partial class SceneTable
 		action_script act = hero.GetComponent<action_script>();
 		act.icon1 = Under(hero, Icon("hero_icon", "Hero"));
 		act.FireElemental_prefab = Under(hero, Elemental("FireElemental", 1200, Prefab("fireFX", typeof(fire2_FX_Object_script))));
-		act.WaterElemental_prefab = Under(hero, Elemental("WaterElemental", 1205, WaterFX()));
+		act.WaterElemental_prefab = Under(hero, Elemental("WaterElemental", 1205, Under(hero, WaterFX())));
 		act.EarthElemental_prefab = Under(hero, Elemental("EarthElemental", 1210, Prefab("earthFX", typeof(earth1_master))));
 		act.WindElemental_prefab = Under(hero, Elemental("WindElemental", 1215, Prefab("windFX", typeof(Whirl_of_fire_FX_Object_script))));
 		act.HealEffect = Under(hero, Prefab("HealEffect", typeof(Heal_FX_Object_script)));

@@ -27,7 +27,6 @@ public static partial class SceneTable
 		CombatScenes();
 		LootScenes();
 		QuestEndScenes();
-		PauseScenes();
 		Engine.SceneBuilt = Fill;
 		Engine.LoadLevel(FirstScene);
 		Engine.Frame();

@@ -98,6 +98,9 @@ public class IngameGUI_script : MonoBehaviour {
 		}
 		
 		
+		// A crossbow or bow drawn in the last room is put away as a change of stance, which puts
+		// the sword's and shield's values back on the hero (Inventory_GUI_script).
+		if (mind.playerAtXBow || mind.playerAtBow) mind.playerAtChange = true;
 		mind.playerAtSword = true;
 		mind.pSword = true;
 		mind.pXBow = false;

@@ -491,9 +491,9 @@ public class action_script : MonoBehaviour
         {
             bool showed = false;
             bool showed_monster = false;
-            // The bound comes from the current monster count, not from party. It assumes the count
-            // has not grown since initiative was rolled.
-            var i2 = mind.monstercount + 1;
+            // The bound is party, the count the order was rolled for; a monster that joins since
+            // gets its place in the next round.
+            var i2 = party;
 
             if (hh < i2)
             {

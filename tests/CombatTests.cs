@@ -20,15 +20,15 @@ public class CombatTests
 	// The quest for a hero who has shopped and picked his spell, as SaveHero keeps it in his slot: the
 	// bow in the ranged slot (18) and ten arrows, the fire elemental in the spell bar's first
 	// elemental slot and chosen (MagicType, the book's selector), a rolled hero's DEX and INT (mana).
-	static GameObject EnterArmed()
+	static GameObject EnterArmed(int spell = 1200, string element = "fire")
 	{
 		GameObject hero = QuestRoomTests.EnterQuest("Rat_Problem", () =>
 		{
 			PlayerPrefs.SetInt("1 InvSlot18", 700);
 			PlayerPrefs.SetInt("1 BowArrows", 10);
-			PlayerPrefs.SetInt("1 MagSlot6", 1200);
-			PlayerPrefs.SetString("1 MagicTypeSet", "fire");
-			PlayerPrefs.SetInt("1 MagicType", 1200);
+			PlayerPrefs.SetInt("1 MagSlot6", spell);
+			PlayerPrefs.SetString("1 MagicTypeSet", element);
+			PlayerPrefs.SetInt("1 MagicType", spell);
 			PlayerPrefs.SetInt("1 Magicselectorx", 532);
 			PlayerPrefs.SetInt("1 Magicselectory", 712);
 			PlayerPrefs.SetInt("1 Dexterity", 6);
@@ -59,16 +59,23 @@ public class CombatTests
 		return RatNamed(r => r.iSeeYou);
 	}
 
-	// One action of the hero's: a step towards the rat while it is out of reach, else a strike.
-	static void Act(GameObject hero, Rat_script rat)
+	// One action of the hero's: a heal when he is low and has the mana, a step towards the rat while
+	// it is out of reach, else a strike.
+	static void Act(GameObject hero, MonoBehaviour rat)
 	{
 		for (int i = 0; i < 60 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); i++) Engine.Run(0.5f);
 		if (rat == null) return;
+		if (mind.playerHitpoints - mind.playerHitpointsSubstraktor <= 12 && Mana() >= mind.pHealManapoints)
+		{
+			Program.Command("key 6");
+			Engine.Run(2);
+			return;
+		}
 		GameRun.Press(rat.transform.position, "click");
 		if (mind.tooFar)
 		{
 			Program.Command("key 3");
-			Vector3 step = rat.transform.position + (hero.transform.position - rat.transform.position).normalized * 0.5f;
+			Vector3 step = rat.transform.position + (hero.transform.position - rat.transform.position).normalized * 0.8f;
 			GameRun.Press(step, "move");
 			Engine.Run(1.5f);
 			GameRun.Press(step, "click");
@@ -147,11 +154,13 @@ public class CombatTests
 		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 
-	// Fights the rat queen (R_Room_003) to her death, as through the door from room 2; the quest's end
-	// is checked in QuestEndTests.
+	// An armed hero fights the rat queen (R_Room_003) to her death, as through the door from room 2;
+	// the quest's end is checked in QuestEndTests.
 	internal static void KillTheQueen()
 	{
-		GameObject hero = Enter();
+		GameObject hero = EnterArmed();
+		// Dice with which the new hero wins: the queen and her rat beat him in most fights.
+		UnityEngine.Random.InitState(3);
 		// As through the door from room 2 (the hero stands clear of room 3's door when it loads).
 		mind.oldRoom = 2;
 		hero.transform.position = new Vector3(-4, 0.45f, 0);
@@ -160,12 +169,62 @@ public class CombatTests
 		Rat_script queen = RatNamed(r => r.ratType == 3);
 		Assert.Equal("Rat Queen", queen.Description);
 		Assert.False(mind.levelDone);
-		queen.HP = 1;
 		for (int i = 0; i < 40 && queen != null && !mind.combatMode; i++) { GameRun.Press(queen.transform.position + new Vector3(-1.5f, 0, 0), "click"); Engine.Run(1); }
 		for (int i = 0; i < 60 && queen != null; i++) Act(hero, queen);
 		Assert.True(queen == null, "queen alive, combat " + mind.combatMode + " hp " + (mind.playerHitpoints - mind.playerHitpointsSubstraktor));
 		Assert.True(mind.levelDone && mind.masterIsDead);
 		Assert.False(Room_mind.room_monster[2, 0]);
+	}
+
+	[Fact]
+	public void AFightWithAScorpionRunsToItsDeath()
+	{
+		GameObject hero = QuestRoomTests.EnterQuest("FamilyCrypt");
+		UnityEngine.Random.InitState(7);
+		Scorpion_script scorpion = Engine.SceneObjects.Select(o => o.GetComponent<Scorpion_script>()).First(s => s != null);
+		GameRun.Press(new Vector3(2, 0, -4), "click");
+		for (int i = 0; i < 60 && !mind.playerturn; i++) Engine.Run(0.5f);
+		int xp = mind.playerExperiencePoints, exp = scorpion.EXPVAL;
+		// Each hit plays the scorpion's hit clip, whose end brings it back to combat idle and frees the turn.
+		for (int i = 0; i < 60 && scorpion != null; i++) Act(hero, scorpion);
+		Assert.True(scorpion == null);
+		Assert.Equal(xp + exp, mind.playerExperiencePoints);
+		Assert.Equal(1, PlayerPrefs.GetInt("1 monster3"));
+		Engine.Run(5);
+		Assert.False(mind.combatMode || mind.playerturn || mind.monsterturn);
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+	}
+
+	[Fact]
+	public void ThroughADoorTheBowIsPutAwayAndTheSwordAndShieldCountOnceAgain()
+	{
+		EnterArmed();
+		int min = mind.addMinMeleeDamage, max = mind.addMaxMeleeDamage, armor = mind.addArmor;
+		Program.Command("key 2");
+		Engine.Run(2);
+		Assert.True(mind.playerAtBow);
+		Assert.Equal(0, mind.addMaxMeleeDamage);
+		mind.oldRoom = 1;
+		Application.LoadLevel("R_Room_002");
+		Engine.Run(2);
+		Assert.True(mind.playerAtSword && !mind.playerAtBow);
+		Assert.Equal((min, max, armor), (mind.addMinMeleeDamage, mind.addMaxMeleeDamage, mind.addArmor));
+	}
+
+	[Fact]
+	public void AWaterElementalsCastEndsWhenItsSphereBursts()
+	{
+		EnterArmed(1205, "water");
+		Rat_script rat = Meet(0, -4);
+		GameRun.Press(rat.transform.position, "click");
+		int mana = Mana();
+		Program.Command("key 4");
+		for (int k = 0; k < 400 && !mind.elemental_attacking; k++) Engine.Frame();
+		Assert.NotNull(GameObject.Find("watersphere"));
+		Engine.Run(5);
+		Assert.Equal(mana - mind.pMagicManapoints, Mana());
+		Assert.False(mind.elemental_attacking || mind.magic_now);
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 
 	// Fights the room's other rats to their death, one after the other.

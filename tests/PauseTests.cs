@@ -110,7 +110,8 @@ public class PauseTests
 	[Fact]
 	public void ARatKillOnItsTierShowsTheBadgeForAFewSecondsAndThePauseMenuListsIt()
 	{
-		QuestRoomTests.EnterQuest("Rat_Problem");
+		// The hero's saved count is one kill below the first tier (25).
+		QuestRoomTests.EnterQuest("Rat_Problem", () => PlayerPrefs.SetInt("1 monster1", 24));
 		Pause();
 		Click("achievementButton");
 		Assert.Contains("You Haven't Earned Any Achievements Yet!", GameRun.Show());

@@ -36,8 +36,8 @@ public class TutorialTests
 		for (int i = 0; i < 200 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); i++) Engine.Run(0.1f);
 	}
 
-	// Shoots (or casts at) the rat on each turn until it is gone. In room 2 the crossbow is no longer
-	// drawn (each room's IngameGUI_script puts it away), so the rat there gets the spell.
+	// Shoots (or casts at, or strikes) the rat on each turn until it is gone. A strike needs the rat in
+	// reach: when it stands too far, the hero steps up first (key 3, a floor click short of it).
 	static void Fight(string key)
 	{
 		for (int i = 0; i < 40 && Rat() != null; i++)
@@ -46,6 +46,17 @@ public class TutorialTests
 			Rat_script rat = Rat();
 			if (rat == null) break;
 			Press(rat.transform.position.x, rat.transform.position.z);
+			if (key == "key 1" && mind.tooFar)
+			{
+				Program.Command("key 3");
+				Vector3 hero = GameObject.Find("warrior_prefab").transform.position;
+				Vector3 step = rat.transform.position + (hero - rat.transform.position).normalized * 0.8f;
+				GameRun.Press(step, "move");
+				Engine.Run(1.5f);
+				Press(step.x, step.z);
+				Engine.Run(3);
+				continue;
+			}
 			Program.Command(key);
 			Engine.Run(key == "key 4" ? 5 : 2);
 		}
@@ -115,12 +126,15 @@ public class TutorialTests
 		Engine.Run(1);
 		Press(Rat().transform.position.x, Rat().transform.position.z);
 		Assert.Equal(29, mind.tutorialGoal);
-		// The hero's mana is two spells: the rat is left one hit point, as the quest tests do with the queen.
-		Rat().HP = 1;
 		Program.Command("key 4");
 		Assert.Equal(30, mind.tutorialGoal);
 		Engine.Run(5);
-		Fight("key 4");
+		// The hero's mana is two spells; then the sword.
+		Turn();
+		Press(Rat().transform.position.x, Rat().transform.position.z);
+		Program.Command("key 4");
+		Engine.Run(5);
+		Fight("key 1");
 		Until(31);
 		Program.Command("send camera prefab InventoryButton");
 		Engine.Run(1);
