@@ -61,7 +61,7 @@ public class CombatTests
 
 	// One action of the hero's: a heal when he is low and has the mana, a step towards the rat while
 	// it is out of reach, else a strike.
-	static void Act(GameObject hero, MonoBehaviour rat)
+	internal static void Act(GameObject hero, MonoBehaviour rat)
 	{
 		for (int i = 0; i < 60 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); i++) Engine.Run(0.5f);
 		if (rat == null) return;

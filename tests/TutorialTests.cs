@@ -36,8 +36,7 @@ public class TutorialTests
 		for (int i = 0; i < 200 && !(mind.playerturn && mind.animationIdle && mind.playerturncount > 0); i++) Engine.Run(0.1f);
 	}
 
-	// Shoots (or casts at, or strikes) the rat on each turn until it is gone. A strike needs the rat in
-	// reach: when it stands too far, the hero steps up first (key 3, a floor click short of it).
+	// Shoots (or casts at) the rat on each turn until it is gone.
 	static void Fight(string key)
 	{
 		for (int i = 0; i < 40 && Rat() != null; i++)
@@ -46,17 +45,6 @@ public class TutorialTests
 			Rat_script rat = Rat();
 			if (rat == null) break;
 			Press(rat.transform.position.x, rat.transform.position.z);
-			if (key == "key 1" && mind.tooFar)
-			{
-				Program.Command("key 3");
-				Vector3 hero = GameObject.Find("warrior_prefab").transform.position;
-				Vector3 step = rat.transform.position + (hero - rat.transform.position).normalized * 0.8f;
-				GameRun.Press(step, "move");
-				Engine.Run(1.5f);
-				Press(step.x, step.z);
-				Engine.Run(3);
-				continue;
-			}
 			Program.Command(key);
 			Engine.Run(key == "key 4" ? 5 : 2);
 		}
@@ -129,12 +117,14 @@ public class TutorialTests
 		Program.Command("key 4");
 		Assert.Equal(30, mind.tutorialGoal);
 		Engine.Run(5);
-		// The hero's mana is two spells; then the sword.
+		// The hero's mana is two spells; then the sword, as in the quests' fights.
 		Turn();
 		Press(Rat().transform.position.x, Rat().transform.position.z);
 		Program.Command("key 4");
 		Engine.Run(5);
-		Fight("key 1");
+		GameObject hero = GameObject.Find("warrior_prefab");
+		for (int i = 0; i < 40 && Rat() != null; i++) CombatTests.Act(hero, Rat());
+		Assert.Null(Rat());
 		Until(31);
 		Program.Command("send camera prefab InventoryButton");
 		Engine.Run(1);
