@@ -169,8 +169,12 @@ public class grunt_animations : MonoBehaviour
 		animation.wrapMode = WrapMode.Loop;
 	}
 
+	/// <summary>
+	/// An attack disarms a pending return from the hit pose, so that the attack runs to its end event.
+	/// </summary>
 	public virtual void Attack()
 	{
+		nachHit = false;
 		animation.Play("grunt_attack");
 		animation.wrapMode = WrapMode.Loop;
 	}

@@ -227,6 +227,36 @@ public class CombatTests
 		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 
+	[Fact]
+	public void AGruntStruckAndThenAttackingEndsItsTurnWhenAnotherMonsterClearsTheHit()
+	{
+		GameObject hero = QuestRoomTests.EnterQuest("Goblins");
+		UnityEngine.Random.InitState(7);
+		// As through the door from room 2, to the grunt and the goblin king.
+		mind.oldRoom = 2;
+		hero.transform.position = new Vector3(-4, 0.45f, 0);
+		Application.LoadLevel("G_Room_003");
+		Engine.Run(2);
+		Grunt_script grunt = Engine.SceneObjects.Select(o => o.GetComponent<Grunt_script>()).First(g => g != null);
+		goblin_animations king = Engine.SceneObjects.Select(o => o.GetComponent<goblin_animations>()).First(g => g != null);
+		for (int i = 0; i < 40 && !mind.playerturn; i++) { GameRun.Press(grunt.transform.position + new Vector3(-1.5f, 0, 0), "click"); Engine.Run(1); }
+		// The hero strikes until his turn's last action hits the grunt, which then reels from it.
+		for (int i = 0; i < 60 && !mind.monster_was_hit_sound; i++)
+		{
+			AwaitTurn();
+			GameRun.Press(grunt.transform.position, "click");
+			if (mind.tooFar || mind.playerturncount > 1) { Act(hero, grunt); Engine.Run(1); continue; }
+			Program.Command("key 1");
+			for (int k = 0; k < 100 && !mind.monster_was_hit_sound; k++) Engine.Frame();
+		}
+		Assert.True(mind.monster_was_hit_sound && grunt != null);
+		// The king comes into range while the grunt reels: his combat idle clears the shared hit, the
+		// hero's turn ends and the grunt attacks.
+		king.CombatIdle();
+		AwaitTurn();
+		Assert.True(mind.playerturn && mind.playerturncount > 0);
+	}
+
 	// Fights the room's other rats to their death, one after the other.
 	internal static void KillTheRest()
 	{
