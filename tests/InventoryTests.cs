@@ -53,6 +53,8 @@ public class InventoryTests
 		Program.Command("move " + At("23"));
 		Assert.Contains("label \"Wooden Buckler: a small round shield of oak. / Armor: 1", GameRun.Show());
 		int armour = mind.addArmor;
+		// The book takes the clicks on its slots: none reaches the floor under it.
+		Vector3 stands = GameObject.Find("warrior_prefab").transform.position;
 		Click("23");
 		Click("0");
 		Assert.Equal(armour - 1, mind.addArmor);
@@ -63,6 +65,7 @@ public class InventoryTests
 		Assert.Equal(armour, mind.addArmor);
 		Assert.Equal(9999, mind.inventorySlotNumber[0]);
 		Assert.Equal(500, Held("left_hand_positioner").GetComponent<shield_script>().shieldType);
+		Assert.Equal(stands, GameObject.Find("warrior_prefab").transform.position);
 		Program.Command("key i");
 		Engine.Run(1);
 		Assert.DoesNotContain("tip 23", GameRun.Show());

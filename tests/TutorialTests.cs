@@ -130,6 +130,8 @@ public class TutorialTests
 		Engine.Run(1);
 		Program.Command("send camera prefab InventoryButton");
 		Assert.Equal(33, mind.tutorialGoal);
+		// The book slides away.
+		Engine.Run(1);
 		Walk(13.235f, 3.852f);
 		Ok(35);
 		Program.Command("key 8");

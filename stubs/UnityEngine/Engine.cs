@@ -320,7 +320,8 @@ namespace UnityEngine
 			keysReleaseNext.Clear();
 		}
 
-		// OnMouseOver / OnMouseExit for the collider under the mouse, OnMouseDown on a click.
+		// OnMouseOver / OnMouseExit for the collider under the mouse, OnMouseDown on a click that no
+		// IMGUI control on the screen (drawn last frame) lies under.
 		static void Mouse()
 		{
 			GameObject over = null;
@@ -333,7 +334,7 @@ namespace UnityEngine
 			hovered = over;
 			if (over == null) return;
 			SendQuiet(over, "OnMouseOver");
-			if (clickPending && !GUI.clickUsed) SendQuiet(over, "OnMouseDown");
+			if (clickPending && !GUI.lastFrame.Any(d => (d.kind == "button" || d.kind == "textfield" || d.kind.StartsWith("toggle")) && d.rect.Contains(mouse))) SendQuiet(over, "OnMouseDown");
 		}
 
 		static void SendQuiet(GameObject go, string name)
