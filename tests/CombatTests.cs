@@ -154,6 +154,21 @@ public class CombatTests
 		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 
+	// As through the door from room 2: the hero stands clear of room 3's door when it loads.
+	static void ToRoom3(GameObject hero, string room)
+	{
+		mind.oldRoom = 2;
+		hero.transform.position = new Vector3(-4, 0.45f, 0);
+		Application.LoadLevel(room);
+		Engine.Run(2);
+	}
+
+	// Walks up to the monster until it sees the hero and the fight begins.
+	static void Approach(MonoBehaviour monster)
+	{
+		for (int i = 0; i < 40 && monster != null && !mind.combatMode; i++) { GameRun.Press(monster.transform.position + new Vector3(-1.5f, 0, 0), "click"); Engine.Run(1); }
+	}
+
 	// An armed hero fights the rat queen (R_Room_003) to her death, as through the door from room 2;
 	// the quest's end is checked in QuestEndTests.
 	internal static void KillTheQueen()
@@ -161,15 +176,11 @@ public class CombatTests
 		GameObject hero = EnterArmed();
 		// Dice with which the new hero wins: the queen and her rat beat him in most fights.
 		UnityEngine.Random.InitState(3);
-		// As through the door from room 2 (the hero stands clear of room 3's door when it loads).
-		mind.oldRoom = 2;
-		hero.transform.position = new Vector3(-4, 0.45f, 0);
-		Application.LoadLevel("R_Room_003");
-		Engine.Run(2);
+		ToRoom3(hero, "R_Room_003");
 		Rat_script queen = RatNamed(r => r.ratType == 3);
 		Assert.Equal("Rat Queen", queen.Description);
 		Assert.False(mind.levelDone);
-		for (int i = 0; i < 40 && queen != null && !mind.combatMode; i++) { GameRun.Press(queen.transform.position + new Vector3(-1.5f, 0, 0), "click"); Engine.Run(1); }
+		Approach(queen);
 		for (int i = 0; i < 60 && queen != null; i++) Act(hero, queen);
 		Assert.True(queen == null, "queen alive, combat " + mind.combatMode + " hp " + (mind.playerHitpoints - mind.playerHitpointsSubstraktor));
 		Assert.True(mind.levelDone && mind.masterIsDead);
@@ -232,14 +243,10 @@ public class CombatTests
 	{
 		GameObject hero = QuestRoomTests.EnterQuest("Goblins");
 		UnityEngine.Random.InitState(7);
-		// As through the door from room 2, to the grunt and the goblin king.
-		mind.oldRoom = 2;
-		hero.transform.position = new Vector3(-4, 0.45f, 0);
-		Application.LoadLevel("G_Room_003");
-		Engine.Run(2);
+		ToRoom3(hero, "G_Room_003");
 		Grunt_script grunt = Engine.SceneObjects.Select(o => o.GetComponent<Grunt_script>()).First(g => g != null);
 		goblin_animations king = Engine.SceneObjects.Select(o => o.GetComponent<goblin_animations>()).First(g => g != null);
-		for (int i = 0; i < 40 && !mind.playerturn; i++) { GameRun.Press(grunt.transform.position + new Vector3(-1.5f, 0, 0), "click"); Engine.Run(1); }
+		Approach(grunt);
 		// The hero strikes until his turn's last action hits the grunt, which then reels from it.
 		for (int i = 0; i < 60 && !mind.monster_was_hit_sound; i++)
 		{
