@@ -33,7 +33,7 @@ transform.localPosition = pos;
     if(!startanim)
     {
     // Rise 60 over 0.5 s, then ResetPosition parks the text off-screen again.
-    iTween.MoveTo(gameObject, iTween.Hash("x", transform.localPosition.x , "y", transform.position.y + 60f, "z", transform.localPosition.z , "time", 0.5f, "easetype", iTween.EaseType.linear,"oncomplete","ResetPosition"));
+    iTween.MoveTo(gameObject, iTween.Hash("x", transform.position.x , "y", transform.position.y + 60f, "z", transform.position.z , "time", 0.5f, "easetype", iTween.EaseType.linear,"oncomplete","ResetPosition"));
     iTween.ColorFrom (gameObject, iTween.Hash("a",1.0f ,"namedcolorvalue", iTween.NamedValueColor._Tint));
     iTween.ColorTo (gameObject, iTween.Hash("a" ,0f ,"time",0.5f,"delay", 1.5f , "namedcolorvalue", iTween.NamedValueColor._Tint,"easetype", iTween.EaseType.linear));
     startanim = true;
