@@ -29,7 +29,7 @@ Vector3 pos = transform.position;
 pos.x = -600f;
 transform.position = pos;
 }
-if(tot)StartCoroutine(Sterbe());
+if(tot){ tot = false; StartCoroutine(Sterbe()); }
 }
 
 public void OKButton()
