@@ -97,6 +97,8 @@ if (!Room_mind.room_monster[RoomNumber-1, MonsterNumber-1] && Room_mind.room_mon
     // being handled twice.
     if (mind.monsterNumberIsDead == MonsterNumber)
     	{
+    	if (goblinType == 3)
+    		Destroy(this.gameObject);
     	goblinType = 0;
     	
     	Room_mind.room_monster[RoomNumber-1, MonsterNumber-1] = false;
