@@ -1256,7 +1256,7 @@ public class Goblin_script : UnityEngine.MonoBehaviour
 			UnityEngine.Vector3 raypos3 = raypos;
 			if (UnityEngine.Physics.SphereCast(raypos, 0.1f, TestForward, out rayhit, 25f) || mind.turnInProgress && !attacking && !attackSend)
 			{
-				if (rayhit.collider.tag == "Player" || rayhit.collider.tag == "TrapTrigger")
+				if (rayhit.collider != null && (rayhit.collider.tag == "Player" || rayhit.collider.tag == "TrapTrigger"))
 					return;
 			}
 
