@@ -47,7 +47,7 @@ public class Grub_instantiate : MonoBehaviour {
 	public void Update () {
 
 
-if (!Room_mind.room_monster[RoomNumber-1, MonsterNumber-1] && Room_mind.room_monster_respawn[RoomNumber-1, MonsterNumber-1] < Time.time )
+if (!Room_mind.room_monster[RoomNumber-1, MonsterNumber-1] && Room_mind.room_monster_respawn[RoomNumber-1, MonsterNumber-1] < Time.time && grubType != 3)
 	{
 	// Unlike the goblin spawner, this one marks the monster alive again as soon as the respawn is
 	// due.
