@@ -1036,7 +1036,7 @@ public class Grub_script : MonoBehaviour
 			// If the line toward the player first meets the player or a trap trigger, no detour is
 			// needed and no waypoint is made.
 			if ((Physics.SphereCast(point1, 0.18f, aggrodirection, out hit, 25) || ((mind.turnInProgress) && (!attacking) && (!attackSend)))) {
-				if (((hit.collider.tag == "Player") || (hit.collider.tag == "TrapTrigger"))) {
+				if ((hit.collider != null) && ((hit.collider.tag == "Player") || (hit.collider.tag == "TrapTrigger"))) {
 					return;
 				}
 			}
