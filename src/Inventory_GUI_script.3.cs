@@ -138,7 +138,10 @@ using UnityScript.Lang;
 						}
 						mind.item_number = dragiconNumber;
 						iUseAMeleeWeapon = true;
-						this.SetArmorValues("melee");
+						if (mind.playerAtSword == true || mind.playerAtStaff == true || mind.playerAtHammer == true)
+						{
+							this.SetArmorValues("melee");
+						}
 					}
 					if (oldSlot == 18)
 					{
@@ -445,9 +448,12 @@ using UnityScript.Lang;
 						if (mind.pSword == true)
 						{
 							mind.playerAtSword = true;
-							mind.item_number = RuntimeServices.UnboxInt32((IButtonItemNumber1[19]));
-							this.MakeArmor(1);
-							this.SetArmorValues("melee");
+							if ( RuntimeServices.EqualityOperator(IButtonItemNumber1[19], 9999) == false )
+							{
+								mind.item_number = RuntimeServices.UnboxInt32((IButtonItemNumber1[19]));
+								this.MakeArmor(1);
+								this.SetArmorValues("melee");
+							}
 							if (iUseAShield == true)
 							{
 								mind.item_number = RuntimeServices.UnboxInt32((IButtonItemNumber1[23]));
