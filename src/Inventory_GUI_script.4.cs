@@ -846,7 +846,7 @@ public partial class Inventory_GUI_script : MonoBehaviour {
 						mind.playerHasDist = true;
 						if (mind.playerAtXBow) {
 							MakeArmor(5);
-							SetArmorValues("armor");
+							SetArmorValues("dist");
 						}
 						 else mind.alldone = true;
 						mind.item_ToInv = false;
@@ -871,7 +871,7 @@ public partial class Inventory_GUI_script : MonoBehaviour {
 						mind.playerHasDist = true;
 						if (mind.playerAtBow) {
 							MakeArmor(6);
-							SetArmorValues("armor");
+							SetArmorValues("dist");
 						}
 						 else mind.alldone = true;
 						mind.item_ToInv = false;
