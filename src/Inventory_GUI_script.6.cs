@@ -530,7 +530,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
                             // getit
                             if ((this.owner.oldSlot == 15))
                                 if (this.owner.dragiconNumber == 1318 || this.owner.dragiconNumber == 1319 || this.owner.dragiconNumber == 1320) this.owner.DrinkPotion();
-                            if (this.owner.oldSlot < 15
+                            if (this.owner.oldSlot < 15 || this.owner.oldSlot > 24
                                 || (this.owner.oldSlot == 18 && this.owner.dragiconNumber > 599 && this.owner.dragiconNumber < 800)
                                 || (this.owner.oldSlot == 19 && ((this.owner.dragiconNumber > 399 && this.owner.dragiconNumber < 500) || (this.owner.dragiconNumber > 799 && this.owner.dragiconNumber < 1000)))
                                 || (this.owner.oldSlot == 23 && this.owner.dragiconNumber > 499 && this.owner.dragiconNumber < 600)
