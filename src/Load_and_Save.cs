@@ -184,6 +184,7 @@ _PlayerName = mind.playerNumber;
 
 		// Load Variables
 		mind.allQuests = PlayerPrefs.GetInt(_PlayerName + " allQuests");
+		mind.playerName = PlayerPrefs.GetString(_PlayerName + " Player Name");
 		mind.playerLevel = PlayerPrefs.GetInt(_PlayerName + " Level");
 		
 		
