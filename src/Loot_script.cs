@@ -79,9 +79,9 @@ public class Loot_script : MonoBehaviour {
 		//Loading the XML data
 		LoadXML();
  
-		// LoadXML leaves _data null when the asset is missing, so this ToString call throws rather
-		// than skipping deserialization.
-		if (_data.ToString() != "")
+		// LoadXML leaves _data null when the asset is missing, so this check skips
+		// deserialization.
+		if (!string.IsNullOrEmpty(_data))
 		{
 			//Loading data from XML keys ad fields
 			myData = (Loot) DeserializeObject(_data);
