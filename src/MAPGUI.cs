@@ -846,7 +846,7 @@ public class MAPGUI : MonoBehaviour
                     sellNumber = RuntimeServices.UnboxInt32(IButtonItemNumber1[oldSlot]);
                     sellklicked = true;
                 }
-            if(GUI.Button(new Rect(865, 816, 64, 64), new GUIContent(IButtonIcon1[24], "24")))
+            if(GUI.Button(new Rect(625, 816, 64, 64), new GUIContent(IButtonIcon1[24], "24")))
                 if(!dialog)
                 {
                     oldSlot = 24;
