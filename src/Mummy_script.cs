@@ -1197,7 +1197,7 @@ Vector3 dir = target-transform.position;
 	// A clear sphere cast toward the target (aimed 0.4 lower) that reaches the player, a trap
 	// trigger or the floor means no detour is needed, and no waypoint is placed.
 	if (Physics.SphereCast(dirVector, 0.13f, dir, out hit, 25f) || mind.turnInProgress && !attacking && !attackSend) 
-	if (hit.collider.tag == "Player" ||hit.collider.tag == "TrapTrigger" ||hit.collider.tag == "Floor")
+	if (hit.collider == null || hit.collider.tag == "Player" ||hit.collider.tag == "TrapTrigger" ||hit.collider.tag == "Floor")
 		return;
 			
 	// An obstacle within 0.8 ahead sets mind.waydouble before the side probes.
