@@ -91,9 +91,8 @@ public class Quest_solved_script : MonoBehaviour {
 		//Loading the XML data
 		LoadXML();
  
-		// When no asset loads, _data is null and this throws, so each quest room needs its
-		// Quest_solved file.
-		if (_data.ToString() != "")
+		// When no asset loads, _data is null and the empty Quest created above is kept.
+		if (_data != null && _data != "")
 		{
 			//Loading data from XML keys ad fields
 			myData = (Quest) DeserializeObject(_data);
