@@ -1116,7 +1116,7 @@ public class Rat_script : MonoBehaviour
 			// waypoint is made.
 			if (Physics.SphereCast(coneDown, 0.15f, targetheight, out hit, 25f) || mind.turnInProgress && !attacking && !attackSend)
 			{
-				if (hit.collider.tag == "Player" || hit.collider.tag == "TrapTrigger")
+				if (hit.collider != null && (hit.collider.tag == "Player" || hit.collider.tag == "TrapTrigger"))
 					return;
 			}
 			// An obstacle within 0.8 widens the side probes from 0.1 to 0.3.
