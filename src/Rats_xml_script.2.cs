@@ -52,7 +52,7 @@ public class Rats_xml_script: MonoBehaviour
 			// On return, _data holds either the whole asset text or null when no asset was found
 			// under that name.
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				normal_rat = (Rat) DeserializeObject(_data);
 			}
@@ -61,7 +61,7 @@ public class Rats_xml_script: MonoBehaviour
 			Rat_Queen = new RatQueen();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				Rat_Queen = (RatQueen) DeserializeObject(_data);
 			}
@@ -70,7 +70,7 @@ public class Rats_xml_script: MonoBehaviour
 			Angry_Rat = new AngryRat();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				Angry_Rat = (AngryRat) DeserializeObject(_data);
 			}
@@ -79,7 +79,7 @@ public class Rats_xml_script: MonoBehaviour
 			Zombie_Rat = new ZombieRat();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				Zombie_Rat = (ZombieRat) DeserializeObject(_data);
 			}
@@ -88,7 +88,7 @@ public class Rats_xml_script: MonoBehaviour
 			Insane_Rat = new InsaneRat();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				Insane_Rat = (InsaneRat) DeserializeObject(_data);
 			}
