@@ -28,10 +28,10 @@ public class Room_mind : UnityEngine.MonoBehaviour {
 
 	public virtual void Update () {
 		if (mind.playerActiveQuest == "Hunting1" || mind.playerActiveQuest == "Hunting2" || mind.playerActiveQuest == "Hunting3" || mind.playerActiveQuest == "Hunting4") {
-			// monsterNumberIsDead is 1-based and 0 means nothing pending; values 1..98 pass, but
-			// the arrays hold only 20 entries, so it must stay within 1..20 (e.g. 3 clears index
+			// monsterNumberIsDead is 1-based and 0 means nothing pending; only values within
+			// 1..20 pass, matching the 20-entry arrays (e.g. 3 clears index
 			// 2).
-			if (mind.monsterNumberIsDead > 0 && mind.monsterNumberIsDead < 99) {
+			if (mind.monsterNumberIsDead > 0 && mind.monsterNumberIsDead <= hunting_monster.Length) {
 				hunting_monster[mind.monsterNumberIsDead - 1] = 0;
 				hunting_monster_alive[mind.monsterNumberIsDead - 1] = false;
 				monsterCount -= 1;
