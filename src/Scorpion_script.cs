@@ -1230,7 +1230,7 @@ public class Scorpion_script : MonoBehaviour
 			// player or a trap trigger means no detour is placed.
 			if (UnityEngine.Physics.SphereCast(vector5, 0.15f, direction, out hitInfo, 25f) || (mind.turnInProgress && !attacking && !attackSend))
 			{
-				if (hitInfo.collider.tag == "Player" || hitInfo.collider.tag == "TrapTrigger")
+				if (hitInfo.collider != null && (hitInfo.collider.tag == "Player" || hitInfo.collider.tag == "TrapTrigger"))
 				{
 					return;
 				}
