@@ -235,7 +235,7 @@ public class Scorpions_xml_script: MonoBehaviour
 			poison_Scorpion = new PoisonScorpion();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				poison_Scorpion = (PoisonScorpion) DeserializeObject(_data);
 			}
@@ -244,7 +244,7 @@ public class Scorpions_xml_script: MonoBehaviour
 			desert_Scorpion = new DesertScorpion();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				desert_Scorpion = (DesertScorpion) DeserializeObject(_data);
 			}
@@ -253,7 +253,7 @@ public class Scorpions_xml_script: MonoBehaviour
 			normal_Scorpion = new NormalScorpion();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				normal_Scorpion = (NormalScorpion) DeserializeObject(_data);
 			}
@@ -262,7 +262,7 @@ public class Scorpions_xml_script: MonoBehaviour
 			zombie_Scorpion = new ZombieScorpion();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				zombie_Scorpion = (ZombieScorpion) DeserializeObject(_data);
 			}
@@ -273,7 +273,7 @@ public class Scorpions_xml_script: MonoBehaviour
 			scorpion_Queen = new ScorpionQueen();
 			
 			LoadXML();
-			if (_data.ToString() != String.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				scorpion_Queen = (ScorpionQueen) DeserializeObject(_data);
 			}
