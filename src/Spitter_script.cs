@@ -985,7 +985,7 @@ public class Spitter_script : MonoBehaviour {
 			// feet. A direct hit on the hero or on a trap trigger means the way is open, so no
 			// detour is placed.
 			if (Physics.SphereCast(startPosition, 0.18F, fwd, out hit, 25) || mind.turnInProgress && !attacking && !attackSend){	
-				if (hit.collider.tag == "Player" || hit.collider.tag == "TrapTrigger") return;
+				if (hit.collider != null && (hit.collider.tag == "Player" || hit.collider.tag == "TrapTrigger")) return;
 			}
 			// An obstacle closer than 0.8 widens the side probes from 0.1 to 0.3 and sets
 			// waydouble for the waypoint placement.
