@@ -7,6 +7,7 @@ float targetX;
 float targetY = 1.0F;
 float targetZ;
 float animationTime = 5;
+bool playerInside;
 
 
 void Start () {
@@ -14,13 +15,19 @@ void Start () {
 }
 
 /// <summary>
-/// Adds one to tutorialGoal on every physics step the player stays inside the trigger.
+/// Adds one to tutorialGoal once each time the player comes inside the trigger.
 /// </summary>
 void OnTriggerStay(Collider other) {	
-    if (other.tag == "Player") {
-
+    if (other.tag == "Player" && !playerInside) {
+playerInside = true;
 mind.tutorialGoal=mind.tutorialGoal+1;
 print(mind.tutorialGoal);
+    }
+}
+
+void OnTriggerExit(Collider other) {
+    if (other.tag == "Player") {
+        playerInside = false;
     }
 }
 
