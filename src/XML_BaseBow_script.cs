@@ -236,7 +236,7 @@ public class XBow_xml_script : MonoBehaviour
 	{
 		
 		// Resources.Load returns null when no asset exists at this path, and then _data ends up
-		// null.
+		// empty.
 		TextAsset txt = (TextAsset)Resources.Load ("XML_Weapons/" + _FileName);
 		
 		XmlTextReader reader;
@@ -257,7 +257,7 @@ public class XBow_xml_script : MonoBehaviour
 				contents = txt.text;
 			}
 		}
-		_data = contents;
+		_data = contents ?? string.Empty;
 		
 	}
 	
