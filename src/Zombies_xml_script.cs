@@ -37,7 +37,7 @@ public class Zombies_xml_script : UnityEngine.MonoBehaviour
             // default stats.
             this.dusty_Zombie = new DustyZombie();
             this.LoadXML();
-            if (this._data.ToString() != string.Empty)
+            if (!string.IsNullOrEmpty(this._data))
             {
                 // The cast must match _Type, because DeserializeObject picks the serializer from
                 // _Type and returns a plain object.
@@ -48,7 +48,7 @@ public class Zombies_xml_script : UnityEngine.MonoBehaviour
             this._Type = "EvilZombie";
             this.evil_Zombie = new EvilZombie();
             this.LoadXML();
-            if (this._data.ToString() != string.Empty)
+            if (!string.IsNullOrEmpty(this._data))
             {
                 this.evil_Zombie = (EvilZombie)this.DeserializeObject(this._data);
             }
@@ -57,7 +57,7 @@ public class Zombies_xml_script : UnityEngine.MonoBehaviour
             this._Type = "NormalZombie";
             this.normal_Zombie = new NormalZombie();
             this.LoadXML();
-            if (this._data.ToString() != string.Empty)
+            if (!string.IsNullOrEmpty(this._data))
             {
                 this.normal_Zombie = (NormalZombie)this.DeserializeObject(this._data);
             }
@@ -66,7 +66,7 @@ public class Zombies_xml_script : UnityEngine.MonoBehaviour
             this._Type = "ZombieZombie";
             this.zombie_Zombie = new ZombieZombie();
             this.LoadXML();
-            if (this._data.ToString() != string.Empty)
+            if (!string.IsNullOrEmpty(this._data))
             {
                 this.zombie_Zombie = (ZombieZombie)this.DeserializeObject(this._data);
             }
@@ -75,7 +75,7 @@ public class Zombies_xml_script : UnityEngine.MonoBehaviour
             this._Type = "ZombieKing";
             this.zombie_King = new ZombieKing();
             this.LoadXML();
-            if (this._data.ToString() != string.Empty)
+            if (!string.IsNullOrEmpty(this._data))
             {
                 this.zombie_King = (ZombieKing)this.DeserializeObject(this._data);
             }
