@@ -459,6 +459,11 @@ public class achievements : MonoBehaviour {
 			stillIsSpit = false;
 		}
 
+		if(stillIsMag == true && magIs != magLvl1 && magIs != magLvl2 && magIs != magLvl3)
+		{
+			stillIsMag = false;
+		}
+
 		//Rat
 		if(ratIs == ratLvl1 || ratIs == ratLvl2 || ratIs == ratLvl3)
 		{
