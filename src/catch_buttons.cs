@@ -53,7 +53,7 @@ public class catch_buttons : UnityEngine.MonoBehaviour
     /// handler resets it only when it takes the press, so a key pressed while its button is off is
     /// retried every frame until taken.
     /// </summary>
-    int witchKey;
+    int witchKey = 99;
     bool releaseKey;
     bool aktiv;
 
