@@ -123,6 +123,7 @@ public class cg : MonoBehaviour {
 		mind.playerHealBoostSkill = -1;
 		mind.playerRegenerateMagicSkill = -1;
 		mind.playerMagicFocusSkill = -1;
+		mind.playerMagicSkill = -1;
 		mind.playerFireMagicSkill = -1;
 		mind.playerEarthMagicSkill = -1;
 		mind.playerWindMagicSkill = -1;
@@ -1277,6 +1278,18 @@ public class cg : MonoBehaviour {
 					mind.weightForShop = PlayerPrefs.GetFloat(_PlayerName + " InvWeight");
 					mind.playerBowArrows = PlayerPrefs.GetInt(_PlayerName + " BowArrows");
 					mind.playerXBowArrows = PlayerPrefs.GetInt(_PlayerName + " XBowArrows");
+					mind.playerLockPicks = PlayerPrefs.GetInt(_PlayerName + " LockPicks");
+					
+					mind.levelupSkillpoints = PlayerPrefs.GetInt(_PlayerName + " levelupSkillpoints");
+					mind.levelupStatspoints = PlayerPrefs.GetInt(_PlayerName + " levelupStatspoints");
+					mind.levelupManapoints = PlayerPrefs.GetInt(_PlayerName + " levelupManapoints");
+					
+					mind.pHealSelector.x = PlayerPrefs.GetInt(_PlayerName + " Healselectorx");
+					mind.pHealSelector.y = PlayerPrefs.GetInt(_PlayerName + " Healselectory");
+					mind.pMagicSelector.x = PlayerPrefs.GetInt(_PlayerName + " Magicselectorx");
+					mind.pMagicSelector.y = PlayerPrefs.GetInt(_PlayerName + " Magicselectory");
+					mind.magicType = PlayerPrefs.GetInt(_PlayerName + " MagicType");
+					mind.healType = PlayerPrefs.GetInt(_PlayerName + " HealType");
 					
 		
 					
@@ -1916,6 +1929,28 @@ public class cg : MonoBehaviour {
 	
 	public void ShowSkills()
 	{
+			mind.playerAdvancedHeal = false;
+			mind.playerAdvancedHealSkill = -1;
+			mind.playerRegenerateMagic = false;
+			mind.playerRegenerateMagicSkill = -1;
+			mind.playerMagic = false;
+			mind.playerMagicSkill = -1;
+			mind.playerSwordMaster = false;
+			mind.playerSwordMasterSkill = -1;
+			mind.playerBluntMaster = false;
+			mind.playerBluntMasterSkill = -1;
+			mind.playerAxeMaster = false;
+			mind.playerAxeMasterSkill = -1;
+			mind.playerThief = false;
+			mind.playerThiefSkill = -1;
+			mind.playerQuickReflex = false;
+			mind.playerQuickReflexSkill = -1;
+			mind.playerBowExpert = false;
+			mind.playerBowExpertSkill = -1;
+			mind.playerCrossbowExpert = false;
+			mind.playerCrossbowExpertSkill = -1;
+			mind.playerKeenEye = false;
+			mind.playerKeenEyeSkill = -1;
 			i = 0;
 			if(toggle_adv_heal)
 			{
