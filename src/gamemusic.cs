@@ -128,9 +128,13 @@ public class gamemusic : MonoBehaviour
 			{
 				audio.clip = sound;
 				oldSound = sound;
-				// isPlaying stays false until the delayed Play, so a Momentchen can be started on
-				// each frame of that 0.3 s.
-				StartCoroutine_Auto(Momentchen());
+				// isPlaying stays false until the delayed Play, so only one Momentchen is started
+				// during that 0.3 s.
+				if (!momentchenLaeuft)
+				{
+					momentchenLaeuft = true;
+					StartCoroutine_Auto(Momentchen());
+				}
 			}
 		}
 	}
@@ -150,6 +154,7 @@ public class gamemusic : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.3f);
 		audio.Play();
+		momentchenLaeuft = false;
 	}
 	
 	private AudioClip sound;
@@ -177,6 +182,8 @@ public class gamemusic : MonoBehaviour
 	public bool wechsel;
 	
 	private AudioClip oldSound;
+	
+	private bool momentchenLaeuft;
 	
 	
 	public virtual void Main ()
