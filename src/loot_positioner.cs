@@ -86,7 +86,7 @@ public class loot_positioner : MonoBehaviour
 			
 		// The first matching block clears @out, so one spot object drops at most one sack per
 		// request.
-		if(p1==vBool && @out == vBool ) {
+		if(positioNumber == 1 && p1==vBool && @out == vBool ) {
 		itemNumber = mind.item_number;
 		// Clearing the shared flag stops other spot objects from dropping, but only those whose
 		// Update runs later in the frame.
@@ -95,21 +95,21 @@ public class loot_positioner : MonoBehaviour
 		Instantiate(LootSack, transform.position, Quaternion.identity);
 		AudioSource.PlayClipAtPoint(SackSound, transform.position, soundVolume);
 		}
-		if(p2==vBool && @out == vBool ) {
+		if(positioNumber == 2 && p2==vBool && @out == vBool ) {
 		itemNumber = mind.item_number;
 		mind.loot_out = false;
 		@out = false;	
 		Instantiate(LootSack, transform.position, Quaternion.identity);
 		AudioSource.PlayClipAtPoint(SackSound, transform.position, soundVolume);
 		}	
-		if(p3==vBool && @out == vBool ) {
+		if(positioNumber == 3 && p3==vBool && @out == vBool ) {
 		itemNumber = mind.item_number;
 		mind.loot_out = false;
 		@out = false;
 		Instantiate(LootSack, transform.position, Quaternion.identity);
 		AudioSource.PlayClipAtPoint(SackSound, transform.position, soundVolume);
 		}	
-		if(p4==vBool && @out == vBool ) {
+		if(positioNumber == 4 && p4==vBool && @out == vBool ) {
 		itemNumber = mind.item_number;
 		mind.loot_out = false;
 		@out = false;
