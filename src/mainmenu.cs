@@ -335,8 +335,8 @@ public class mainmenu : UnityEngine.MonoBehaviour {
 		}
 
 
-		if(youCanLoad) StartCoroutine (LoadIt() );
-		if(appQuit) StartCoroutine (Quit() );
+		if(youCanLoad) { youCanLoad = false; StartCoroutine (LoadIt() ); }
+		if(appQuit) { appQuit = false; StartCoroutine (Quit() ); }
 		txtField1.SetCommitDelegate(MyCommitDelegate1);
 		
 		// Keeps the dice hidden until a name has been committed, even if something else activates
@@ -768,6 +768,29 @@ public class mainmenu : UnityEngine.MonoBehaviour {
 	public virtual void ShowSkills() {
 		
 		i = 0;
+
+		mind.playerAdvancedHeal = false;
+		mind.playerRegenerateMagic = false;
+		mind.playerMagic = false;
+		mind.playerSwordMaster = false;
+		mind.playerBluntMaster = false;
+		mind.playerAxeMaster = false;
+		mind.playerThief = false;
+		mind.playerQuickReflex = false;
+		mind.playerBowExpert = false;
+		mind.playerCrossbowExpert = false;
+		mind.playerKeenEye = false;
+		mind.playerAdvancedHealSkill = -1;
+		mind.playerRegenerateMagicSkill = -1;
+		mind.playerMagicSkill = -1;
+		mind.playerSwordMasterSkill = -1;
+		mind.playerBluntMasterSkill = -1;
+		mind.playerAxeMasterSkill = -1;
+		mind.playerThiefSkill = -1;
+		mind.playerQuickReflexSkill = -1;
+		mind.playerBowExpertSkill = -1;
+		mind.playerCrossbowExpertSkill = -1;
+		mind.playerKeenEyeSkill = -1;
 
 		if(toggle_adv_heal) {
 			skills[i] = "Advanced Heal";
@@ -1290,6 +1313,19 @@ public class mainmenu : UnityEngine.MonoBehaviour {
 		
 		mind.playerBowArrows = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " BowArrows");
 		mind.playerXBowArrows = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " XBowArrows");
+		
+		mind.playerLockPicks = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " LockPicks");
+		
+		mind.levelupSkillpoints = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " levelupSkillpoints");
+		mind.levelupStatspoints = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " levelupStatspoints");
+		mind.levelupManapoints = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " levelupManapoints");
+		
+		mind.pHealSelector.x = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " Healselectorx");
+		mind.pHealSelector.y = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " Healselectory");
+		mind.pMagicSelector.x = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " Magicselectorx");
+		mind.pMagicSelector.y = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " Magicselectory");
+		mind.magicType = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " MagicType");
+		mind.healType = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " HealType");
 		
 		// Same flag rule as in NewPlayerStart. Owned means a skill value of 0 or more, and flags
 		// are only set true, relying on Start.
