@@ -9,6 +9,7 @@ public class trap_spikes_master_script : MonoBehaviour {
 	public AudioClip spikeSound;
 	public float soundVolume = 1.0f;
 	public bool hitit = false;
+	private bool killStarted = false;
 	
 	void Awake () {
 		soundVolume = mind.sfx_volume;
@@ -18,7 +19,10 @@ public class trap_spikes_master_script : MonoBehaviour {
 	}
 	
 	void Update () {
-		StartCoroutine(Killme());
+		if (!killStarted) {
+			killStarted = true;
+			StartCoroutine(Killme());
+		}
 	}
 	
 	void OnTriggerEnter(Collider other) {
