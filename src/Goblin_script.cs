@@ -908,7 +908,7 @@ public class Goblin_script : UnityEngine.MonoBehaviour
 			{
 				waitingTime = UnityEngine.Time.time + stuckTime;
 				counter = true;
-				dist_by_time = dist;
+				dist_by_time = atWaypoint ? dist : UnityEngine.Vector3.Distance(mind.monsterstandshere, transform.position);
 			}
 
 			if (dist > (dist_by_time + 0.25f))

@@ -729,14 +729,14 @@ public class Grub_script : MonoBehaviour
 				print("monster nr. "+monsterNumber+" walks");
 				message = false;
 			}
-			// Stuck check. The current dist is kept as reference with a deadline stuckTime seconds
-			// ahead. The reference resets when dist exceeds it by more than 0.25; if the deadline
+			// Stuck check. The distance walked so far is kept as reference with a deadline stuckTime
+			// seconds ahead. The reference resets when dist exceeds it by more than 0.25; if the deadline
 			// passes without that, the walk ends as stuck.
 			if (!counter)
 			{
 				waitingTime = Time.time + stuckTime;
 				counter = true;
-				dist_by_time = dist;
+				dist_by_time = atWaypoint ? dist : Vector3.Distance(mind.monsterstandshere, transform.position);
 			}
 			if (!(dist <= dist_by_time  + 0.25f)) {
 				counter = false;

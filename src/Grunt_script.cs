@@ -1193,7 +1193,7 @@ public class Grunt_script : MonoBehaviour
 			{
 				// A clear cast that reaches the player, a trap trigger or the floor means no
 				// avoidance is needed.
-				if (hitInfo.collider.tag == "Player" || hitInfo.collider.tag == "TrapTrigger" || hitInfo.collider.tag == "Floor")
+				if (hitInfo.collider != null && (hitInfo.collider.tag == "Player" || hitInfo.collider.tag == "TrapTrigger" || hitInfo.collider.tag == "Floor"))
 				{
 					return;
 				}

@@ -782,14 +782,14 @@ public class Rat_script : MonoBehaviour
 			}
 			if (message)
 				message = false;
-			// This is the stuck guard. A window of stuckTime seconds opens with dist sampled, and
+			// This is the stuck guard. A window of stuckTime seconds opens with the distance walked sampled, and
 			// a rise of more than 0.25 restarts it. If the window expires without that rise, the
 			// move ends and uses up an action as if it had finished.
 			if (!counter)
 			{
 				waitingTime = Time.time + stuckTime;
 				counter = true;
-				dist_by_time = dist;
+				dist_by_time = atWaypoint ? dist : Vector3.Distance(mind.monsterstandshere, transform.position);
 			}
 			if (!(dist <= dist_by_time + 0.25f))
 				counter = false;

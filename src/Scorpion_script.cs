@@ -887,7 +887,7 @@ public class Scorpion_script : MonoBehaviour
 			{
 				waitingTime = Time.time + stuckTime;
 				counter = true;
-				dist_by_time = dist;
+				dist_by_time = atWaypoint ? dist : Vector3.Distance(mind.monsterstandshere, transform.position);
 			}
 			if (!(dist <= dist_by_time + 0.25f))
 			{

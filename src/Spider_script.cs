@@ -813,7 +813,7 @@ public class Spider_script : MonoBehaviour {
 			if (counter == false) {
 				waitingTime = Time.time +stuckTime;
 				counter = true;
-				dist_by_time = dist;
+				dist_by_time = atWaypoint ? dist : Vector3.Distance(mind.monsterstandshere, transform.position);
 			}
 			if ( dist > dist_by_time + 0.25f){
 				counter = false;

@@ -702,7 +702,7 @@ public class Spitter_script : MonoBehaviour {
 			if (!counter) {
 				waitingTime = Time.time + stuckTime;
 				counter = true;
-				dist_by_time = dist;
+				dist_by_time = atWaypoint ? dist : Vector3.Distance(mind.monsterstandshere, transform.position);
 			}
 			if (dist > dist_by_time + 0.25f) counter = false;
 			if (waitingTime < Time.time && dist < dist_by_time + 0.25f) {

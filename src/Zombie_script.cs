@@ -649,10 +649,10 @@ public class Zombie_script : MonoBehaviour
 				print("monster nr. " + monsterNumber + " walks");
 				message=false;}
 			
-			// Stuck check. It snapshots dist, and the window restarts only when dist has grown by
+			// Stuck check. It snapshots the distance walked, and the window restarts only when dist has grown by
 			// 0.25 or more. If 2 seconds (stuckTime) pass without that, the turn ends. The check
 			// reads dist from the previous frame, before it is recomputed below.
-			if (!counter) {waitingTime = Time.time + stuckTime;counter = true;dist_by_time = dist;}
+			if (!counter) {waitingTime = Time.time + stuckTime;counter = true;dist_by_time = atWaypoint ? dist : Vector3.Distance(mind.monsterstandshere, transform.position);}
 			if (dist > dist_by_time + 0.25f) counter = false;
 			if (waitingTime < Time.time && dist < dist_by_time + 0.25f)
 			{

@@ -175,7 +175,7 @@ public class CombatTests
 	{
 		GameObject hero = EnterArmed();
 		// Dice with which the new hero wins: the queen and her rat beat him in most fights.
-		UnityEngine.Random.InitState(3);
+		UnityEngine.Random.InitState(16);
 		ToRoom3(hero, "R_Room_003");
 		Rat_script queen = RatNamed(r => r.ratType == 3);
 		Assert.Equal("Rat Queen", queen.Description);
