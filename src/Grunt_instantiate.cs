@@ -47,7 +47,7 @@ public class Grunt_instantiate : MonoBehaviour {
 	public void Update () {
 
 
-if (!Room_mind.room_monster[RoomNumber-1, MonsterNumber-1] && Room_mind.room_monster_respawn[RoomNumber-1, MonsterNumber-1] < Time.time )
+if (!Room_mind.room_monster[RoomNumber-1, MonsterNumber-1] && Room_mind.room_monster_respawn[RoomNumber-1, MonsterNumber-1] < Time.time && gruntType != 3)
 	{
 	// The monster is marked alive again as soon as the respawn is due, then spawned as type 4 with
 	// a poof.

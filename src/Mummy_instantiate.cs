@@ -95,6 +95,9 @@ public class Mummy_instantiate : MonoBehaviour {
 		// if is set in animation
 		 if (mind.monsterNumberIsDead == MonsterNumber){
 			// clear the goddamn room
+			if(MummyType == 3){
+				Destroy(gameObject);
+			}
 			MummyType = 0;
 			Room_mind.room_monster[RoomNumber-1,MonsterNumber-1] = false;
 			if(mind.masterIsDead == false){

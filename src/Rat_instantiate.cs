@@ -101,6 +101,9 @@ public class Rat_instantiate : MonoBehaviour {
 		// if is set in animation
 		 if (mind.monsterNumberIsDead == MonsterNumber){
 			// clear the goddamn room
+			if(RatType == 3){
+				Destroy(gameObject);
+			}
 			RatType = 0;
 			Room_mind.room_monster[RoomNumber-1,MonsterNumber-1] = false;
 			// The death delay is 240 seconds normally and 600 once the master is dead.

@@ -91,6 +91,8 @@ Room_mind.room_monster_respawn[RoomNumber-1,MonsterNumber-1]=Time.time+1;
 // Death is reported through mind.monsterNumberIsDead, matched only by MonsterNumber, so spawners
 // with the same number in different rooms would all react.
 if (mind.monsterNumberIsDead==MonsterNumber) {
+if (ScorpionType==3)
+	Destroy (gameObject);
 ScorpionType=0;
 Room_mind.room_monster[RoomNumber-1,MonsterNumber-1]=false;
 

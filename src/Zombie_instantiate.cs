@@ -90,6 +90,8 @@ Room_mind.room_monster_respawn[RoomNumber-1,MonsterNumber-1]=Time.time+1;
 // Death is reported through mind.monsterNumberIsDead, matched only by MonsterNumber, so equal
 // numbers in different rooms all react.
 if (mind.monsterNumberIsDead==MonsterNumber) {
+if (ZombieType==3)
+	Destroy (gameObject);
 ZombieType=0;
 Room_mind.room_monster[RoomNumber-1,MonsterNumber-1]=false;
 
