@@ -41,9 +41,9 @@ public class Grunts_xml_script : MonoBehaviour
 			// deserialize replaces it.
 			normal_Grunt = new NormalGrunt();
 			LoadXML();
-			// LoadXML leaves _data null when the asset is missing or the reader finds no nodes. So
-			// each sheet must exist as a TextAsset under Resources/XML_Monster/.
-			if (_data.ToString() != string.Empty)
+			// LoadXML leaves _data null when the asset is missing or the reader finds no nodes;
+			// the sheet then keeps its defaults.
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is NormalGrunt)))
@@ -61,7 +61,7 @@ public class Grunts_xml_script : MonoBehaviour
 			_Type = "GruntKing";
 			grunt_King = new GruntKing();
 			LoadXML();
-			if (_data.ToString() != string.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is GruntKing)))
@@ -77,7 +77,7 @@ public class Grunts_xml_script : MonoBehaviour
 			_Type = "AngryGrunt";
 			angry_Grunt = new AngryGrunt();
 			LoadXML();
-			if (_data.ToString() != string.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is AngryGrunt)))
@@ -93,7 +93,7 @@ public class Grunts_xml_script : MonoBehaviour
 			_Type = "ZombieGrunt";
 			zombie_Grunt = new ZombieGrunt();
 			LoadXML();
-			if (_data.ToString() != string.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is ZombieGrunt)))
@@ -109,7 +109,7 @@ public class Grunts_xml_script : MonoBehaviour
 			_Type = "InsaneGrunt";
 			insane_Grunt = new InsaneGrunt();
 			LoadXML();
-			if (_data.ToString() != string.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is InsaneGrunt)))

@@ -203,9 +203,9 @@ public class Mummys_xml_script : MonoBehaviour
 			_Type = "DustyMummy";
 			dusty_Mummy = new DustyMummy();
 			LoadXML();
-			// _data is null when the asset is missing or has no nodes. All five mummy assets must
-			// be present under Resources/XML_Monster/.
-			if (_data.ToString() != string.Empty)
+			// _data is null when the asset is missing or has no nodes; the mummy then keeps its
+			// defaults.
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is DustyMummy)))
@@ -223,7 +223,7 @@ public class Mummys_xml_script : MonoBehaviour
 			_Type = "EvilMummy";
 			evil_Mummy = new EvilMummy();
 			LoadXML();
-			if (_data.ToString() != string.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is EvilMummy)))
@@ -239,7 +239,7 @@ public class Mummys_xml_script : MonoBehaviour
 			_Type = "NormalMummy";
 			normal_Mummy = new NormalMummy();
 			LoadXML();
-			if (_data.ToString() != string.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is NormalMummy)))
@@ -255,7 +255,7 @@ public class Mummys_xml_script : MonoBehaviour
 			_Type = "ZombieMummy";
 			zombie_Mummy = new ZombieMummy();
 			LoadXML();
-			if (_data.ToString() != string.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is ZombieMummy)))
@@ -271,7 +271,7 @@ public class Mummys_xml_script : MonoBehaviour
 			_Type = "MummyKing";
 			mummy_King = new MummyKing();
 			LoadXML();
-			if (_data.ToString() != string.Empty)
+			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
 				if (!(!(__object is MummyKing)))

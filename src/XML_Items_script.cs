@@ -46,7 +46,7 @@ public class loot_item_script : MonoBehaviour
 			LoadXML ();
 			
 			
-			if (_data.ToString () != string.Empty) {
+			if (!string.IsNullOrEmpty (_data)) {
 				
 				DeserializeObject (_data);
 				
