@@ -195,8 +195,8 @@ using UnityScript.Lang;
 					}
 				}
 				
-				// Same slot rules as the drop branch, except slots above 24 are not accepted here.
-				if ( oldSlot < 15 || (oldSlot == 18 && (dragiconNumber > 599 && dragiconNumber < 800)) || (oldSlot == 19 && ((dragiconNumber > 399 && dragiconNumber < 500) || (dragiconNumber > 799 && dragiconNumber < 1000))) || (oldSlot == 23 && (dragiconNumber > 499 && dragiconNumber < 600)) || (oldSlot == 15 && (dragiconNumber > 1099 && dragiconNumber < 1200)) || (oldSlot == 16 && (dragiconNumber > 999 && dragiconNumber < 1100)) || ((oldSlot == 17 || oldSlot == 21) && ((dragiconNumber > 1313 && dragiconNumber < 1318) || dragiconNumber == 1324 || dragiconNumber == 1325 || dragiconNumber == 1328 || dragiconNumber == 1329)) || ((oldSlot == 20 || oldSlot == 24) && (dragiconNumber == 1301 || dragiconNumber == 1322 || dragiconNumber == 1323 || dragiconNumber == 1326 || dragiconNumber == 1327 || (dragiconNumber > 1310 && dragiconNumber < 1314))) )
+				// Same slot rules as the drop branch.
+				if ( oldSlot < 15 || oldSlot > 24 || (oldSlot == 18 && (dragiconNumber > 599 && dragiconNumber < 800)) || (oldSlot == 19 && ((dragiconNumber > 399 && dragiconNumber < 500) || (dragiconNumber > 799 && dragiconNumber < 1000))) || (oldSlot == 23 && (dragiconNumber > 499 && dragiconNumber < 600)) || (oldSlot == 15 && (dragiconNumber > 1099 && dragiconNumber < 1200)) || (oldSlot == 16 && (dragiconNumber > 999 && dragiconNumber < 1100)) || ((oldSlot == 17 || oldSlot == 21) && ((dragiconNumber > 1313 && dragiconNumber < 1318) || dragiconNumber == 1324 || dragiconNumber == 1325 || dragiconNumber == 1328 || dragiconNumber == 1329)) || ((oldSlot == 20 || oldSlot == 24) && (dragiconNumber == 1301 || dragiconNumber == 1322 || dragiconNumber == 1323 || dragiconNumber == 1326 || dragiconNumber == 1327 || (dragiconNumber > 1310 && dragiconNumber < 1314))) )
 				{
 					AudioSource.PlayClipAtPoint(button_click_sound, this.transform.position, sampleVolume);
 					// The dragged item is parked in swap. The slot's item becomes the new dragged
