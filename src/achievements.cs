@@ -198,6 +198,7 @@ public class achievements : MonoBehaviour {
 	/// 2, for example, reads "2 monster1".
 	/// </summary>
 	int _PlayerName;
+	bool resetRunning;
 
 
 
@@ -962,7 +963,7 @@ public class achievements : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Draws every raised badge and starts ResetPics for each one. All badges share one rect, one
+	/// Draws every raised badge and starts ResetPics, one run at a time. All badges share one rect, one
 	/// picture field, one title field and one sound gate.
 	/// </summary>
 	void OnGUI()
@@ -2072,6 +2073,8 @@ public class achievements : MonoBehaviour {
 	/// </summary>
 	public IEnumerator ResetPics()
 	{
+		if(resetRunning) yield break;
+		resetRunning = true;
 		// WaitForSeconds uses scaled time, so while Time.timeScale is 0 the badge stays up until
 		// time resumes.
 		yield return new WaitForSeconds (3);
@@ -2112,6 +2115,6 @@ public class achievements : MonoBehaviour {
 		showAxe = false;
 		showBow = false;
 		showXbow = false;
-
+		resetRunning = false;
 	}
 }

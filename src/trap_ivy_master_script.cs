@@ -6,6 +6,7 @@ public class trap_ivy_master_script : MonoBehaviour
 	public AudioClip spikeSound;
 	public float soundVolume = 1.0f;
 	public bool hitit;
+	private bool killStarted = false;
 
 	/// <summary>
 	/// Spikes rise 0.5 and turn half a turn in 0.5 seconds when spawned.
@@ -22,8 +23,10 @@ public class trap_ivy_master_script : MonoBehaviour
 	void Update ()
 	{
 		if(mind.playerIsDead)Destroy (this.gameObject);
-		// A new timer starts every frame, so retract tweens stack until the first destroy.
-		StartCoroutine(Killme());
+		if (!killStarted) {
+			killStarted = true;
+			StartCoroutine(Killme());
+		}
 	}
 
 	void OnTriggerEnter (Collider other) 
