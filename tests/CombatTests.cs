@@ -187,6 +187,42 @@ public class CombatTests
 		Assert.False(Room_mind.room_monster[2, 0]);
 	}
 
+	// A dead boss never comes back, though her room stays loaded past the respawn time.
+	[Fact]
+	public void ADeadQueenStaysDeadWhileHerRoomStaysLoaded()
+	{
+		KillTheQueen();
+		Engine.Run(605);
+		Assert.DoesNotContain(Engine.SceneObjects, o => o.GetComponent<Rat_script>() is Rat_script r && r.objectNumber == 1);
+	}
+
+	// A monster's combat walk covers its whole step (half its units) unless it is truly stuck.
+	[Fact]
+	public void AGruntsCombatWalkCoversItsWholeStep()
+	{
+		GameObject hero = QuestRoomTests.EnterQuest("Goblins");
+		UnityEngine.Random.InitState(7);
+		ToRoom3(hero, "G_Room_003");
+		Grunt_script grunt = Engine.SceneObjects.Select(o => o.GetComponent<Grunt_script>()).First(g => g != null);
+		Approach(grunt);
+		// The hero spends both actions stepping back, so the grunt must walk a full step.
+		for (int step = 0; step < 2; step++)
+		{
+			AwaitTurn();
+			Vector3 away = hero.transform.position + (hero.transform.position - grunt.transform.position).normalized * 2.5f;
+			Program.Command("key 3");
+			GameRun.Press(away, "move");
+			Engine.Run(1.5f);
+			GameRun.Press(away, "click");
+			Engine.Run(3);
+		}
+		for (int f = 0; f < 1500 && !grunt.walking; f++) Engine.Frame();
+		float want = Math.Min(grunt.UNITS / 2, grunt.real_dist - grunt.MeleeRange / 2 - grunt.monstersizeadditioner);
+		Assert.True(want > 1.2f);
+		for (int f = 0; f < 1500 && grunt.walking; f++) Engine.Frame();
+		Assert.True(Vector3.Distance(mind.monsterstandshere, grunt.transform.position) >= want - 0.05f);
+	}
+
 	[Fact]
 	public void AFightWithAScorpionRunsToItsDeath()
 	{

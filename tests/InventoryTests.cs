@@ -66,6 +66,13 @@ public class InventoryTests
 		Assert.Equal(9999, mind.inventorySlotNumber[0]);
 		Assert.Equal(500, Held("left_hand_positioner").GetComponent<shield_script>().shieldType);
 		Assert.Equal(stands, GameObject.Find("warrior_prefab").transform.position);
+		// A carried item swaps with an occupied bag slot above 24 too.
+		Click("23");
+		Click("25");
+		Click("16");
+		Click("25");
+		Assert.Equal(1000, mind.inventorySlotNumber[25]);
+		Click("23");
 		Program.Command("key i");
 		Engine.Run(1);
 		Assert.DoesNotContain("tip 23", GameRun.Show());
@@ -93,6 +100,32 @@ public class InventoryTests
 		Assert.Equal(409, mind.inventorySlotNumber[19]);
 		Assert.Equal((2, 10), (mind.addMinMeleeDamage, mind.addMaxMeleeDamage));
 		Assert.Equal("sword3(Clone)", Held("right_hand_positioner").name);
+		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
+	}
+
+	// In the bow's stance the melee slot's sword counts only once the hero takes it up again, and
+	// the bow comes off though the melee slot is empty.
+	[Fact]
+	public void TheMeleeSlotCountsOnlyInItsStanceAndTheBowComesOffBesideAnEmptyOne()
+	{
+		Book();
+		Take(700);
+		Click("19");
+		Click("0");
+		Program.Command("key i");
+		Engine.Run(1);
+		Program.Command("key 2");
+		Engine.Run(2);
+		Assert.True(mind.playerAtBow);
+		Program.Command("key i");
+		Engine.Run(1);
+		Click("0");
+		Click("19");
+		Assert.Equal((0, 0), (mind.addMinMeleeDamage, mind.addMaxMeleeDamage));
+		Click("19");
+		Click("0");
+		Click("18");
+		Assert.False(mind.playerHasDist);
 		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 

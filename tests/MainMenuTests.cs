@@ -43,6 +43,22 @@ public class MainMenuTests
 		Assert.DoesNotContain("Exception", GameRun.Log.ToString());
 	}
 
+	// A mastery swapped after the summary (axe for sword) is saved alone, with its weapon.
+	[Fact]
+	public void ASkillSwappedAfterTheSummaryIsTheOnlyOneSaved()
+	{
+		ToMenu();
+		Send("Slot2Clicked");
+		Program.Command("type Hugo");
+		Send("MakeValues");
+		Engine.Run(1);
+		Send("Check1", "Check3", "Check6", "Check7", "Check11", "Summary", "Check4", "Summary", "NewPlayerStart");
+		Engine.Run(4);
+		Assert.Equal(-1, PlayerPrefs.GetInt("2 AxeMasterSkill"));
+		Assert.Equal(0, PlayerPrefs.GetInt("2 SwordMasterSkill"));
+		Assert.Equal(400, PlayerPrefs.GetInt("2 InvSlot19"));
+	}
+
 	[Fact]
 	public void LoadHeroAfterRestartFillsMindFromSlotAndReachesMap()
 	{

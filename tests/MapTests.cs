@@ -161,6 +161,7 @@ public class MapTests
 		{
 			mind.loot_weight = 2; mind.loot_silver = 3; mind.loot_copper = 40;
 			PlayerPrefs.SetFloat("1 LootWeight", 2); PlayerPrefs.SetInt("1 LootSilver", 3); PlayerPrefs.SetInt("1 LootCopper", 40);
+			PlayerPrefs.SetInt("1 InvSlot24", 1301); PlayerPrefs.SetInt("1 InvSlot21", 1314);
 		});
 		OpenShop();
 		Assert.Contains(GUI.lastFrame, d => d.text == "You Have Sold All Your Loot!");
@@ -171,6 +172,11 @@ public class MapTests
 		ClickButton("[yesButton]");
 		Assert.Equal(9999, PlayerPrefs.GetInt("1 InvSlot23"));
 		Assert.Equal(340 + Price(500), Money());
+		// Ring slot 24 has its own button, beside ring slot 20.
+		ClickButton("[ringIcon] tip 24");
+		ClickButton("[yesButton]");
+		Assert.Equal(9999, PlayerPrefs.GetInt("1 InvSlot24"));
+		Assert.Equal(1314, PlayerPrefs.GetInt("1 InvSlot21"));
 	}
 
 	// The spell tooltip names what the hovered element inflicts (it looked the item up on mind).

@@ -51,6 +51,22 @@ public class TutorialTests
 		Assert.Null(Rat());
 	}
 
+	// The arrow counts the hero's coming once, however long he stands in it: walked to before the
+	// welcome is closed, it leaves the next instruction to show.
+	[Fact]
+	public void WalkingToTheArrowBeforeTheWelcomeIsClosedSkipsNoStep()
+	{
+		GameRun.Start();
+		Engine.Run(10);
+		Program.Command("send MainMenu TutorialPlayerStart");
+		Engine.Run(5);
+		Walk(0.689f, 12.132f);
+		Program.Command("send Infofield InfoOK");
+		Engine.Run(2);
+		Assert.Equal(2, mind.tutorialGoal);
+		Assert.Contains("InfoOK: button", GameRun.Show());
+	}
+
 	[Fact]
 	public void TheTutorialHeroWalksEveryStepToTheExitAndTheMainMenu()
 	{
