@@ -141,7 +141,7 @@ public static partial class SceneTable
 			SphereCollider s = spot.AddComponent<SphereCollider>();
 			s.radius = 0.3f;
 			s.isTrigger = true;
-			Component script = spot.GetComponent(typeof(ep).Assembly.GetType("loot_positioner" + n));
+			Component script = spot.GetComponent(typeof(LootDropSpots).Assembly.GetType("loot_positioner" + n));
 			foreach (var p in prefabs) script.GetType().GetField(p.Key).SetValue(script, p.Value);
 		}
 	}

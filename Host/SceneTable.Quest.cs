@@ -114,8 +114,8 @@ public static partial class SceneTable
 		}
 		foreach (Type t in new[] { typeof(Overhead_Questionmark_script), typeof(Overhead_TrapDanger_script), typeof(P_Turnindicator_script), typeof(P_LevelUpSign_script) })
 			Part(hero, t.Name, 0, t, typeof(Renderer)).transform.localPosition = new Vector3(0, 1.2f, 0);
-		GameObject spots = Object("ep", typeof(ep));
-		ep e = spots.GetComponent<ep>();
+		GameObject spots = Object("ep", typeof(LootDropSpots));
+		LootDropSpots e = spots.GetComponent<LootDropSpots>();
 		e.mytarget = hero;
 		e.position1 = Part(spots, "loot_positioner1", 0, typeof(loot_positioner1));
 		e.position2 = Part(spots, "loot_positioner2", 0, typeof(loot_positioner2));
@@ -177,7 +177,7 @@ public static partial class SceneTable
 	{
 		Room((0, -6, 0));
 		Object("Hunting_Monster_instantiate", typeof(Hunting_Monster_instantiate)).transform.position = new Vector3(3, 0.45f, 0);
-		Trigger("exit", 7, 0, typeof(gm));
+		Trigger("exit", 7, 0, typeof(HuntingExit_script));
 	}
 
 	// The room itself: the floor (16 by 12, its top at y = 0), Room_mind, the walk target's marker

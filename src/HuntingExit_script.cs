@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public class gm : UnityEngine.MonoBehaviour
+public class HuntingExit_script : UnityEngine.MonoBehaviour
 {
     public virtual void Update()
     {

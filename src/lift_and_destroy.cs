@@ -4,7 +4,7 @@ using UnityEngine;
 
 
 [Serializable]
-public class cv : MonoBehaviour
+public class lift_and_destroy : MonoBehaviour
 {
     public virtual void Awake()
     {

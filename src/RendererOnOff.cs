@@ -4,7 +4,7 @@ using UnityEngine;
 
 
 [Serializable]
-public class ga : MonoBehaviour
+public class RendererOnOff : MonoBehaviour
 {
 	
 	
@@ -40,7 +40,7 @@ public class ga : MonoBehaviour
 	/// <summary>
 	/// Defaults only; values set in the inspector replace them.
 	/// </summary>
-	public ga()
+	public RendererOnOff()
 	{
 		an = 1f;
 		aus = 1f;

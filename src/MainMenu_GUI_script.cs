@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public class cg : MonoBehaviour {
+public class MainMenu_GUI_script : MonoBehaviour {
 	public float nativeVerticalResolution = 1000f;
 	public float sampleVolume = 1f;
 	public float power = 1f;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 [System.Serializable]
-public class ep : MonoBehaviour
+public class LootDropSpots : MonoBehaviour
 	{
 	
 		public GameObject mytarget;

@@ -1,11 +1,11 @@
 using System;
 
 [Serializable]
-public class k : UnityEngine.MonoBehaviour
+public class AnimationMixTest : UnityEngine.MonoBehaviour
 {
     public UnityEngine.Transform mixTransform;
 
-    public k()
+    public AnimationMixTest()
     {
     }
     public virtual void Update()
