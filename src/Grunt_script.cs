@@ -360,9 +360,9 @@ public class Grunt_script : MonoBehaviour
 			mind.hitTextposition = base.transform.position;
 			mind.hitTextposition.y = base.transform.position.y + HitText_above_additioner;
 			mind.hitTextshow = true;
-			Vector3 vector = base.transform.position;
-			vector.y += 0.4f;
-			UnityEngine.Object.Instantiate(gruntEffect, vector, Quaternion.identity);
+			Vector3 effectPosition = base.transform.position;
+			effectPosition.y += 0.4f;
+			UnityEngine.Object.Instantiate(gruntEffect, effectPosition, Quaternion.identity);
 			HP -= mind.monster_damage;
 			AP -= mind.monster_AP_damage;
 			STR -= mind.monster_STR_damage;
@@ -481,8 +481,8 @@ public class Grunt_script : MonoBehaviour
 				idle_target = TheIdleTarget.transform.position;
 				idle_target.y = base.transform.position.y;
 				dist = Vector3.Distance(idle_target, base.transform.position);
-				Quaternion quaternion = Quaternion.LookRotation(idle_target - base.transform.position);
-				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, quaternion, Time.deltaTime * damp);
+				Quaternion rotate = Quaternion.LookRotation(idle_target - base.transform.position);
+				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, rotate, Time.deltaTime * damp);
 				script.Walk();
 			}
 			// Arrival radius is 0.1 + monstersizeadditioner, which is 0.7 by default. Forward
@@ -580,9 +580,9 @@ public class Grunt_script : MonoBehaviour
 				}
 				idle_target.y = base.transform.position.y;
 				dist = Vector3.Distance(idle_target, base.transform.position);
-				Quaternion quaternion2 = Quaternion.LookRotation(idle_target - base.transform.position);
+				Quaternion rotate = Quaternion.LookRotation(idle_target - base.transform.position);
 				// Turning toward the next patrol waypoint uses half the damp rate of other turns.
-				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, quaternion2, Time.deltaTime * damp / 2f);
+				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, rotate, Time.deltaTime * damp / 2f);
 				script.Walk();
 			}
 		}
@@ -656,10 +656,10 @@ public class Grunt_script : MonoBehaviour
 		{
 			return;
 		}
-		Vector3 position = aggroTarget.transform.position;
-		float num = Vector3.Distance(position, base.transform.position);
+		Vector3 player = aggroTarget.transform.position;
+		float distnow = Vector3.Distance(player, base.transform.position);
 		// The player is noticed within AggroRange/2. A slot is assigned only the first time.
-		if (!(num > AggroRange / 2f) && !iSeeYou)
+		if (!(distnow > AggroRange / 2f) && !iSeeYou)
 		{
 			if (monsterNumber == 0)
 			{
@@ -700,12 +700,12 @@ public class Grunt_script : MonoBehaviour
 				// aiming at the player rather than the waypoint.
 				if (atWaypoint && !mind.waypointset)
 				{
-					GameObject gameObject = GameObject.FindGameObjectWithTag("way" + objectNumber);
-					target = gameObject.transform.position;
+					GameObject waytarget = GameObject.FindGameObjectWithTag("way" + objectNumber);
+					target = waytarget.transform.position;
 				}
 				target.y = base.transform.position.y;
-				Quaternion quaternion = Quaternion.LookRotation(target - base.transform.position);
-				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, quaternion, Time.deltaTime * damp);
+				Quaternion rotate = Quaternion.LookRotation(target - base.transform.position);
+				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, rotate, Time.deltaTime * damp);
 			}
 			if (!mind.combatMode && (!mind.elemental_attacking || !meIsLocked))
 			{
@@ -830,7 +830,7 @@ public class Grunt_script : MonoBehaviour
 	/// </summary>
 	public virtual void CombatWalk()
 	{
-		GameObject gameObject = null;
+		GameObject waytarget = null;
 		if (!(aggroTarget != null))
 		{
 			return;
@@ -881,8 +881,8 @@ public class Grunt_script : MonoBehaviour
 			dist = Vector3.Distance(mind.monsterstandshere, base.transform.position);
 			Vector3 target = aggroTarget.transform.position;
 			target.y = base.transform.position.y;
-			Quaternion quaternion = Quaternion.LookRotation(target - base.transform.position);
-			base.transform.rotation = Quaternion.Slerp(base.transform.rotation, quaternion, Time.deltaTime * damp);
+			Quaternion rotate = Quaternion.LookRotation(target - base.transform.position);
+			base.transform.rotation = Quaternion.Slerp(base.transform.rotation, rotate, Time.deltaTime * damp);
 			base.transform.Translate(Vector3.forward * speed * Time.deltaTime);
 			// Far case. With UNITS 4, MeleeRange 2 and size 0.6, a start beyond 2+1+0.6 = 3.6 ends
 			// the move after 2 units walked.
@@ -925,12 +925,12 @@ public class Grunt_script : MonoBehaviour
 		{
 			if (!mind.waypointset)
 			{
-				gameObject = GameObject.FindGameObjectWithTag("way" + objectNumber);
+				waytarget = GameObject.FindGameObjectWithTag("way" + objectNumber);
 				print("finde");
 			}
-			dist = Vector3.Distance(gameObject.transform.position, base.transform.position);
-			Quaternion quaternion2 = Quaternion.LookRotation(gameObject.transform.position - base.transform.position);
-			base.transform.rotation = Quaternion.Slerp(base.transform.rotation, quaternion2, Time.deltaTime * damp);
+			dist = Vector3.Distance(waytarget.transform.position, base.transform.position);
+			Quaternion rotate = Quaternion.LookRotation(waytarget.transform.position - base.transform.position);
+			base.transform.rotation = Quaternion.Slerp(base.transform.rotation, rotate, Time.deltaTime * damp);
 			base.transform.Translate(Vector3.forward * speed * Time.deltaTime);
 			// In avoidance, the move ends within 0.5 of the waypoint, and the waypoint is
 			// destroyed.
@@ -1038,9 +1038,9 @@ public class Grunt_script : MonoBehaviour
 			}
 			if (mind.playerActiveQuest == "Hunting1" || mind.playerActiveQuest == "Hunting2" || mind.playerActiveQuest == "Hunting3" || mind.playerActiveQuest == "Hunting4")
 			{
-				int num = PlayerPrefs.GetInt(_PlayerName + " huntingmonster");
-				num++;
-				PlayerPrefs.SetInt(_PlayerName + " huntingmonster", num);
+				int huntingKills = PlayerPrefs.GetInt(_PlayerName + " huntingmonster");
+				huntingKills++;
+				PlayerPrefs.SetInt(_PlayerName + " huntingmonster", huntingKills);
 				achievements.huntingIs++;
 			}
 			mind.monster_dies = true;
@@ -1070,15 +1070,15 @@ public class Grunt_script : MonoBehaviour
 		mind.cheatblocker = false;
 		mind.playMoneysound = true;
 		mind.monster_was_hit_sound = false;
-		int num3 = PlayerPrefs.GetInt(_PlayerName + " monster6");
-		num3++;
-		PlayerPrefs.SetInt(_PlayerName + " monster6", num3);
+		int gruntKills = PlayerPrefs.GetInt(_PlayerName + " monster6");
+		gruntKills++;
+		PlayerPrefs.SetInt(_PlayerName + " monster6", gruntKills);
 		achievements.gruIs++;
 		if (gruntType == 4)
 		{
-			int num2 = PlayerPrefs.GetInt(_PlayerName + " zombie");
-			num2++;
-			PlayerPrefs.SetInt(_PlayerName + " zombie", num2);
+			int zombieKills = PlayerPrefs.GetInt(_PlayerName + " zombie");
+			zombieKills++;
+			PlayerPrefs.SetInt(_PlayerName + " zombie", zombieKills);
 			achievements.zomIs++;
 		}
 		iDie = false;
@@ -1150,91 +1150,91 @@ public class Grunt_script : MonoBehaviour
 	{
 		if (aggroTarget != null)
 		{
-			float num = 0f;
-			bool flag = false;
+			float waittime = 0f;
+			bool wait = false;
 			// While any of these flags is set, the grunt keeps turning toward the player.
 			if (waypointBlock || atIdleWaypoint || nextIdle)
 			{
-				if (!flag)
+				if (!wait)
 				{
-					num = Time.time;
-					flag = true;
+					waittime = Time.time;
+					wait = true;
 				}
-				Vector3 position = aggroTarget.transform.position;
-				position.y = base.transform.position.y;
-				Quaternion quaternion = Quaternion.LookRotation(position - base.transform.position);
-				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, quaternion, Time.deltaTime * damp);
-				if (!(num + 0.5f >= Time.time))
+				Vector3 player = aggroTarget.transform.position;
+				player.y = base.transform.position.y;
+				Quaternion rotate = Quaternion.LookRotation(player - base.transform.position);
+				base.transform.rotation = Quaternion.Slerp(base.transform.rotation, rotate, Time.deltaTime * damp);
+				if (!(waittime + 0.5f >= Time.time))
 				{
-					flag = false;
+					wait = false;
 					waypointBlock = false;
 					atIdleWaypoint = false;
 					nextIdle = false;
 				}
 			}
-			RaycastHit hitInfo = default(RaycastHit);
-			Vector3 position2 = aggroTarget.transform.position;
+			RaycastHit hit = default(RaycastHit);
+			Vector3 point = aggroTarget.transform.position;
 			// The aim point is 0.4 below the player. The cast starts 0.26 above the grunt, so the
 			// 0.25 sphere clears the grunt's own feet.
-			position2.y -= 0.4f;
-			Vector3 vector = position2 - base.transform.position;
-			Vector3 vector2 = base.transform.TransformDirection(Vector3.forward);
-			Vector3 direction = base.transform.TransformDirection(0.1f, 0f, 0f);
-			Vector3 direction2 = base.transform.TransformDirection(-0.1f, 0f, 0f);
-			Vector3 direction3 = base.transform.TransformDirection(0.3f, 0f, 0f);
-			Vector3 direction4 = base.transform.TransformDirection(-0.3f, 0f, 0f);
-			bool flag2 = true;
-			bool flag3 = true;
-			Vector3 position3 = base.transform.position;
-			position3.y += 0.26f;
-			Vector3 vector3 = position3;
-			Vector3 vector4 = position3;
-			if (Physics.SphereCast(position3, 0.25f, vector, out hitInfo, 25f) || (mind.turnInProgress && !attacking && !attackSend))
+			point.y -= 0.4f;
+			Vector3 targetheight = point - base.transform.position;
+			Vector3 forward = base.transform.TransformDirection(Vector3.forward);
+			Vector3 rightside = base.transform.TransformDirection(0.1f, 0f, 0f);
+			Vector3 leftside = base.transform.TransformDirection(-0.1f, 0f, 0f);
+			Vector3 rightside2 = base.transform.TransformDirection(0.3f, 0f, 0f);
+			Vector3 leftside2 = base.transform.TransformDirection(-0.3f, 0f, 0f);
+			bool right = true;
+			bool left = true;
+			Vector3 coneUp = base.transform.position;
+			coneUp.y += 0.26f;
+			Vector3 vector3 = coneUp;
+			Vector3 vector4 = coneUp;
+			if (Physics.SphereCast(coneUp, 0.25f, targetheight, out hit, 25f) || (mind.turnInProgress && !attacking && !attackSend))
 			{
 				// A clear cast that reaches the player, a trap trigger or the floor means no
 				// avoidance is needed.
-				if (hitInfo.collider != null && (hitInfo.collider.tag == "Player" || hitInfo.collider.tag == "TrapTrigger" || hitInfo.collider.tag == "Floor"))
+				if (hit.collider != null && (hit.collider.tag == "Player" || hit.collider.tag == "TrapTrigger" || hit.collider.tag == "Floor"))
 				{
 					return;
 				}
 			}
 			// An obstacle within 0.8 ahead widens the side probes from 0.1 to 0.3 sideways.
-			if (Physics.SphereCast(position3, 0.25f, vector2, out hitInfo, 0.8f))
+			if (Physics.SphereCast(coneUp, 0.25f, forward, out hit, 0.8f))
 			{
-				if (hitInfo.collider.tag != "Player")
+				if (hit.collider.tag != "Player")
 				{
-					direction = direction3;
-					direction2 = direction4;
+					rightside = rightside2;
+					leftside = leftside2;
 					mind.waydouble = true;
 					print("double");
 				}
 			}
 			// Only an obstacle within 1.2 ahead sets a waypoint. The sides are probed 0.8 out.
-			if (Physics.SphereCast(position3, 0.25f, vector2, out hitInfo, 1.2f))
+			if (Physics.SphereCast(coneUp, 0.25f, forward, out hit, 1.2f))
 			{
-				if (hitInfo.collider.tag != "Player")
+				if (hit.collider.tag != "Player")
 				{
-					print("da ist was im Weg + " + hitInfo.collider);
+					print("da ist was im Weg + " + hit.collider);
 					print(verify.y);
-					if (Physics.SphereCast(position3, 0.25f, direction, out hitInfo, 0.8f))
+					if (Physics.SphereCast(coneUp, 0.25f, rightside, out hit, 0.8f))
 					{
-						if (hitInfo.collider.tag != "Player")
+						if (hit.collider.tag != "Player")
 						{
-							flag2 = false;
+							right = false;
 							print("rechts doof");
 						}
 					}
-					if (Physics.SphereCast(position3, 0.25f, direction2, out hitInfo, 0.8f))
+					if (Physics.SphereCast(coneUp, 0.25f, leftside, out hit, 0.8f))
 					{
-						if (hitInfo.collider.tag != "Player")
+						if (hit.collider.tag != "Player")
 						{
-							flag3 = false;
+							left = false;
 							print("links doof");
 						}
 					}
-					if (flag3)
+					if (left)
 					{
-						if (flag2)
+						if (right)
 						{
 							// Both sides are free, so the sign of verify.y (the rotation toward
 							// the player, taken in Aggro) picks the side.
@@ -1264,7 +1264,7 @@ public class Grunt_script : MonoBehaviour
 							}
 						}
 					}
-					if (flag3 && !flag2)
+					if (left && !right)
 					{
 						print("links_rum");
 						atWaypoint = true;
@@ -1276,7 +1276,7 @@ public class Grunt_script : MonoBehaviour
 						mind.waypoint_dist = 1.2f;
 						UnityEngine.Object.Instantiate(ThePoint, base.transform.position, base.transform.rotation);
 					}
-					if (flag2 && !flag3)
+					if (right && !left)
 					{
 						print("rechts_rum");
 						atWaypoint = true;
@@ -1290,7 +1290,7 @@ public class Grunt_script : MonoBehaviour
 					}
 					// Both sides are blocked, so the grunt backs off. It uses a longer waypoint
 					// distance of 1.5 and sets wayback.
-					if (!flag2 && !flag3)
+					if (!right && !left)
 					{
 						print("zur�ck");
 						atWaypoint = true;
@@ -1303,8 +1303,8 @@ public class Grunt_script : MonoBehaviour
 						mind.wayback = true;
 						UnityEngine.Object.Instantiate(ThePoint, base.transform.position, base.transform.rotation);
 					}
-					flag2 = true;
-					flag3 = true;
+					right = true;
+					left = true;
 				}
 			}
 		}
@@ -1319,16 +1319,16 @@ public class Grunt_script : MonoBehaviour
 		if (!(speaktimer + 15f >= Time.time))
 		{
 			speaktimer = Time.time;
-			int num = UnityEngine.Random.Range(1, 4);
-			if (num == 1)
+			int speakRoll = UnityEngine.Random.Range(1, 4);
+			if (speakRoll == 1)
 			{
 				AudioSource.PlayClipAtPoint(speak1Sound, base.transform.position, soundVolume);
 			}
-			if (num == 2)
+			if (speakRoll == 2)
 			{
 				AudioSource.PlayClipAtPoint(speak2Sound, base.transform.position, soundVolume);
 			}
-			if (num == 3)
+			if (speakRoll == 3)
 			{
 				AudioSource.PlayClipAtPoint(speak3Sound, base.transform.position, soundVolume);
 			}
