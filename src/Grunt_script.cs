@@ -303,7 +303,7 @@ public class Grunt_script : MonoBehaviour
 				mind.enemyNumber = monsterNumber;
 			}
 			distAttack = Vector3.Distance(mind.targetcircle, base.transform.position);
-			if (distAttack >= (float)mind.playerMeleeRange)
+			if (distAttack >= mind.playerMeleeRange)
 			{
 				if (mind.combatMode)
 				{
@@ -498,11 +498,11 @@ public class Grunt_script : MonoBehaviour
 				// seconds at a waypoint.
 				idleWaittime = UnityEngine.Random.Range(1, 5);
 			}
-			if (!((float)dist <= monstersizeadditioner) && (startIdle || nextIdle))
+			if (!(dist <= monstersizeadditioner) && (startIdle || nextIdle))
 			{
 				base.transform.Translate(Vector3.forward * speed * Time.deltaTime);
 			}
-			if (atIdleWaypoint && !(idleTimer + (float)idleWaittime >= Time.time))
+			if (atIdleWaypoint && !(idleTimer + idleWaittime >= Time.time))
 			{
 				atIdleWaypoint = false;
 				// Picks a waypoint from 1 to idlewaypoints. If the pick is the waypoint the grunt
@@ -614,7 +614,7 @@ public class Grunt_script : MonoBehaviour
 						message = true;
 						// Melee reach is MeleeRange/2 + monstersizeadditioner. Example: MeleeRange
 						// 2 gives 1.6. Beyond that the grunt walks, otherwise it attacks.
-						if (!((float)dist <= (float)MeleeRange / 2f + monstersizeadditioner))
+						if (!(dist <= MeleeRange / 2f + monstersizeadditioner))
 						{
 							real_dist = dist;
 							counter = false;
@@ -652,7 +652,7 @@ public class Grunt_script : MonoBehaviour
 				CombatAttack();
 			}
 		}
-		if (!(aggroTarget != null))
+		if (aggroTarget == null)
 		{
 			return;
 		}
@@ -780,7 +780,7 @@ public class Grunt_script : MonoBehaviour
 	/// </summary>
 	public virtual void CombatAttack()
 	{
-		if (!(aggroTarget != null))
+		if (aggroTarget == null)
 		{
 			return;
 		}
@@ -831,7 +831,7 @@ public class Grunt_script : MonoBehaviour
 	public virtual void CombatWalk()
 	{
 		GameObject waytarget = null;
-		if (!(aggroTarget != null))
+		if (aggroTarget == null)
 		{
 			return;
 		}
@@ -886,7 +886,7 @@ public class Grunt_script : MonoBehaviour
 			base.transform.Translate(Vector3.forward * speed * Time.deltaTime);
 			// Far case. With UNITS 4, MeleeRange 2 and size 0.6, a start beyond 2+1+0.6 = 3.6 ends
 			// the move after 2 units walked.
-			if (real_dist > (float)UNITS / 2f + (float)MeleeRange / 2f + monstersizeadditioner && (float)dist > (float)UNITS / 2f)
+			if (real_dist > UNITS / 2f + MeleeRange / 2f + monstersizeadditioner && dist > UNITS / 2f)
 			{
 				print("far");
 				mind.turnInProgress = false;
@@ -899,7 +899,7 @@ public class Grunt_script : MonoBehaviour
 			}
 			// Middle case. A start between 1.6 and 3.6 ends once the grunt has walked real_dist -
 			// 1.6, which puts it at melee reach.
-			if (!(real_dist > (float)UNITS / 2f + (float)MeleeRange / 2f + monstersizeadditioner) && !(real_dist <= monstersizeadditioner + (float)MeleeRange / 2f) && !((float)dist < real_dist - (float)MeleeRange / 2f - monstersizeadditioner))
+			if (!(real_dist > UNITS / 2f + MeleeRange / 2f + monstersizeadditioner) && !(real_dist <= monstersizeadditioner + MeleeRange / 2f) && !(dist < real_dist - MeleeRange / 2f - monstersizeadditioner))
 			{
 				print("middle");
 				mind.turnInProgress = false;
@@ -912,7 +912,7 @@ public class Grunt_script : MonoBehaviour
 			}
 			// Near case. The start is already within reach, so the required walk is 0 or less and
 			// the move ends at once.
-			if (!(real_dist > monstersizeadditioner + (float)MeleeRange / 2f) && !((float)dist < real_dist - (float)MeleeRange / 2f - monstersizeadditioner))
+			if (!(real_dist > monstersizeadditioner + MeleeRange / 2f) && !(dist < real_dist - MeleeRange / 2f - monstersizeadditioner))
 			{
 				print("near");
 				mind.turnInProgress = false;
@@ -934,7 +934,7 @@ public class Grunt_script : MonoBehaviour
 			base.transform.Translate(Vector3.forward * speed * Time.deltaTime);
 			// In avoidance, the move ends within 0.5 of the waypoint, and the waypoint is
 			// destroyed.
-			if (!((float)dist >= 0.5f))
+			if (!(dist >= 0.5f))
 			{
 				mind.turnInProgress = false;
 				walking = false;
@@ -1187,8 +1187,6 @@ public class Grunt_script : MonoBehaviour
 			bool left = true;
 			Vector3 coneUp = base.transform.position;
 			coneUp.y += 0.26f;
-			Vector3 vector3 = coneUp;
-			Vector3 vector4 = coneUp;
 			if (Physics.SphereCast(coneUp, 0.25f, targetheight, out hit, 25f) || (mind.turnInProgress && !attacking && !attackSend))
 			{
 				// A clear cast that reaches the player, a trap trigger or the floor means no
