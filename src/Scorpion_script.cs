@@ -344,9 +344,9 @@ public class Scorpion_script : MonoBehaviour
 			mind.hitTextposition = transform.position;
 			mind.hitTextposition.y = transform.position.y + HitText_above_additioner;
 			mind.hitTextshow = true;
-			Vector3 vector = transform.position;
-			vector.y = vector.y + 0.2f;
-			UnityEngine.Object.Instantiate(ScorpionEffect, vector, Quaternion.identity);
+			Vector3 effectPosition = transform.position;
+			effectPosition.y = effectPosition.y + 0.2f;
+			UnityEngine.Object.Instantiate(ScorpionEffect, effectPosition, Quaternion.identity);
 			HP -= mind.monster_damage;
 			AP -= mind.monster_AP_damage;
 			STR -= mind.monster_STR_damage;
@@ -673,10 +673,10 @@ public class Scorpion_script : MonoBehaviour
 		}
 		if (aggroTarget != null)
 		{
-			Vector3 position = aggroTarget.transform.position;
-			float num = Vector3.Distance(position, transform.position);
+			Vector3 player = aggroTarget.transform.position;
+			float distnow = Vector3.Distance(player, transform.position);
 			// AggroRange is treated as a diameter. AggroRange 10 notices the player within 5.
-			if (!(num > AggroRange / 2f))
+			if (!(distnow > AggroRange / 2f))
 			{
 				if (!iSeeYou)
 				{
@@ -719,8 +719,8 @@ public class Scorpion_script : MonoBehaviour
 					{
 						// While following its own detour, the scorpion steers to the object tagged
 						// "way" plus objectNumber rather than to the player.
-						GameObject gameObject = GameObject.FindGameObjectWithTag(RuntimeServices.op_Addition("way", objectNumber));
-						target = gameObject.transform.position;
+						GameObject waytarget = GameObject.FindGameObjectWithTag(RuntimeServices.op_Addition("way", objectNumber));
+						target = waytarget.transform.position;
 					}
 					target.y = transform.position.y;
 					Quaternion rotation = Quaternion.LookRotation(target - transform.position);
@@ -918,9 +918,9 @@ public class Scorpion_script : MonoBehaviour
 				// During a combat walk, dist means distance travelled since the turn started, not
 				// distance to the player.
 				dist = Vector3.Distance(mind.monsterstandshere, transform.position);
-				Vector3 position = aggroTarget.transform.position;
-				position.y = transform.position.y;
-				Quaternion to = Quaternion.LookRotation(position - transform.position);
+				Vector3 player = aggroTarget.transform.position;
+				player.y = transform.position.y;
+				Quaternion to = Quaternion.LookRotation(player - transform.position);
 				transform.rotation = Quaternion.Slerp(transform.rotation, to, Time.deltaTime * damp);
 				transform.Translate(Vector3.forward * speed * Time.deltaTime);
 				// Far case: the target is beyond UNITS/2 + MeleeRange/2 + monstersizeadditioner.
@@ -1001,37 +1001,37 @@ public class Scorpion_script : MonoBehaviour
 		if (!diing)
 		{
 			mind.monsterNumber_dies = monsterNumber;
-			int num = default(int);
+			int count = default(int);
 			if (mind.elemental_attacking)
 			{
 				if (mind.pMagicType == "Fire")
 				{
 					// PlayerPrefs.GetInt returns 0 for a missing key, so a counter starts at 1 on
 					// the first kill. Keys are prefixed with the player number.
-					num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " firekills"));
-					num++;
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " firekills"), num);
+					count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " firekills"));
+					count++;
+					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " firekills"), count);
 					achievements.fireIs++;
 				}
 				if (mind.pMagicType == "Water")
 				{
-					num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " waterkills"));
-					num++;
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " waterkills"), num);
+					count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " waterkills"));
+					count++;
+					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " waterkills"), count);
 					achievements.waterIs++;
 				}
 				if (mind.pMagicType == "Wind")
 				{
-					num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " windkills"));
-					num++;
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " windkills"), num);
+					count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " windkills"));
+					count++;
+					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " windkills"), count);
 					achievements.airIs++;
 				}
 				if (mind.pMagicType == "Earth")
 				{
-					num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " earthkills"));
-					num++;
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " earthkills"), num);
+					count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " earthkills"));
+					count++;
+					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " earthkills"), count);
 					achievements.earthIs++;
 				}
 			}
@@ -1041,46 +1041,46 @@ public class Scorpion_script : MonoBehaviour
 				{
 					if (mind.pWeaponType == "Sword")
 					{
-						num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " swordkills"));
-						num++;
-						PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " swordkills"), num);
+						count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " swordkills"));
+						count++;
+						PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " swordkills"), count);
 						achievements.swordIs++;
 					}
 					if (mind.pWeaponType == "Axe")
 					{
-						num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " axekills"));
-						num++;
-						PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " axekills"), num);
+						count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " axekills"));
+						count++;
+						PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " axekills"), count);
 						achievements.axeIs++;
 					}
 					if (mind.pWeaponType == "Blunt")
 					{
-						num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " bluntkills"));
-						num++;
-						PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " bluntkills"), num);
+						count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " bluntkills"));
+						count++;
+						PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " bluntkills"), count);
 						achievements.bluntIs++;
 					}
 				}
 				if (mind.playerAtBow)
 				{
-					num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " bowkills"));
-					num++;
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " bowkills"), num);
+					count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " bowkills"));
+					count++;
+					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " bowkills"), count);
 					achievements.bowIs++;
 				}
 				if (mind.playerAtXBow)
 				{
-					num = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " xbowkills"));
-					num++;
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " xbowkills"), num);
+					count = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " xbowkills"));
+					count++;
+					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " xbowkills"), count);
 					achievements.xbowIs++;
 				}
 			}
 			if (mind.playerActiveQuest == "Hunting1" || mind.playerActiveQuest == "Hunting2" || mind.playerActiveQuest == "Hunting3" || mind.playerActiveQuest == "Hunting4")
 			{
-				int num2 = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " huntingmonster"));
-				num2++;
-				PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " huntingmonster"), num2);
+				int huntingKills = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " huntingmonster"));
+				huntingKills++;
+				PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " huntingmonster"), huntingKills);
 				achievements.huntingIs++;
 			}
 			mind.monster_dies = true;
@@ -1110,15 +1110,15 @@ public class Scorpion_script : MonoBehaviour
 				mind.cheatblocker = false;
 				mind.playMoneysound = true;
 				mind.monster_was_hit_sound = false;
-				int num3 = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " monster3"));
-				num3++;
-				PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " monster3"), num3);
+				int scorpionKills = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " monster3"));
+				scorpionKills++;
+				PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " monster3"), scorpionKills);
 				achievements.scoIs++;
 				if (scorpionType == 4)
 				{
-					int num4 = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " zombie"));
-					num4++;
-					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " zombie"), num4);
+					int zombieKills = PlayerPrefs.GetInt(RuntimeServices.op_Addition(_PlayerName, " zombie"));
+					zombieKills++;
+					PlayerPrefs.SetInt(RuntimeServices.op_Addition(_PlayerName, " zombie"), zombieKills);
 					achievements.zomIs++;
 				}
 				iDie = false;
@@ -1192,72 +1192,72 @@ public class Scorpion_script : MonoBehaviour
 	{
 		if (aggroTarget != null)
 		{
-			float num = default(float);
-			bool flag = default(bool);
+			float waittime = default(float);
+			bool wait = default(bool);
 			if (waypointBlock || atIdleWaypoint || nextIdle)
 			{
-				if (!flag)
+				if (!wait)
 				{
-					num = Time.time;
-					flag = true;
+					waittime = Time.time;
+					wait = true;
 				}
-				Vector3 position = aggroTarget.transform.position;
-				position.y = transform.position.y;
-				Quaternion to = Quaternion.LookRotation(position - transform.position);
+				Vector3 player = aggroTarget.transform.position;
+				player.y = transform.position.y;
+				Quaternion to = Quaternion.LookRotation(player - transform.position);
 				transform.rotation = Quaternion.Slerp(transform.rotation, to, Time.deltaTime * damp);
-				if (!(num + 0.5f >= Time.time))
+				if (!(waittime + 0.5f >= Time.time))
 				{
-					flag = false;
+					wait = false;
 					waypointBlock = false;
 					atIdleWaypoint = false;
 					nextIdle = false;
 				}
 			}
-			RaycastHit hitInfo = default(RaycastHit);
-			Vector3 position2 = aggroTarget.transform.position;
-			position2.y = position2.y - 0.4f;
-			Vector3 direction = position2 - transform.position;
-			Vector3 vector = transform.TransformDirection(Vector3.forward);
-			Vector3 vector2 = transform.TransformDirection(0.1f, 0f, 0f);
-			Vector3 vector3 = transform.TransformDirection(-0.1f, 0f, 0f);
-			Vector3 vector4 = transform.TransformDirection(0.3f, 0f, 0f);
-			Vector3 direction2 = transform.TransformDirection(-0.3f, 0f, 0f);
-			bool flag2 = true;
-			bool flag3 = true;
-			Vector3 vector5 = transform.position;
-			vector5.y = vector5.y + 0.2f;
+			RaycastHit hit = default(RaycastHit);
+			Vector3 point = aggroTarget.transform.position;
+			point.y = point.y - 0.4f;
+			Vector3 targetheight = point - transform.position;
+			Vector3 forward = transform.TransformDirection(Vector3.forward);
+			Vector3 rightside = transform.TransformDirection(0.1f, 0f, 0f);
+			Vector3 leftside = transform.TransformDirection(-0.1f, 0f, 0f);
+			Vector3 rightside2 = transform.TransformDirection(0.3f, 0f, 0f);
+			Vector3 leftside2 = transform.TransformDirection(-0.3f, 0f, 0f);
+			bool right = true;
+			bool left = true;
+			Vector3 coneUp = transform.position;
+			coneUp.y = coneUp.y + 0.2f;
 			// Casts from 0.2 above the pivot toward a point 0.4 below the player. A hit on the
 			// player or a trap trigger means no detour is placed.
-			if (UnityEngine.Physics.SphereCast(vector5, 0.15f, direction, out hitInfo, 25f) || (mind.turnInProgress && !attacking && !attackSend))
+			if (UnityEngine.Physics.SphereCast(coneUp, 0.15f, targetheight, out hit, 25f) || (mind.turnInProgress && !attacking && !attackSend))
 			{
-				if (hitInfo.collider != null && (hitInfo.collider.tag == "Player" || hitInfo.collider.tag == "TrapTrigger"))
+				if (hit.collider != null && (hit.collider.tag == "Player" || hit.collider.tag == "TrapTrigger"))
 				{
 					return;
 				}
 			}
 			// A hit straight ahead within 0.8 widens the side probes from 0.1 to 0.3 lateral
 			// offset and sets waydouble.
-			if (UnityEngine.Physics.SphereCast(vector5, 0.15f, vector, out hitInfo, 0.8f) && hitInfo.collider.tag != "Player")
+			if (UnityEngine.Physics.SphereCast(coneUp, 0.15f, forward, out hit, 0.8f) && hit.collider.tag != "Player")
 			{
-				vector2 = vector4;
-				vector3 = direction2;
+				rightside = rightside2;
+				leftside = leftside2;
 				mind.waydouble = true;
 			}
 			// The detour logic runs only when something other than the player is within 1.2 ahead.
 			// Each side is then probed to 0.8.
-			if (UnityEngine.Physics.SphereCast(vector5, 0.15f, vector, out hitInfo, 1.2f) && hitInfo.collider.tag != "Player")
+			if (UnityEngine.Physics.SphereCast(coneUp, 0.15f, forward, out hit, 1.2f) && hit.collider.tag != "Player")
 			{
-				if (UnityEngine.Physics.SphereCast(vector5, 0.15f, vector2, out hitInfo, 0.8f) && hitInfo.collider.tag != "Player")
+				if (UnityEngine.Physics.SphereCast(coneUp, 0.15f, rightside, out hit, 0.8f) && hit.collider.tag != "Player")
 				{
-					flag2 = false;
+					right = false;
 				}
-				if (UnityEngine.Physics.SphereCast(vector5, 0.15f, vector3, out hitInfo, 0.8f) && hitInfo.collider.tag != "Player")
+				if (UnityEngine.Physics.SphereCast(coneUp, 0.15f, leftside, out hit, 0.8f) && hit.collider.tag != "Player")
 				{
-					flag3 = false;
+					left = false;
 				}
-				if (flag3)
+				if (left)
 				{
-					if (flag2)
+					if (right)
 					{
 						// Both sides are clear. The side is picked by the sign of verify.y, which
 						// Aggro sets from the direction to the player.
@@ -1285,9 +1285,9 @@ public class Scorpion_script : MonoBehaviour
 						}
 					}
 				}
-				if (flag3)
+				if (left)
 				{
-					if (!flag2)
+					if (!right)
 					{
 						atWaypoint = true;
 						ownWaypoint1 = true;
@@ -1301,9 +1301,9 @@ public class Scorpion_script : MonoBehaviour
 						UnityEngine.Object.Instantiate(ThePoint, transform.position, transform.rotation);
 					}
 				}
-				if (flag2)
+				if (right)
 				{
-					if (!flag3)
+					if (!left)
 					{
 						atWaypoint = true;
 						ownWaypoint1 = true;
@@ -1315,9 +1315,9 @@ public class Scorpion_script : MonoBehaviour
 						UnityEngine.Object.Instantiate(ThePoint, transform.position, transform.rotation);
 					}
 				}
-				if (!flag2)
+				if (!right)
 				{
-					if (!flag3)
+					if (!left)
 					{
 						// Both sides are blocked. The waypoint is set 1.5 away with wayback,
 						// instead of the 1.2 sideways offset used elsewhere.
