@@ -187,31 +187,31 @@ public class Spitter_script : MonoBehaviour {
 			}
 			Description = mind.monster_Description;
 			
-			STR = (int)mind.monster_STR;
-			DEX = (int)mind.monster_DEX;
-			CON = (int)mind.monster_CON;
-			INT = (int)mind.monster_INT;
-			AGI = (int)mind.monster_AGI;
-			LUC = (int)mind.monster_LUC;
+			STR = mind.monster_STR;
+			DEX = mind.monster_DEX;
+			CON = mind.monster_CON;
+			INT = mind.monster_INT;
+			AGI = mind.monster_AGI;
+			LUC = mind.monster_LUC;
 			UNITS = mind.monster_UNITS;
-			BLOCK = (int)mind.monster_BLOCK;
+			BLOCK = mind.monster_BLOCK;
 			// Integer math scales HP with player level. For example, base HP 20 at level 3 gives
 			// 20*3/5 = 12 extra, so HP is 32. AP gains one point per level above 1.
 			dynamicHP = mind.monster_HP * mind.playerLevel / 5;
-			HP = (int)mind.monster_HP + dynamicHP;
+			HP = mind.monster_HP + dynamicHP;
 			dynamicAP = mind.playerLevel - 1;
-			AP = (int)mind.monster_AP + dynamicAP;
-			WeaponBonus = (int)mind.monster_WeaponBonus;
-			EXPVAL = (int)mind.monster_EXPVAL;
-			MINDAMAGE = (int)mind.monster_MINDAMAGE;
-			MAXDAMAGE = (int)mind.monster_MAXDAMAGE;
+			AP = mind.monster_AP + dynamicAP;
+			WeaponBonus = mind.monster_WeaponBonus;
+			EXPVAL = mind.monster_EXPVAL;
+			MINDAMAGE = mind.monster_MINDAMAGE;
+			MAXDAMAGE = mind.monster_MAXDAMAGE;
 			AggroRange = mind.monster_AggroRange;
 			MeleeRange = mind.monster_MeleeRange;
 			MagicRange = mind.monster_MagicRange;
 			ProjectileRange = mind.monster_ProjectileRange;
-			Gold = (int)mind.monster_Gold;
-			Silver = (int)mind.monster_Silver;
-			Copper = (int)mind.monster_Copper;
+			Gold = mind.monster_Gold;
+			Silver = mind.monster_Silver;
+			Copper = mind.monster_Copper;
 			
 			aggroTarget = GameObject.Find("warrior_prefab");
 			sheetLoaded = true;
@@ -307,11 +307,11 @@ public class Spitter_script : MonoBehaviour {
 			Vector3 aggroPos = transform.position;
 			aggroPos.y = aggroPos.y + 0.2F;
 			Instantiate (SpitterEffect, aggroPos, Quaternion.identity);
-			HP = HP - (int)mind.monster_damage;
-			AP = AP - (int)mind.monster_AP_damage;
-			STR = STR - (int)mind.monster_STR_damage;
-			DEX = DEX - (int)mind.monster_DEX_damage;
-			AGI = AGI - (int)mind.monster_AGI_damage;
+			HP = HP - mind.monster_damage;
+			AP = AP - mind.monster_AP_damage;
+			STR = STR - mind.monster_STR_damage;
+			DEX = DEX - mind.monster_DEX_damage;
+			AGI = AGI - mind.monster_AGI_damage;
 			// Stats are floored at zero. HP is not floored, because a value of zero or below is
 			// what marks the creature as dying.
 			if (AP < 0) AP = 0;
