@@ -36,7 +36,7 @@ using UnityScript.Lang;
 				{
 					AudioSource.PlayClipAtPoint(button_click_sound, this.transform.position, sampleVolume);
 					IButtonItemNumber1[oldSlot] = dragiconNumber;
-					mind.inventorySlotNumber[oldSlot] = (int) dragiconNumber;
+					mind.inventorySlotNumber[oldSlot] = dragiconNumber;
 					IButtonIcon1[oldSlot] = dragIcon;
 					IButtonUsed1[oldSlot] = true;
 					getit = false;
@@ -255,7 +255,7 @@ using UnityScript.Lang;
 					// and the old item is already in dragiconNumber/dragIcon.
 					yield return new WaitForSeconds(0.1f);
 					IButtonItemNumber1[oldSlot] = swap;
-					mind.inventorySlotNumber[oldSlot] = (int) swap;
+					mind.inventorySlotNumber[oldSlot] = swap;
 					IButtonIcon1[oldSlot] = swapIcon;
 					// The cursor keeps carrying the item that came out of the slot.
 					getit = true;
@@ -382,8 +382,8 @@ using UnityScript.Lang;
 				// and emptyIcon.
 				dragiconNumber = RuntimeServices.UnboxInt32((IButtonItemNumber1[oldSlot]));
 				dragIcon = (Texture2D) IButtonIcon1[oldSlot];
-				IButtonItemNumber1[oldSlot] = ((object) (9999));
-				mind.inventorySlotNumber[oldSlot] = (int) 9999;
+				IButtonItemNumber1[oldSlot] = 9999;
+				mind.inventorySlotNumber[oldSlot] = 9999;
 				IButtonIcon1[oldSlot] = emptyIcon;
 				IButtonUsed1[oldSlot] = false;
 				getit = true;
