@@ -15,10 +15,10 @@ public partial class Inventory_GUI_script : MonoBehaviour
         // Scales all GUI drawing uniformly so layouts can be written in a fixed virtual height of
         // nativeVerticalResolution pixels. For example, with a native height of 768 on a
         // 1080-pixel-high screen, the scale is 1080/768 = 1.40625.
-        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(Screen.height / (float) nativeVerticalResolution, Screen.height / (float) nativeVerticalResolution, 1f));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(Screen.height / nativeVerticalResolution, Screen.height / nativeVerticalResolution, 1f));
         // This is the screen width measured in those virtual units, used to center the book
         // horizontally. For example, 768 / 1080 * 1920 gives about 1365.3 on a 1920x1080 screen.
-        float scaledWidth = (float) nativeVerticalResolution / (float) Screen.height * (float) Screen.width;
+        float scaledWidth = nativeVerticalResolution / Screen.height * Screen.width;
         GUI.skin = this.MessageSkin;
         GUI.skin = this.ToolTipSkin;
         Event current = Event.current;
@@ -35,15 +35,15 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, mind.item_name[this.itemNumber]), "! \n"), mind.item_description[this.itemNumber]), ".\n"), "With the value of: \n"), mind.item_gold[this.itemNumber]), " G, "), mind.item_silver[this.itemNumber]), " S, "), mind.item_copper[this.itemNumber]), " C.");
             // On the upper half of the screen the box hangs below the cursor. On the lower half it
             // is raised by its own height, so it stays on screen either way.
-            if ((double) current.mousePosition.y < (double) (Screen.height / 2))
+            if (current.mousePosition.y < Screen.height / 2)
             {
-                GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y, 350f, 150f), background);
-                GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y, 350f, 150f), tttext);
+                GUI.Box(new Rect(mind.mousePosition.x + 5f, mind.mousePosition.y, 350f, 150f), background);
+                GUI.Label(new Rect(mind.mousePosition.x + 5f, mind.mousePosition.y, 350f, 150f), tttext);
             }
             else
             {
-                GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y - 150f, 350f, 150f), background);
-                GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y - 150f, 350f, 150f), tttext);
+                GUI.Box(new Rect(mind.mousePosition.x + 5f, mind.mousePosition.y - 150f, 350f, 150f), background);
+                GUI.Label(new Rect(mind.mousePosition.x + 5f, mind.mousePosition.y - 150f, 350f, 150f), tttext);
             }
         }
         // This hover tooltip comes from outside the book (mind.weapon_tooltip). Unlike the item
@@ -111,15 +111,15 @@ public partial class Inventory_GUI_script : MonoBehaviour
             // cannot overlap the book's own slot tooltips.
             if (!this.showLevelUp && !this.showInventory)
             {
-                if ((double) current.mousePosition.y < (double) (Screen.height / 2))
+                if (current.mousePosition.y < Screen.height / 2)
                 {
-                    GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y, 350f, (float) this.ttHeight), background);
-                    GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y, 350f, (float) this.ttHeight), tttext);
+                    GUI.Box(new Rect(mind.mousePosition.x + 5f, mind.mousePosition.y, 350f, this.ttHeight), background);
+                    GUI.Label(new Rect(mind.mousePosition.x + 5f, mind.mousePosition.y, 350f, this.ttHeight), tttext);
                 }
                 else
                 {
-                    GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y - (float) this.ttHeight, 350f, (float) this.ttHeight), background);
-                    GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 5.0), mind.mousePosition.y - (float) this.ttHeight, 350f, (float) this.ttHeight), tttext);
+                    GUI.Box(new Rect(mind.mousePosition.x + 5f, mind.mousePosition.y - this.ttHeight, 350f, this.ttHeight), background);
+                    GUI.Label(new Rect(mind.mousePosition.x + 5f, mind.mousePosition.y - this.ttHeight, 350f, this.ttHeight), tttext);
                 }
             }
         }
@@ -134,8 +134,8 @@ public partial class Inventory_GUI_script : MonoBehaviour
             // The group's y position is tween_inv1_x minus the background height. At tween value 0
             // the book sits entirely above the screen, and as the tween grows toward 868 or 928 it
             // slides down into view.
-            GUI.BeginGroup(new Rect(scaledWidth / 2f - this.inventoryBackground.width / 2, (float) ((double) this.tween_inv1_x - (double) this.inventoryBackground.height), (float) this.inventoryBackground.width, (float) this.inventoryBackground.height));
-            GUI.Label(new Rect(0.0f, 0.0f, (float) this.inventoryBackground.width, (float) this.inventoryBackground.height), this.inventoryBackground);
+            GUI.BeginGroup(new Rect(scaledWidth / 2f - this.inventoryBackground.width / 2, this.tween_inv1_x - this.inventoryBackground.height, this.inventoryBackground.width, this.inventoryBackground.height));
+            GUI.Label(new Rect(0.0f, 0.0f, this.inventoryBackground.width, this.inventoryBackground.height), this.inventoryBackground);
             // Each slot button starts the DRAGDROP coroutine with oldSlot set to the slot being
             // picked up. oldSlot has to be assigned before the coroutine starts.
             if (GUI.Button(new Rect(85f, 573f, 64f, 64f), new GUIContent(this.IButtonIcon1[0], "0")))
@@ -831,7 +831,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
             // right half it reads the spell slots (MButtonItemNumber, indices 1 to 10). On the
             // left half it reads the inventory and equipment slots (IButtonItemNumber1, indices 0
             // to 27). The mouse is in the scaled units of GUI.matrix, so the half is scaledWidth's.
-            if ((double) current.mousePosition.x > (double) (scaledWidth / 2))
+            if (current.mousePosition.x > scaledWidth / 2)
             {
                 // 9997 marks an empty spell slot. The itemNumber check further down stops any box
                 // from being drawn for it.
@@ -972,15 +972,15 @@ public partial class Inventory_GUI_script : MonoBehaviour
             {
                 // The box is flipped to the left of the cursor near the right edge so it stays on
                 // screen. It sits 151 units above the cursor.
-                if ((double) current.mousePosition.x < 750.0)
+                if (current.mousePosition.x < 750f)
                 {
-                    GUI.Box(new Rect((float) ((double) mind.mousePosition.x + 50.0), mind.mousePosition.y - 151f, 250f, 250f), background);
-                    GUI.Label(new Rect((float) ((double) mind.mousePosition.x + 50.0), mind.mousePosition.y - 151f, 250f, 250f), GUI.tooltip);
+                    GUI.Box(new Rect(mind.mousePosition.x + 50f, mind.mousePosition.y - 151f, 250f, 250f), background);
+                    GUI.Label(new Rect(mind.mousePosition.x + 50f, mind.mousePosition.y - 151f, 250f, 250f), GUI.tooltip);
                 }
                 else
                 {
-                    GUI.Box(new Rect((float) ((double) mind.mousePosition.x - 301.0), mind.mousePosition.y - 151f, 250f, 250f), background);
-                    GUI.Label(new Rect((float) ((double) mind.mousePosition.x - 301.0), mind.mousePosition.y - 151f, 250f, 250f), GUI.tooltip);
+                    GUI.Box(new Rect(mind.mousePosition.x - 301f, mind.mousePosition.y - 151f, 250f, 250f), background);
+                    GUI.Label(new Rect(mind.mousePosition.x - 301f, mind.mousePosition.y - 151f, 250f, 250f), GUI.tooltip);
                 }
             }
         }
