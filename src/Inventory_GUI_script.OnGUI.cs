@@ -11,7 +11,6 @@ public partial class Inventory_GUI_script : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool oh = true;
         // Scales all GUI drawing uniformly so layouts can be written in a fixed virtual height of
         // nativeVerticalResolution pixels. For example, with a native height of 768 on a
         // 1080-pixel-high screen, the scale is 1080/768 = 1.40625.
@@ -26,8 +25,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
         // The tooltip height restarts at 150 on every pass. Each optional stat line then adds 30,
         // so an item with damage and armor gets a 210-high box.
         this.ttHeight = 150;
-        // oh is always true, so this is a plain test of item_tooltip.
-        if (mind.item_tooltip == oh)
+        if (mind.item_tooltip)
         {
             this.itemNumber = mind.item_number;
             this.tttext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, mind.item_name[this.itemNumber]), "! \n"), mind.item_description[this.itemNumber]), ".\n"), "With the value of: \n"), mind.item_gold[this.itemNumber]), " G, "), mind.item_silver[this.itemNumber]), " S,  "), mind.item_copper[this.itemNumber]), " C.");

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public partial class Inventory_GUI_script : MonoBehaviour {
 	public virtual void Update() {
-		// i is always true. The comparison with it further down is just a test of mind.item_ToInv
-		// being true.
-		var i = true;
 		if (mind.change_audio) sampleVolume = mind.sfx_volume;
 		if (potionTimer) PotionTimer();
 		if (showLevelUp && mind.levelupSkillpoints + mind.levelupStatspoints == 0) showLevelUp = false;
@@ -520,7 +517,7 @@ public partial class Inventory_GUI_script : MonoBehaviour {
 			mind.item_tooltip = false;
 			mind.item_NotToInv = false;
 		}
-		if (mind.item_ToInv == i) {
+		if (mind.item_ToInv) {
 			mind.weapon_tooltip = false;
 			mind.item_tooltip = false;
 			// Money is either items 306 to 399 or any item of type "Money". Items of type "Money"

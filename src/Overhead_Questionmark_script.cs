@@ -21,17 +21,16 @@ public class Overhead_Questionmark_script : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool isTrue = true;
 		// The sign shows only while loot is flagged and no combat is running; OnOff keeps the
 		// material and renderer from being reassigned every frame.
-		if ( ( mind.xml_loot == isTrue ) && ( !OnOff ) && ( !mind.combatMode ) ) {
+		if ( ( mind.xml_loot ) && ( !OnOff ) && ( !mind.combatMode ) ) {
 			OnOff = true;
 			renderer.material = questionmarkMaterial;
 			renderer.enabled = true;
 		}
 		// Because && binds tighter than ||, combat mode hides the sign every frame whatever OnOff
 		// holds.
-		if ( ( !mind.xml_loot ) && ( OnOff == isTrue ) || ( mind.combatMode ) ) {
+		if ( ( !mind.xml_loot ) && ( OnOff ) || ( mind.combatMode ) ) {
 			OnOff = false;
 			turnOff(  );
 		}

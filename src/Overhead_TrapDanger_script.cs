@@ -21,7 +21,6 @@ public class Overhead_TrapDanger_script : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool isTrue = true;
 		// A trapFindValue below 999 counts as a trap in reach; 999 and above hide the sign again.
 		if ( ( mind.trapFindValue < 999 ) && ( !OnOff ) && ( !mind.combatMode ) ) {
 			OnOff = true;
@@ -29,7 +28,7 @@ public class Overhead_TrapDanger_script : MonoBehaviour
 			renderer.enabled = true;
 		}
 		// Combat mode hides the sign every frame, since the || is evaluated after the && pair.
-		if ( ( mind.trapFindValue > 998 ) && ( OnOff == isTrue ) || ( mind.combatMode ) ) {
+		if ( ( mind.trapFindValue > 998 ) && ( OnOff ) || ( mind.combatMode ) ) {
 			OnOff = false;
 			turnOff(  );
 		}

@@ -24,8 +24,7 @@ public class P_Turnindicator_script : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool isTrue = true;
-		if ( ( mind.playerturn == isTrue ) && ( !OnOff ) ) {
+		if ( ( mind.playerturn ) && ( !OnOff ) ) {
 			OnOff = true;
 			renderer.material = turnindicatorMaterial;
 			renderer.enabled = true;
@@ -34,7 +33,7 @@ public class P_Turnindicator_script : MonoBehaviour
 			// each time the turn begins.
 			iTween.MoveAdd( gameObject, iTween.Hash( new object[]{"y", -0.03f, "time", 0.2f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong} ) );
 		}
-		if ( ( !mind.playerturn ) && ( OnOff == isTrue ) ) {
+		if ( ( !mind.playerturn ) && ( OnOff ) ) {
 			OnOff = false;
 			turnOff(  );
 		}
