@@ -46,7 +46,7 @@ public class Grunts_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is NormalGrunt)))
+				if (__object is NormalGrunt)
 				{
 					normal_Grunt = (NormalGrunt)__object;
 				}
@@ -64,7 +64,7 @@ public class Grunts_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is GruntKing)))
+				if (__object is GruntKing)
 				{
 					grunt_King = (GruntKing)__object;
 				}
@@ -80,7 +80,7 @@ public class Grunts_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is AngryGrunt)))
+				if (__object is AngryGrunt)
 				{
 					angry_Grunt = (AngryGrunt)__object;
 				}
@@ -96,7 +96,7 @@ public class Grunts_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is ZombieGrunt)))
+				if (__object is ZombieGrunt)
 				{
 					zombie_Grunt = (ZombieGrunt)__object;
 				}
@@ -112,7 +112,7 @@ public class Grunts_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is InsaneGrunt)))
+				if (__object is InsaneGrunt)
 				{
 					insane_Grunt = (InsaneGrunt)__object;
 				}
@@ -188,7 +188,7 @@ public class Grunts_xml_script : MonoBehaviour
 		// with no extension.
 		TextAsset textAsset = (TextAsset)Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("XML_Monster/",  _FileName));
 		string data = null;
-		if ((UnityEngine.Object)textAsset != (UnityEngine.Object)null)
+		if (textAsset != null)
 		{
 			// Walking the whole document makes malformed XML throw an XmlException here, before
 			// any deserialize attempt.

@@ -208,7 +208,7 @@ public class Mummys_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is DustyMummy)))
+				if (__object is DustyMummy)
 				{
 					dusty_Mummy = (DustyMummy)__object;
 				}
@@ -226,7 +226,7 @@ public class Mummys_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is EvilMummy)))
+				if (__object is EvilMummy)
 				{
 					evil_Mummy = (EvilMummy)__object;
 				}
@@ -242,7 +242,7 @@ public class Mummys_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is NormalMummy)))
+				if (__object is NormalMummy)
 				{
 					normal_Mummy = (NormalMummy)__object;
 				}
@@ -258,7 +258,7 @@ public class Mummys_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is ZombieMummy)))
+				if (__object is ZombieMummy)
 				{
 					zombie_Mummy = (ZombieMummy)__object;
 				}
@@ -274,7 +274,7 @@ public class Mummys_xml_script : MonoBehaviour
 			if (!String.IsNullOrEmpty(_data))
 			{
 				object __object = DeserializeObject(_data);
-				if (!(!(__object is MummyKing)))
+				if (__object is MummyKing)
 				{
 					mummy_King = (MummyKing)__object;
 				}
@@ -342,7 +342,7 @@ public class Mummys_xml_script : MonoBehaviour
 	{
 		TextAsset textAsset = (TextAsset)Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("XML_Monster/",  _FileName));
 		string data = null;
-		if ((UnityEngine.Object)textAsset != (UnityEngine.Object)null)
+		if (textAsset != null)
 		{
 			// A full read pass surfaces malformed XML as an XmlException, and the null resolver
 			// blocks external entity lookups.
