@@ -45,16 +45,16 @@ public class Grunts_xml_script : MonoBehaviour
 			// the sheet then keeps its defaults.
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is NormalGrunt)
+				object loaded = DeserializeObject(_data);
+				if (loaded is NormalGrunt)
 				{
-					normal_Grunt = (NormalGrunt)__object;
+					normal_Grunt = (NormalGrunt)loaded;
 				}
 				else
 				{
 					// This branch runs only when the result is not already a NormalGrunt. Boo's
 					// runtime then converts it.
-					normal_Grunt = (NormalGrunt)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(NormalGrunt));
+					normal_Grunt = (NormalGrunt)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(NormalGrunt));
 				}
 			}
 			_FileName = "GruntKing";
@@ -63,14 +63,14 @@ public class Grunts_xml_script : MonoBehaviour
 			LoadXML();
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is GruntKing)
+				object loaded = DeserializeObject(_data);
+				if (loaded is GruntKing)
 				{
-					grunt_King = (GruntKing)__object;
+					grunt_King = (GruntKing)loaded;
 				}
 				else
 				{
-					grunt_King = (GruntKing)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(GruntKing));
+					grunt_King = (GruntKing)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(GruntKing));
 				}
 			}
 			_FileName = "AngryGrunt";
@@ -79,14 +79,14 @@ public class Grunts_xml_script : MonoBehaviour
 			LoadXML();
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is AngryGrunt)
+				object loaded = DeserializeObject(_data);
+				if (loaded is AngryGrunt)
 				{
-					angry_Grunt = (AngryGrunt)__object;
+					angry_Grunt = (AngryGrunt)loaded;
 				}
 				else
 				{
-					angry_Grunt = (AngryGrunt)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(AngryGrunt));
+					angry_Grunt = (AngryGrunt)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(AngryGrunt));
 				}
 			}
 			_FileName = "ZombieGrunt";
@@ -95,14 +95,14 @@ public class Grunts_xml_script : MonoBehaviour
 			LoadXML();
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is ZombieGrunt)
+				object loaded = DeserializeObject(_data);
+				if (loaded is ZombieGrunt)
 				{
-					zombie_Grunt = (ZombieGrunt)__object;
+					zombie_Grunt = (ZombieGrunt)loaded;
 				}
 				else
 				{
-					zombie_Grunt = (ZombieGrunt)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(ZombieGrunt));
+					zombie_Grunt = (ZombieGrunt)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(ZombieGrunt));
 				}
 			}
 			_FileName = "InsaneGrunt";
@@ -111,14 +111,14 @@ public class Grunts_xml_script : MonoBehaviour
 			LoadXML();
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is InsaneGrunt)
+				object loaded = DeserializeObject(_data);
+				if (loaded is InsaneGrunt)
 				{
-					insane_Grunt = (InsaneGrunt)__object;
+					insane_Grunt = (InsaneGrunt)loaded;
 				}
 				else
 				{
-					insane_Grunt = (InsaneGrunt)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(InsaneGrunt));
+					insane_Grunt = (InsaneGrunt)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(InsaneGrunt));
 				}
 			}
 		}

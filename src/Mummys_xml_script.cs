@@ -207,16 +207,16 @@ public class Mummys_xml_script : MonoBehaviour
 			// defaults.
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is DustyMummy)
+				object loaded = DeserializeObject(_data);
+				if (loaded is DustyMummy)
 				{
-					dusty_Mummy = (DustyMummy)__object;
+					dusty_Mummy = (DustyMummy)loaded;
 				}
 				else
 				{
 					// Reached only when the deserialized object is not already a DustyMummy. Boo's
 					// runtime converts it.
-					dusty_Mummy = (DustyMummy)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(DustyMummy));
+					dusty_Mummy = (DustyMummy)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(DustyMummy));
 				}
 			}
 			_FileName = "EvilMummy";
@@ -225,14 +225,14 @@ public class Mummys_xml_script : MonoBehaviour
 			LoadXML();
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is EvilMummy)
+				object loaded = DeserializeObject(_data);
+				if (loaded is EvilMummy)
 				{
-					evil_Mummy = (EvilMummy)__object;
+					evil_Mummy = (EvilMummy)loaded;
 				}
 				else
 				{
-					evil_Mummy = (EvilMummy)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(EvilMummy));
+					evil_Mummy = (EvilMummy)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(EvilMummy));
 				}
 			}
 			_FileName = "NormalMummy";
@@ -241,14 +241,14 @@ public class Mummys_xml_script : MonoBehaviour
 			LoadXML();
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is NormalMummy)
+				object loaded = DeserializeObject(_data);
+				if (loaded is NormalMummy)
 				{
-					normal_Mummy = (NormalMummy)__object;
+					normal_Mummy = (NormalMummy)loaded;
 				}
 				else
 				{
-					normal_Mummy = (NormalMummy)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(NormalMummy));
+					normal_Mummy = (NormalMummy)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(NormalMummy));
 				}
 			}
 			_FileName = "ZombieMummy";
@@ -257,14 +257,14 @@ public class Mummys_xml_script : MonoBehaviour
 			LoadXML();
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is ZombieMummy)
+				object loaded = DeserializeObject(_data);
+				if (loaded is ZombieMummy)
 				{
-					zombie_Mummy = (ZombieMummy)__object;
+					zombie_Mummy = (ZombieMummy)loaded;
 				}
 				else
 				{
-					zombie_Mummy = (ZombieMummy)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(ZombieMummy));
+					zombie_Mummy = (ZombieMummy)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(ZombieMummy));
 				}
 			}
 			_FileName = "MummyKing";
@@ -273,14 +273,14 @@ public class Mummys_xml_script : MonoBehaviour
 			LoadXML();
 			if (!String.IsNullOrEmpty(_data))
 			{
-				object __object = DeserializeObject(_data);
-				if (__object is MummyKing)
+				object loaded = DeserializeObject(_data);
+				if (loaded is MummyKing)
 				{
-					mummy_King = (MummyKing)__object;
+					mummy_King = (MummyKing)loaded;
 				}
 				else
 				{
-					mummy_King = (MummyKing)Boo.Lang.Runtime.RuntimeServices.Coerce(__object, typeof(MummyKing));
+					mummy_King = (MummyKing)Boo.Lang.Runtime.RuntimeServices.Coerce(loaded, typeof(MummyKing));
 				}
 			}
 		}
