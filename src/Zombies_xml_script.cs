@@ -184,7 +184,7 @@ public class Zombies_xml_script : UnityEngine.MonoBehaviour
 
         // _data is null when the asset is missing or yields no nodes, and otherwise holds the
         // whole file text.
-        this._data = ((string)(_Result));
+        this._data = _Result;
     }
 
     public virtual void Dustyzombie()
