@@ -13,9 +13,8 @@ public class Infofield_qustesolved_script : MonoBehaviour {
 	{
 		if (mind.levelDoneText && mind.shownext)
 		{
-			float n = 0;
 			Vector3 vec = this.transform.position;
-			vec.x = n;
+			vec.x = 0;
 			this.transform.position = vec;
 			
 			ueberschrift.Text = mind.quest_title;
@@ -23,9 +22,8 @@ public class Infofield_qustesolved_script : MonoBehaviour {
 		}
 		else
 		{
-			float nm = -600;
 			Vector3 vec2 = this.transform.position;
-			vec2.x = nm;
+			vec2.x = -600;
 			this.transform.position = vec2;
 		}
 	}

@@ -10,9 +10,8 @@ public class Infofield_script : MonoBehaviour {
 		// otherwise it is parked at x = -600.
 		if (mind.xml_info && mind.info_ShowStory)
 		{
-			float n = 0;
 			Vector3 vec = this.transform.position;
-			vec.x = n;
+			vec.x = 0;
 			this.transform.position = vec;
 			
 			ueberschrift.Text = mind.info_Title;
@@ -20,9 +19,8 @@ public class Infofield_script : MonoBehaviour {
 		}
 		else
 		{
-			float nm = -600;
 			Vector3 vec2 = this.transform.position;
-			vec2.x = nm;
+			vec2.x = -600;
 			this.transform.position = vec2;
 		}
 	}

@@ -22,9 +22,8 @@ public class Infotext_allQuestsscript : MonoBehaviour {
 		// The final panel appears only once Quest4 is solved and allQuests is still 0.
 		if (mind.allQuests == 0 && solved > 0)
 		{
-			float n = 0;
 			Vector3 vec = this.transform.position;
-			vec.x = n;
+			vec.x = 0;
 			this.transform.position = vec;
 			
 			ueberschrift.Text = "Congratulations!";
@@ -32,9 +31,8 @@ public class Infotext_allQuestsscript : MonoBehaviour {
 		}
 		else
 		{
-			float nm = -600;
 			Vector3 vec2 = this.transform.position;
-			vec2.x = nm;
+			vec2.x = -600;
 			this.transform.position = vec2;
 		}
 	}
