@@ -8,15 +8,12 @@ public class lift_and_destroy : MonoBehaviour
 {
     public virtual void Awake()
     {
-        float num = default(float);
-        Vector3 vector = default(Vector3);
+        // Position is a struct copy, so the edited copy must be assigned back to take effect.
+        Vector3 position = this.transform.position;
         // Lifts the object 0.25 units above its spawn height, e.g. spawned at y=2 it ends at
         // y=2.25.
-        num = this.transform.position.y + 0.25f;
-        // Position is a struct copy, so the edited copy must be assigned back to take effect.
-        vector = this.transform.position;
-        vector.y = num;
-        this.transform.position = vector;
+        position.y += 0.25f;
+        this.transform.position = position;
     }
     
     public virtual void Update()
