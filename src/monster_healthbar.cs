@@ -48,13 +48,11 @@ public class monster_healthbar : MonoBehaviour
 		// Example: maxval 200 and nowval 50 give percent 25, shifting x by 75 * 0.0037 = 0.2775. A
 		// maxval of 0 divides by zero.
 		percent = nowval / (maxval / 100);
-		float val = startposition + (100f - percent) * positionfactor;
 		Vector3 localPosition = transform.localPosition;
-		localPosition.x = val;
+		localPosition.x = startposition + (100f - percent) * positionfactor;
 		transform.localPosition = localPosition;
-		float num = percent * sizefactor;
 		Vector3 localScale = transform.localScale;
-		localScale.z = num;
+		localScale.z = percent * sizefactor;
 		transform.localScale = localScale;
 	}
 
