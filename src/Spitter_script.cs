@@ -787,69 +787,69 @@ public class Spitter_script : MonoBehaviour {
 			print ("you killed a spitter");
 			mind.monsterNumber_dies = monsterNumber;
 			print ("monster number " + mind.monsterNumber_dies + " is dead");
-			int x;
+			int count;
 			if (mind.elemental_attacking) {
 				print ("mit magie"); 
 				if (mind.pMagicType == "Fire") {
 					// PlayerPrefs.GetInt returns 0 for a missing key, so the first kill stores 1.
 					// Keys are prefixed with the player number, so each player keeps separate
 					// counts.
-					x = PlayerPrefs.GetInt(_PlayerName + " firekills");
-					x++;
-					PlayerPrefs.SetInt(_PlayerName + " firekills", x);
+					count = PlayerPrefs.GetInt(_PlayerName + " firekills");
+					count++;
+					PlayerPrefs.SetInt(_PlayerName + " firekills", count);
 					achievements.fireIs++;
 					print ("firekill dazu");
 				}
 				if (mind.pMagicType == "Water") {
-					x = PlayerPrefs.GetInt(_PlayerName + " waterkills");
-					x++;
-					PlayerPrefs.SetInt(_PlayerName + " waterkills", x);
+					count = PlayerPrefs.GetInt(_PlayerName + " waterkills");
+					count++;
+					PlayerPrefs.SetInt(_PlayerName + " waterkills", count);
 					achievements.waterIs++;
 				}
 				if (mind.pMagicType == "Wind") {
-					x = PlayerPrefs.GetInt(_PlayerName + " windkills");
-					x++;
-					PlayerPrefs.SetInt(_PlayerName + " windkills", x);
+					count = PlayerPrefs.GetInt(_PlayerName + " windkills");
+					count++;
+					PlayerPrefs.SetInt(_PlayerName + " windkills", count);
 					achievements.airIs++;
 				}
 				if (mind.pMagicType == "Earth") {
-					x = PlayerPrefs.GetInt(_PlayerName + " earthkills");
-					x++;
-					PlayerPrefs.SetInt(_PlayerName + " earthkills", x);
+					count = PlayerPrefs.GetInt(_PlayerName + " earthkills");
+					count++;
+					PlayerPrefs.SetInt(_PlayerName + " earthkills", count);
 					achievements.earthIs++;
 				}
 			} else {
 				if (mind.playerAtSword) {
 					if (mind.pWeaponType == "Sword") {
-						x = PlayerPrefs.GetInt(_PlayerName + " swordkills");
-						x++;
-						PlayerPrefs.SetInt(_PlayerName + " swordkills", x);
+						count = PlayerPrefs.GetInt(_PlayerName + " swordkills");
+						count++;
+						PlayerPrefs.SetInt(_PlayerName + " swordkills", count);
 						achievements.swordIs++;
 					}
 					if (mind.pWeaponType == "Axe") {
-						x = PlayerPrefs.GetInt(_PlayerName + " axekills");
-						x++;
-						PlayerPrefs.SetInt(_PlayerName + " axekills", x);
+						count = PlayerPrefs.GetInt(_PlayerName + " axekills");
+						count++;
+						PlayerPrefs.SetInt(_PlayerName + " axekills", count);
 						achievements.axeIs++;
 					}
 					if (mind.pWeaponType == "Blunt") {
-						x = PlayerPrefs.GetInt(_PlayerName + " bluntkills");
-						x++;
-						PlayerPrefs.SetInt(_PlayerName + " bluntkills", x);
+						count = PlayerPrefs.GetInt(_PlayerName + " bluntkills");
+						count++;
+						PlayerPrefs.SetInt(_PlayerName + " bluntkills", count);
 						achievements.bluntIs++;
 					}
 				}
 				if (mind.playerAtBow) {
-					x = PlayerPrefs.GetInt(_PlayerName + " bowkills");
-					x++;
-					PlayerPrefs.SetInt(_PlayerName + " bowkills", x);
+					count = PlayerPrefs.GetInt(_PlayerName + " bowkills");
+					count++;
+					PlayerPrefs.SetInt(_PlayerName + " bowkills", count);
 					achievements.bowIs++;
 				}
 				
 				if (mind.playerAtXBow) {
-					x = PlayerPrefs.GetInt(_PlayerName + " xbowkills");
-					x++;
-					PlayerPrefs.SetInt(_PlayerName + " xbowkills", x);
+					count = PlayerPrefs.GetInt(_PlayerName + " xbowkills");
+					count++;
+					PlayerPrefs.SetInt(_PlayerName + " xbowkills", count);
 					achievements.xbowIs++;
 				}
 			}
@@ -882,14 +882,14 @@ public class Spitter_script : MonoBehaviour {
 			mind.cheatblocker = false;
 			mind.playMoneysound = true;
 			mind.monster_was_hit_sound = false;
-			int i = PlayerPrefs.GetInt(_PlayerName + " monster8");
-			i++;
-			PlayerPrefs.SetInt(_PlayerName + " monster8", i);
+			int spitterKills = PlayerPrefs.GetInt(_PlayerName + " monster8");
+			spitterKills++;
+			PlayerPrefs.SetInt(_PlayerName + " monster8", spitterKills);
 			achievements.spitIs++;
 			if (spitterType == 4) { 
-				int k = PlayerPrefs.GetInt(_PlayerName + " zombie");
-				k++;
-				PlayerPrefs.SetInt(_PlayerName + " zombie", k);
+				int zombieKills = PlayerPrefs.GetInt(_PlayerName + " zombie");
+				zombieKills++;
+				PlayerPrefs.SetInt(_PlayerName + " zombie", zombieKills);
 				achievements.zomIs++;
 			}
 			iDie = false;
@@ -946,20 +946,20 @@ public class Spitter_script : MonoBehaviour {
 	
 	public virtual void WayFinder() {
 		if (aggroTarget != null) {
-			float i = 0;
-			bool d = false;
+			float waittime = 0;
+			bool wait = false;
 			if (waypointBlock || atIdleWaypoint || nextIdle) {
-					if(!d) {
-						i = Time.time;
-						d = true;
+					if(!wait) {
+						waittime = Time.time;
+						wait = true;
 					}
 				Vector3 target = aggroTarget.transform.position;
 			
 				target.y = transform.position.y;
 				Quaternion rotate = Quaternion.LookRotation(target - transform.position);
 				transform.rotation = Quaternion.Slerp(transform.rotation, rotate, Time.deltaTime * damp);
-				if (i + 0.5f < Time.time) {
-					d = false;
+				if (waittime + 0.5f < Time.time) {
+					wait = false;
 					waypointBlock = false;
 					atIdleWaypoint = false;
 					nextIdle = false;
@@ -975,8 +975,8 @@ public class Spitter_script : MonoBehaviour {
 			Vector3 left = transform.TransformDirection(-0.1F,0,0);
 			Vector3 rightdouble = transform.TransformDirection(0.3F,0,0);
 			Vector3 leftdouble = transform.TransformDirection(-0.3F, 0, 0);
-			bool r = true;
-			bool l = true;
+			bool rightFree = true;
+			bool leftFree = true;
 			Vector3 startPosition = transform.position;
 			startPosition.y = startPosition.y + 0.2F;
 			Vector3 start = startPosition;
@@ -1004,15 +1004,15 @@ public class Spitter_script : MonoBehaviour {
 				print (verify.y);
 				
 				if (Physics.SphereCast(startPosition, 0.18F, right, out hit, 0.8F) && hit.collider.tag != "Player") {
-					r = false;
+					rightFree = false;
 					print ("rechts doof");
 				}
 				if (Physics.SphereCast(startPosition, 0.18F, left, out hit, 0.8F) && hit.collider.tag != "Player") {
-					l = false;
+					leftFree = false;
 					print ("links doof");
 				}
-				if (l) {
-					if (r){
+				if (leftFree) {
+					if (rightFree){
 						// When both sides are open, the side is chosen by the sign of the y
 						// component of the rotation toward the hero, taken in Aggro.
 						if (verify.y > 0) {
@@ -1038,7 +1038,7 @@ public class Spitter_script : MonoBehaviour {
 						}
 					}
 				}
-				if (l && !r) {
+				if (leftFree && !rightFree) {
 					print ("links_rum");
 					atWaypoint = true;
 					ownWaypoint1 = true;
@@ -1050,7 +1050,7 @@ public class Spitter_script : MonoBehaviour {
 					
 					Instantiate (ThePoint, transform.position, transform.rotation);
 				}
-				if (r && !l) {
+				if (rightFree && !leftFree) {
 					print ("rechts_rum");
 					atWaypoint = true;
 					ownWaypoint1 = true;
@@ -1064,7 +1064,7 @@ public class Spitter_script : MonoBehaviour {
 				}
 				// When both sides are blocked, the waypoint is placed backwards and farther off,
 				// at 1.5 instead of 1.2.
-				if (!r && !l) {
+				if (!rightFree && !leftFree) {
 					print ("zurück");
 					atWaypoint = true;
 					ownWaypoint1 = true;
@@ -1077,8 +1077,8 @@ public class Spitter_script : MonoBehaviour {
 					
 					Instantiate (ThePoint, transform.position, transform.rotation);
 				}
-				r = true;
-				l = true;
+				rightFree = true;
+				leftFree = true;
 			}
 		}
 	}
