@@ -975,9 +975,9 @@ public class Spider_script : MonoBehaviour {
 				}
 			}
 			if (mind.playerActiveQuest == "Hunting1" || mind.playerActiveQuest == "Hunting2" || mind.playerActiveQuest == "Hunting3" || mind.playerActiveQuest == "Hunting4") {
-				int i = PlayerPrefs.GetInt(_PlayerName + " huntingmonster");
-				i++;
-				PlayerPrefs.SetInt(_PlayerName+" huntingmonster",i);
+				int huntingKills = PlayerPrefs.GetInt(_PlayerName + " huntingmonster");
+				huntingKills++;
+				PlayerPrefs.SetInt(_PlayerName+" huntingmonster",huntingKills);
 				achievements.huntingIs ++;
 			}
 			
@@ -1010,15 +1010,15 @@ public class Spider_script : MonoBehaviour {
 			
 			mind.monster_was_hit_sound= false;
 			
-			int value = PlayerPrefs.GetInt(_PlayerName +" monster2");
-				value++;
-				PlayerPrefs.SetInt(_PlayerName +" monster2",value);
+			int spiderKills = PlayerPrefs.GetInt(_PlayerName +" monster2");
+				spiderKills++;
+				PlayerPrefs.SetInt(_PlayerName +" monster2",spiderKills);
 				achievements.spiIs ++;
 			
 			if (spiderType == 4) {
-				int value2 = PlayerPrefs.GetInt(_PlayerName +" zombie");
-				value2++;
-				PlayerPrefs.SetInt(_PlayerName +" zombie",value2);
+				int zombieKills = PlayerPrefs.GetInt(_PlayerName +" zombie");
+				zombieKills++;
+				PlayerPrefs.SetInt(_PlayerName +" zombie",zombieKills);
 				achievements.zomIs ++;
 			}
 			
