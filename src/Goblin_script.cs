@@ -1098,9 +1098,9 @@ public class Goblin_script : UnityEngine.MonoBehaviour
 
 			if ((((mind.playerActiveQuest == "Hunting1" || mind.playerActiveQuest == "Hunting2") || mind.playerActiveQuest == "Hunting3") || mind.playerActiveQuest == "Hunting4"))
 			{
-				int serverkillstovillage = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " huntingmonster");
-				serverkillstovillage++;
-				UnityEngine.PlayerPrefs.SetInt(_PlayerName + " huntingmonster", serverkillstovillage);
+				int huntingKills = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " huntingmonster");
+				huntingKills++;
+				UnityEngine.PlayerPrefs.SetInt(_PlayerName + " huntingmonster", huntingKills);
 				achievements.huntingIs++;
 			}
 
@@ -1135,9 +1135,9 @@ public class Goblin_script : UnityEngine.MonoBehaviour
 			// The general goblin counter and the zombie counter are incremented only when the
 			// object is removed, not at the moment of the kill. PlayerPrefs.GetInt returns 0 for a
 			// key that has never been written.
-			int serverkillstomonster5 = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " monster5");
-			serverkillstomonster5++;
-			UnityEngine.PlayerPrefs.SetInt(_PlayerName + " monster5", serverkillstomonster5);
+			int goblinKills = UnityEngine.PlayerPrefs.GetInt(_PlayerName + " monster5");
+			goblinKills++;
+			UnityEngine.PlayerPrefs.SetInt(_PlayerName + " monster5", goblinKills);
 			achievements.gobIs++;
 			if (goblinType == 4)
 			{
