@@ -707,9 +707,9 @@ public class action_script : MonoBehaviour
 
                 // Lifetime counter stored per player number in PlayerPrefs, alongside the
                 // achievement tally for the session.
-                var a1 = PlayerPrefs.GetInt(_PlayerName + " loots");
-                a1++;
-                PlayerPrefs.SetInt(_PlayerName + " loots", a1);
+                var count = PlayerPrefs.GetInt(_PlayerName + " loots");
+                count++;
+                PlayerPrefs.SetInt(_PlayerName + " loots", count);
                 achievements.lootIs = achievements.lootIs + 1;
             }
             mind.searching = false;
@@ -1454,9 +1454,9 @@ public class action_script : MonoBehaviour
 
                 // Counts the full rolled amount, including any overheal, toward the healing
                 // totals.
-                var a1 = PlayerPrefs.GetInt(_PlayerName + " healpoints");
-                a1 = a1 + healp;
-                PlayerPrefs.SetInt(_PlayerName + " healpoints", a1);
+                var healTotal = PlayerPrefs.GetInt(_PlayerName + " healpoints");
+                healTotal = healTotal + healp;
+                PlayerPrefs.SetInt(_PlayerName + " healpoints", healTotal);
                 achievements.healingIs = achievements.healingIs + healp;
             }
         }
@@ -1553,9 +1553,9 @@ public class action_script : MonoBehaviour
                 atPassing = true;
                 mind.passing_now = true;
 
-                var a1 = PlayerPrefs.GetInt(_PlayerName + " pass");
-                a1++;
-                PlayerPrefs.SetInt(_PlayerName + " pass", a1);
+                var count = PlayerPrefs.GetInt(_PlayerName + " pass");
+                count++;
+                PlayerPrefs.SetInt(_PlayerName + " pass", count);
                 achievements.passIs = achievements.passIs+1;
             }
         }
@@ -1699,9 +1699,9 @@ public class action_script : MonoBehaviour
             if (mind.chestValue <= hit_sum)
             {
                 mind.picklock_success = true;
-                var a1 = PlayerPrefs.GetInt(_PlayerName + " chests");
-                a1++;
-                PlayerPrefs.SetInt(_PlayerName + " chests", a1);
+                var count = PlayerPrefs.GetInt(_PlayerName + " chests");
+                count++;
+                PlayerPrefs.SetInt(_PlayerName + " chests", count);
                 achievements.chestIs = achievements.chestIs+1;
 
                 mind.infoTextLabel = string.Format("Awesome! You opened it!");
@@ -1752,9 +1752,9 @@ public class action_script : MonoBehaviour
             if (mind.trapFindValue <= hit_sum)
             {
                 mind.findTrapSuccess = true;
-                var a1 = PlayerPrefs.GetInt(_PlayerName + " f_traps");
-                a1++;
-                PlayerPrefs.SetInt(_PlayerName + " f_traps", a1);
+                var count = PlayerPrefs.GetInt(_PlayerName + " f_traps");
+                count++;
+                PlayerPrefs.SetInt(_PlayerName + " f_traps", count);
                 achievements.findIs = achievements.findIs+1;
                 AudioSource.PlayClipAtPoint(trapSound, transform.position, soundVolume);
                 mind.infoTextLabel = string.Format("Careful now! There is a trap!!");
@@ -1806,9 +1806,9 @@ public class action_script : MonoBehaviour
             if (mind.trapDisableValue <= hit_sum)
             {
                 mind.disableTrapSuccess = true;
-                var a1 = PlayerPrefs.GetInt(_PlayerName + " d_traps");
-                a1++;
-                PlayerPrefs.SetInt(_PlayerName + " d_traps", a1);
+                var count = PlayerPrefs.GetInt(_PlayerName + " d_traps");
+                count++;
+                PlayerPrefs.SetInt(_PlayerName + " d_traps", count);
                 achievements.disableIs = achievements.disableIs+1;
                 AudioSource.PlayClipAtPoint(trapSound, transform.position, soundVolume);
                 mind.playerExperiencePoints = mind.playerExperiencePoints + 7;
@@ -1878,7 +1878,7 @@ public class action_script : MonoBehaviour
     /// </summary>
     public virtual void IntelligenceTimer()
     {
-        float a2 = 0;
+        float regenBonus = 0;
 
         // The interval starts timing only outside the player's turn.
         if (mind.playerturn == false)
@@ -1890,12 +1890,12 @@ public class action_script : MonoBehaviour
             }
         }
 
-        if (mind.playerRegenerateMagic) a2 = mind.playerRegenerateMagicSkill * 2;
+        if (mind.playerRegenerateMagic) regenBonus = mind.playerRegenerateMagicSkill * 2;
 
         // Out of combat, a point comes back each time the interval passes since regenerationTime.
         if (mind.combatMode == false)
         {
-            if ((regenerationTime - a2) + 20 < Time.time)
+            if ((regenerationTime - regenBonus) + 20 < Time.time)
             {
                 if (mind.playerIntelligenceSubtraktor > 0) mind.playerIntelligenceSubtraktor--;
                 // restart timer
@@ -1924,7 +1924,7 @@ public class action_script : MonoBehaviour
 
         // Each full interval of accumulated time gives back one point, and the leftover time
         // carries over.
-        if (regenerationNewTime > 20 - a2)
+        if (regenerationNewTime > 20 - regenBonus)
         {
             if (mind.playerIntelligenceSubtraktor > 0) mind.playerIntelligenceSubtraktor--;
 
@@ -1935,7 +1935,7 @@ public class action_script : MonoBehaviour
                 regenerationNewTime = 0;
             }
 
-            regenerationNewTime = regenerationNewTime - (20 - a2);
+            regenerationNewTime = regenerationNewTime - (20 - regenBonus);
         }
 
     }
