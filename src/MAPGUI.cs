@@ -555,7 +555,6 @@ public class MAPGUI : MonoBehaviour
     /// </summary>
     public virtual void OnGUI ()
     {
-        bool by = true;
         // GUI is scaled so the screen height equals 1200 virtual units. t is the virtual screen
         // width. For example, 1920x1080 gives a scale of 0.9, t of about 2133 and scaledx of about
         // 1067.
@@ -565,7 +564,7 @@ public class MAPGUI : MonoBehaviour
         GUI.skin = MAPToolTipSkin;
         Event e = Event.current;
         mind.mousePosition = e.mousePosition;
-        if(mind.item_tooltip == by)
+        if(mind.item_tooltip)
         {
             if(mind.mapName == "Shop")
                 tttext = "The Shop!\n\n Sell all your Loot here and buy everything a growing adventurer needs!";
