@@ -555,12 +555,12 @@ public class MAPGUI : MonoBehaviour
     /// </summary>
     public virtual void OnGUI ()
     {
-        // GUI is scaled so the screen height equals 1200 virtual units. t is the virtual screen
-        // width. For example, 1920x1080 gives a scale of 0.9, t of about 2133 and scaledx of about
-        // 1067.
+        // GUI is scaled so the screen height equals 1200 virtual units. nativeHorizontalResolution
+        // is the virtual screen width. For example, 1920x1080 gives a scale of 0.9, a
+        // nativeHorizontalResolution of about 2133 and scaledx of about 1067.
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3 ( Screen.height / nativeVerticalResolution, Screen.height / nativeVerticalResolution, 1));
-        float t = ((nativeVerticalResolution / Screen.height) * Screen.width);
-        float scaledx = t / 2;
+        float nativeHorizontalResolution = ((nativeVerticalResolution / Screen.height) * Screen.width);
+        float scaledx = nativeHorizontalResolution / 2;
         GUI.skin = MAPToolTipSkin;
         Event e = Event.current;
         mind.mousePosition = e.mousePosition;
@@ -1047,13 +1047,13 @@ public class MAPGUI : MonoBehaviour
             // inventory button, because both grids use the same index texts.
             if(!string.IsNullOrEmpty(GUI.tooltip) && !mind.buyclick && !mind.sellclick)
             {
-                int y = int.Parse(GUI.tooltip);
+                int slot = int.Parse(GUI.tooltip);
                 if(!(e.mousePosition.x >= scaledx))
-                    itemNumber = RuntimeServices.UnboxInt32(ShopButton[y]);
+                    itemNumber = RuntimeServices.UnboxInt32(ShopButton[slot]);
                 else
                 {
-                    itemNumber = RuntimeServices.UnboxInt32(IButtonItemNumber1[y]);
-                    itemNumber = RuntimeServices.UnboxInt32(IButtonItemNumber1[y]);
+                    itemNumber = RuntimeServices.UnboxInt32(IButtonItemNumber1[slot]);
+                    itemNumber = RuntimeServices.UnboxInt32(IButtonItemNumber1[slot]);
                 }
                 // Tooltip for spells, ids 1200 to 1249. The height starts at 250 and grows by 30
                 // for each added line so the box fits the text.
@@ -1356,27 +1356,27 @@ public class MAPGUI : MonoBehaviour
         swapIcon = IButtonIcon1[oldSlot];
         IButtonItemNumber1[oldSlot] = 9999;
         IButtonIcon1[oldSlot] = emptyIcon;
-        // d finds the first empty offer among slots 0 to 28. Zero means "none found", so slot 0
-        // can never receive a sold item. A match with an offer that is already listed cancels the
-        // re-listing.
-        int d = 0;
+        // freeSlot finds the first empty offer among slots 0 to 28. Zero means "none found", so
+        // slot 0 can never receive a sold item. A match with an offer that is already listed
+        // cancels the re-listing.
+        int freeSlot = 0;
         for(int i = 0; i < 29; i++)
         {
-            if(RuntimeServices.EqualityOperator(ShopButton[i], 9999) && d == 0)
-                d = i;
+            if(RuntimeServices.EqualityOperator(ShopButton[i], 9999) && freeSlot == 0)
+                freeSlot = i;
             if(RuntimeServices.EqualityOperator(ShopButton[i], swapNumber))
             {
-                d = 0;
+                freeSlot = 0;
                 break;
             }
         }
-        if(d != 0)
+        if(freeSlot != 0)
         {
-            print(d);
+            print(freeSlot);
             print(swapNumber);
-            ShopButton[d] = swapNumber;
-            ShopButtonIcon[d] = swapIcon;
-            d = 0;
+            ShopButton[freeSlot] = swapNumber;
+            ShopButtonIcon[freeSlot] = swapIcon;
+            freeSlot = 0;
         }
         mind.sellclick = false;
         dialog = false;
@@ -1391,23 +1391,23 @@ public class MAPGUI : MonoBehaviour
     public virtual void BUY ()
     {
         AudioSource.PlayClipAtPoint(drop_sound, transform.position);
-        // The int range excludes the upper bound, so b is 1, 2 or 3.
-        int b = Random.Range(1, 4);
-        if(b == 1)
+        // The int range excludes the upper bound, so soundRoll is 1, 2 or 3.
+        int soundRoll = Random.Range(1, 4);
+        if(soundRoll == 1)
         {
             if(audio.isPlaying)
                 audio.Stop();
             audio.clip = buy1_sound;
             audio.Play();
         }
-        if(b == 2)
+        if(soundRoll == 2)
         {
             if(audio.isPlaying)
                 audio.Stop();
             audio.clip = buy2_sound;
             audio.Play();
         }
-        if(b == 3)
+        if(soundRoll == 3)
         {
             if(audio.isPlaying)
                 audio.Stop();
@@ -1775,60 +1775,60 @@ public class MAPGUI : MonoBehaviour
     /// </summary>
     public virtual void MakeIcons ()
     {
-        GameObject a = null;
+        GameObject loader = null;
         // Loader ranges: 400 sword, 500 shield, 600 crossbow, 700 bow, 800 staff, 900 hammer, 1000
         // armor loader, 1100 helmet loader, 1200 magic, and 1300 to 1499 special.
         if(mind.item_number > 0 && mind.item_number < 9998)
         {
             if(mind.item_number > 399 && mind.item_number < 500)
             {
-                a = GameObject.Find("swordLoader");
-                a.SendMessage("Sword" + mind.item_number);
+                loader = GameObject.Find("swordLoader");
+                loader.SendMessage("Sword" + mind.item_number);
             }
             if(mind.item_number > 499 && mind.item_number < 600)
             {
-                a = GameObject.Find("shieldLoader");
-                a.SendMessage("ShieldType" + mind.item_number);
+                loader = GameObject.Find("shieldLoader");
+                loader.SendMessage("ShieldType" + mind.item_number);
             }
             if(mind.item_number > 599 && mind.item_number < 700)
             {
-                a = GameObject.Find("xbowLoader");
-                a.SendMessage("CrossBow" + mind.item_number);
+                loader = GameObject.Find("xbowLoader");
+                loader.SendMessage("CrossBow" + mind.item_number);
             }
             if(mind.item_number > 699 && mind.item_number < 800)
             {
-                a = GameObject.Find("bowLoader");
-                a.SendMessage("MakeBow" + mind.item_number);
+                loader = GameObject.Find("bowLoader");
+                loader.SendMessage("MakeBow" + mind.item_number);
             }
             if(mind.item_number > 799 && mind.item_number < 900)
             {
-                a = GameObject.Find("staffLoader");
-                a.SendMessage("MakeStaff" + mind.item_number);
+                loader = GameObject.Find("staffLoader");
+                loader.SendMessage("MakeStaff" + mind.item_number);
             }
             if(mind.item_number > 899 && mind.item_number < 1000)
             {
-                a = GameObject.Find("hammerLoader");
-                a.SendMessage("MakeHammer" + mind.item_number);
+                loader = GameObject.Find("hammerLoader");
+                loader.SendMessage("MakeHammer" + mind.item_number);
             }
             if(mind.item_number > 999 && mind.item_number < 1100)
             {
-                a = GameObject.Find("armorLoader");
-                a.SendMessage("ArmorType" + mind.item_number);
+                loader = GameObject.Find("armorLoader");
+                loader.SendMessage("ArmorType" + mind.item_number);
             }
             if(mind.item_number > 1099 && mind.item_number < 1200)
             {
-                a = GameObject.Find("helmetLoader");
-                a.SendMessage("HelmetType" + mind.item_number);
+                loader = GameObject.Find("helmetLoader");
+                loader.SendMessage("HelmetType" + mind.item_number);
             }
             if(mind.item_number > 1199 && mind.item_number < 1300)
             {
-                a = GameObject.Find("magicLoader");
-                a.SendMessage("MagicType" + mind.item_number);
+                loader = GameObject.Find("magicLoader");
+                loader.SendMessage("MagicType" + mind.item_number);
             }
             if(mind.item_number > 1299 && mind.item_number < 1500)
             {
-                a = GameObject.Find("specialLoader");
-                a.SendMessage("SpecialType" + mind.item_number);
+                loader = GameObject.Find("specialLoader");
+                loader.SendMessage("SpecialType" + mind.item_number);
             }
         }
         // This lookup runs for any id, including 9999, so weapon_Icon must cover that index.
