@@ -17,86 +17,86 @@ public partial class Inventory_GUI_script : MonoBehaviour
 	/// </summary>
 	public void Skillmaker()
 	{
-		int a = 0;
+		int row = 0;
 		if ((mind.playerAdvancedHeal))
 		{
 			// The number after the slash is the point count at which SpendPoints raises the skill
 			// level: 2 for most skills and 4 for Regenerate Magic.
-			playerskills[a] = "Advanced Heal (" + mind.playerAdvancedHealSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerAdvancedHealSkill;
-			slot[a] = 1;
-			a++;
-			slot[a] = 1;
+			playerskills[row] = "Advanced Heal (" + mind.playerAdvancedHealSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerAdvancedHealSkill;
+			slot[row] = 1;
+			row++;
+			slot[row] = 1;
 		}
 		if ((mind.playerRegenerateMagic))
 		{
-			playerskills[a] = "Regenerate Magic (" + mind.playerRegenerateMagicSkillPoints + "/4)";
-			playerskillsSkill[a] = mind.playerRegenerateMagicSkill;
-			slot[a] = 2;
-			a++;
+			playerskills[row] = "Regenerate Magic (" + mind.playerRegenerateMagicSkillPoints + "/4)";
+			playerskillsSkill[row] = mind.playerRegenerateMagicSkill;
+			slot[row] = 2;
+			row++;
 		}
 		if ((mind.playerMagic))
 		{
-			playerskills[a] = "Master Of The Elements (" + mind.playerMagicSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerMagicSkill;
-			slot[a] = 3;
-			a++;
+			playerskills[row] = "Master Of The Elements (" + mind.playerMagicSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerMagicSkill;
+			slot[row] = 3;
+			row++;
 		}
 		if ((mind.playerSwordMaster))
 		{
-			playerskills[a] = "Sword Master (" + mind.playerSwordMasterSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerSwordMasterSkill;
-			slot[a] = 4;
-			a++;
+			playerskills[row] = "Sword Master (" + mind.playerSwordMasterSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerSwordMasterSkill;
+			slot[row] = 4;
+			row++;
 		}
 		if ((mind.playerBluntMaster))
 		{
-			playerskills[a] = "Blunt Weapon Master (" + mind.playerBluntMasterSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerBluntMasterSkill;
-			slot[a] = 5;
-			a++;
+			playerskills[row] = "Blunt Weapon Master (" + mind.playerBluntMasterSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerBluntMasterSkill;
+			slot[row] = 5;
+			row++;
 		}
 		if ((mind.playerAxeMaster))
 		{
-			playerskills[a] = "Axe Master (" + mind.playerAxeMasterSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerAxeMasterSkill;
-			slot[a] = 6;
-			a++;
+			playerskills[row] = "Axe Master (" + mind.playerAxeMasterSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerAxeMasterSkill;
+			slot[row] = 6;
+			row++;
 		}
 		if ((mind.playerThief))
 		{
-			playerskills[a] = "Thief (" + mind.playerThiefSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerThiefSkill;
-			slot[a] = 7;
-			a++;
+			playerskills[row] = "Thief (" + mind.playerThiefSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerThiefSkill;
+			slot[row] = 7;
+			row++;
 		}
 		if ((mind.playerQuickReflex))
 		{
-			playerskills[a] = "Quick Reflex (" + mind.playerQuickReflexSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerQuickReflexSkill;
-			slot[a] = 8;
-			a++;
+			playerskills[row] = "Quick Reflex (" + mind.playerQuickReflexSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerQuickReflexSkill;
+			slot[row] = 8;
+			row++;
 		}
 		if ((mind.playerBowExpert))
 		{
-			playerskills[a] = "Bow Expert (" + mind.playerBowExpertSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerBowExpertSkill;
-			slot[a] = 9;
-			a++;
+			playerskills[row] = "Bow Expert (" + mind.playerBowExpertSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerBowExpertSkill;
+			slot[row] = 9;
+			row++;
 		}
 		if ((mind.playerCrossbowExpert))
 		{
-			playerskills[a] = "Crossbow Expert (" + mind.playerCrossbowExpertSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerCrossbowExpertSkill;
-			slot[a] = 10;
-			a++;
+			playerskills[row] = "Crossbow Expert (" + mind.playerCrossbowExpertSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerCrossbowExpertSkill;
+			slot[row] = 10;
+			row++;
 		}
 		if ((mind.playerKeenEye))
 		{
-			playerskills[a] = "Keen Eye (" + mind.playerKeenEyeSkillPoints + "/2)";
-			playerskillsSkill[a] = mind.playerKeenEyeSkill;
-			slot[a] = 11;
-			a++;
+			playerskills[row] = "Keen Eye (" + mind.playerKeenEyeSkillPoints + "/2)";
+			playerskillsSkill[row] = mind.playerKeenEyeSkill;
+			slot[row] = 11;
+			row++;
 		}
 	}
 
@@ -139,8 +139,8 @@ public partial class Inventory_GUI_script : MonoBehaviour
 	/// </summary>
 	public void SpendPoints()
 	{
-		int a = slot[skillAddition];
-		if (a == 1)
+		int skill = slot[skillAddition];
+		if (skill == 1)
 			{
 				mind.playerAdvancedHealSkillPoints++;
 				if ((mind.playerAdvancedHealSkillPoints == 2))
@@ -150,7 +150,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 				}
 			}
 			else
-				if (a == 2)
+				if (skill == 2)
 				{
 					mind.playerRegenerateMagicSkillPoints++;
 					if ((mind.playerRegenerateMagicSkillPoints == 4))
@@ -160,7 +160,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 					}
 				}
 				else
-					if (a == 3)
+					if (skill == 3)
 					{
 						mind.playerMagicSkillPoints++;
 						if ((mind.playerMagicSkillPoints == 2))
@@ -170,7 +170,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 						}
 					}
 					else
-						if (a == 4)
+						if (skill == 4)
 						{
 							mind.playerSwordMasterSkillPoints++;
 							if ((mind.playerSwordMasterSkillPoints == 2))
@@ -180,7 +180,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 							}
 						}
 						else
-							if (a == 5)
+							if (skill == 5)
 							{
 								mind.playerBluntMasterSkillPoints++;
 								if ((mind.playerBluntMasterSkillPoints == 2))
@@ -190,7 +190,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 								}
 							}
 							else
-								if (a == 6)
+								if (skill == 6)
 								{
 									mind.playerAxeMasterSkillPoints++;
 									if ((mind.playerAxeMasterSkillPoints == 2))
@@ -200,7 +200,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 									}
 								}
 								else
-									if (a == 7)
+									if (skill == 7)
 									{
 										mind.playerThiefSkillPoints++;
 										if ((mind.playerThiefSkillPoints == 2))
@@ -210,7 +210,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 										}
 									}
 									else
-										if (a == 8)
+										if (skill == 8)
 										{
 											mind.playerQuickReflexSkillPoints++;
 											if ((mind.playerQuickReflexSkillPoints == 2))
@@ -220,7 +220,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 											}
 										}
 										else
-											if (a == 9)
+											if (skill == 9)
 											{
 												mind.playerBowExpertSkillPoints++;
 												if ((mind.playerBowExpertSkillPoints == 2))
@@ -230,7 +230,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 												}
 											}
 											else
-												if (a == 10)
+												if (skill == 10)
 												{
 													mind.playerCrossbowExpertSkillPoints++;
 													if ((mind.playerCrossbowExpertSkillPoints == 2))
@@ -240,7 +240,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 													}
 												}
 												else
-													if (a == 11)
+													if (skill == 11)
 													{
 														mind.playerKeenEyeSkillPoints++;
 														if ((mind.playerKeenEyeSkillPoints == 2))
@@ -260,20 +260,20 @@ public partial class Inventory_GUI_script : MonoBehaviour
 	/// </summary>
 	public void SpendStatsPoints()
 	{
-		int a = statsAddition;
-		if (a == 1)
+		int stat = statsAddition;
+		if (stat == 1)
 			mind.playerStrenght++;
 		else
-			if (a == 2)
+			if (stat == 2)
 				mind.playerDexterity++;
 			else
-				if (a == 3)
+				if (stat == 3)
 					mind.playerIntelligence++;
 				else
-					if (a == 4)
+					if (stat == 4)
 						mind.playerAgility++;
 					else
-						if (a == 5)
+						if (stat == 5)
 							mind.playerLuck++;
 		spendedStatspoints++;
 	}
