@@ -1040,8 +1040,7 @@ public class mainmenu : UnityEngine.MonoBehaviour {
 		
 		// All 30 inventory slots get 9999 first. The starting items then overwrite slots 15, 16,
 		// 23 and 19.
-		int a=0;
-		for (a=0; a<30; a++) UnityEngine.PlayerPrefs.SetInt(_PlayerName + " InvSlot" + a + "", 9999);
+		for (int slot=0; slot<30; slot++) UnityEngine.PlayerPrefs.SetInt(_PlayerName + " InvSlot" + slot + "", 9999);
 		
 		// MagSlot and MagSet 0 to 10 are cleared before MagSlot1 and MagSet1 get their starting
 		// values.
@@ -1496,8 +1495,7 @@ public class mainmenu : UnityEngine.MonoBehaviour {
 		UnityEngine.PlayerPrefs.SetInt(_PlayerName + " MagicType" , 1200);
 		UnityEngine.PlayerPrefs.SetInt(_PlayerName + " HealType" , 1220);
 		
-		int a=0;
-		for (a=0; a<30; a++) UnityEngine.PlayerPrefs.SetInt(_PlayerName + " InvSlot" + a + "", 9999);
+		for (int slot=0; slot<30; slot++) UnityEngine.PlayerPrefs.SetInt(_PlayerName + " InvSlot" + slot + "", 9999);
 		
 		for (int x=0; x<11; x++) {
 			UnityEngine.PlayerPrefs.SetInt(_PlayerName + " MagSlot" + x + "", 0);
