@@ -116,6 +116,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
 		mind.levelupStatspoints = mind.levelupStatspoints + 5;
 		tempGivenStatpoints = 0;
 		tempGivenSkillpoints = 0;
+		giveStr = 0;
 		giveDex = 0;
 		giveInt = 0;
 		giveLuc = 0;

@@ -505,6 +505,10 @@ public partial class Inventory_GUI_script : MonoBehaviour
                         this.statsDone = true;
                     }
                 }
+                // A hero loaded with only skill points left (saved between the two steps) has no
+                // stat to give, so the step is done and the skills follow.
+                else
+                    this.statsDone = true;
             }
             // SpendStatsPoints is called once per assigned point. statsAddition selects the stat:
             // 1 for strength, 2 for dexterity, 3 for intelligence, 4 for agility, 5 for luck. It
@@ -718,7 +722,7 @@ public partial class Inventory_GUI_script : MonoBehaviour
                 this.statsAdded = false;
                 this.skillDone = false;
                 this.showLevelUp = false;
-                this.skillDone = false;
+                this.statsDone = false;
                 mind.levelupSkillpoints = this.levelupSkillpoints - this.spendedSkillpoints;
                 this.levelupSkillpoints = 0;
                 mind.levelupSkillpoints = 0;

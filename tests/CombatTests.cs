@@ -330,6 +330,35 @@ public class CombatTests
 		Engine.Run(0.5f);
 		Assert.Equal(str + 5, mind.playerStrenght);
 		Assert.Contains("Please distribute 4 Skill Points", GameRun.Show());
+		// The skills are given on the same row (the first skill's plus), then the next level starts
+		// clean: its five points go to dexterity, and strength keeps what the first level gave it.
+		// The book is drawn scaled: a plus button is 32 wide, the rows 50 apart, the skills' plus 80 to
+		// the right of the stats'.
+		float k = plus.rect.width / 32;
+		for (int i = 0; i < 4; i++) Program.Command($"click {(int)(plus.rect.x + 80 * k + 4)} {(int)(plus.rect.y + 4)}");
+		next = GUI.lastFrame.Where(d => d.kind == "button").OrderByDescending(d => d.rect.width).First();
+		Program.Command($"click {(int)(next.rect.x + 10)} {(int)(next.rect.y + 10)}");
+		Engine.Run(0.5f);
+		int dex = mind.playerDexterity;
+		mind.playerExperiencePoints = 900;
+		Engine.Run(1);
+		Assert.Equal(3, mind.playerLevel);
+		Assert.Contains("Please Distribute 5 Stats Points", GameRun.Show());
+		for (int i = 0; i < 5; i++) Program.Command($"click {(int)(plus.rect.x + 4)} {(int)(plus.rect.y + 50 * k + 4)}");
+		Program.Command($"click {(int)(next.rect.x + 10)} {(int)(next.rect.y + 20 * k + 10)}");
+		Engine.Run(0.5f);
+		Assert.Equal((str + 5, dex + 5), (mind.playerStrenght, mind.playerDexterity));
+	}
+
+	// A hero saved between the two steps (his stats given, his four skill points not) gets the
+	// skill step when he is loaded.
+	[Fact]
+	public void AHeroSavedBeforeHisSkillStepGetsItWhenLoaded()
+	{
+		QuestRoomTests.EnterQuest("Rat_Problem", () => { PlayerPrefs.SetInt("1 Level", 2); PlayerPrefs.SetInt("1 levelupSkillpoints", 4); });
+		Program.Command("key i");
+		Engine.Run(2);
+		Assert.Contains("Please distribute 4 Skill Points", GameRun.Show());
 	}
 
 	[Fact]
